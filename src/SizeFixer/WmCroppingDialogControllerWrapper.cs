@@ -1,0 +1,38 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace SizeFixer
+{
+	internal class WmCroppingDialogControllerWrapper: IDisposable
+	{
+		protected unsafe void Dispose( [MarshalAs(UnmanagedType.U1)] bool disposing )
+		{
+			// Null check makes disposal idempotent; a second Dispose or the finalizer after
+			// Dispose skips the delete.
+			if( croppingController != (WCroppingDialogController*) 0 )
+			{
+				croppingController->Unattach();
+				Module.delete( croppingController );
+			}
+			// Reset after deleting so Get returns null rather than a freed pointer.
+			croppingController = (WCroppingDialogController*) 0;
+		}
+
+		public virtual void Dispose()
+		{
+			Dispose( true );
+		}
+
+		public unsafe WCroppingDialogController* Get()
+		{
+			return croppingController;
+		}
+
+		private unsafe WCroppingDialogController* croppingController;
+
+		~WmCroppingDialogControllerWrapper() 
+		{
+			Dispose(false);
+		}
+	}
+}

@@ -1,0 +1,152 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using System.ComponentModel;
+
+partial class WmParameterPanelEdgeEnhance : WmParameterPanel
+{
+    private WmDropDownPanel edgeEnhance_AdvancedControlsDropDown;
+    private System.Windows.Forms.Panel edgeEnhance_AdvancedControls;
+    private System.Windows.Forms.Label edgeEnhance_AdvancedThresholdLabel;
+    private System.Windows.Forms.TrackBar edgeEnhance_AdvancedThresholdSlider;
+    private System.Windows.Forms.Label edgeEnhance_AdvancedThresholdUnitLabel;
+    private System.Windows.Forms.CheckBox edgeEnhance_UseEdgeEnhanceCheckbox;
+    private System.Windows.Forms.NumericUpDown edgeEnhance_AdvancedThresholdUpDownEdit;
+    private System.ComponentModel.IContainer components;
+
+    /// <summary>
+    /// Handlers are wired before the first enable pass, and the size is read only after
+    /// InitializeComponent has built the controls.
+    /// </summary>
+    public WmParameterPanelEdgeEnhance(bool useSmallFonts)
+        :base(useSmallFonts)
+    {
+        InitializeComponent();
+        DoOneTimeInitialisation();
+        InitiallyEnableOrDisableControls();
+        Size s = this.Size;
+        initialSize = s;
+        RegisterPanelControlsForEntryBasedOnReturn();
+    }
+
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing && (components != null))
+            components.Dispose();
+        base.Dispose(disposing);
+    }
+
+    #region Components
+
+    protected override void CreateControls()
+    {
+        this.components = new System.ComponentModel.Container();
+        this.edgeEnhance_AdvancedControls = new System.Windows.Forms.Panel();
+        this.edgeEnhance_AdvancedThresholdSlider = new System.Windows.Forms.TrackBar();
+        this.edgeEnhance_AdvancedThresholdLabel = new System.Windows.Forms.Label();
+        this.edgeEnhance_UseEdgeEnhanceCheckbox = new System.Windows.Forms.CheckBox();
+        this.edgeEnhance_AdvancedThresholdUpDownEdit = new WmNumericUpDownWithValidation();
+        this.edgeEnhance_AdvancedThresholdUnitLabel = new System.Windows.Forms.Label();
+    }
+
+    protected override Control[] GetOrderedArrayOfControlsForTabOrdering()
+    {
+        Control[] controls = {
+            this.edgeEnhance_UseEdgeEnhanceCheckbox,
+            this.edgeEnhance_AdvancedThresholdUpDownEdit,
+            this.edgeEnhance_AdvancedThresholdSlider
+        };
+
+        return controls;
+    }
+
+    /// <summary>
+    /// Called once from the constructor. A second call would attach each handler again and double
+    /// every model write.
+    /// </summary>
+    protected void DoOneTimeInitialisation()
+    {
+        InitialiseSliderScaleFromValueHolderModel(this.edgeEnhance_AdvancedThresholdSlider);
+        this.edgeEnhance_AdvancedThresholdSlider.Scroll += new System.EventHandler(this.EdgeEnhanceThresholdSlider_OnScroll);
+
+        this.edgeEnhance_AdvancedThresholdUpDownEdit.ValueChanged += new System.EventHandler(this.EdgeEnhanceThresholdUpDownEdit_ValueChanged);
+        this.edgeEnhance_UseEdgeEnhanceCheckbox.CheckedChanged += new System.EventHandler(this.UseEdgeEnhancementCheckbox_Checked);
+    }
+
+    /// <summary>
+    /// CheckedChanged fires only if the box was unchecked. It then updates the model and the
+    /// enabling.
+    /// </summary>
+    protected override void SetAllParameterToDefaults()
+    {
+        this.edgeEnhance_UseEdgeEnhanceCheckbox.Checked = true;
+    }
+
+    protected override void AddDataBindings()
+    {
+        this.edgeEnhance_UseEdgeEnhanceCheckbox.DataBindings.Add("Checked", WmParameterModelDataBindings.Instance, "UseEdgeEnhancement");
+
+        // This max and the true flag must stay equal to those used in
+        // EdgeEnhanceThresholdSlider_OnScroll and EdgeEnhanceThresholdUpDownEdit_ValueChanged so
+        // both paths convert the threshold alike.
+        float kMaxValueForEdgeEnhanceThreshold = 1.0f;
+        AddBindingForSliderAndUpDownEdit("Value", WmParameterModelDataBindings.Instance, "EdgeEnhancementThreshold", this.edgeEnhance_AdvancedThresholdSlider, this.edgeEnhance_AdvancedThresholdUpDownEdit, kMaxValueForEdgeEnhanceThreshold, true);
+    }
+
+    /// <summary>
+    /// Clears every control bound in AddDataBindings; keep the two lists in step.
+    /// </summary>
+    protected override void RemoveDataBindings()
+    {
+        this.edgeEnhance_UseEdgeEnhanceCheckbox.DataBindings.Clear();
+        this.edgeEnhance_AdvancedThresholdSlider.DataBindings.Clear();
+        this.edgeEnhance_AdvancedThresholdUpDownEdit.DataBindings.Clear();
+    }
+
+    /// <summary>
+    /// This panel registers no controls for Return-key entry.
+    /// </summary>
+    protected override void RegisterPanelControlsForEntryBasedOnReturn()
+    {
+    }
+
+    /// <summary>
+    /// The drop-down follows the stored UseEdgeEnhancement flag, while the checkbox itself stays
+    /// enabled.
+    /// </summary>
+    protected override void EnableControlsDynamicallyGivenThatTheresAnImageOpenThatIsntBeingProcessed()
+    {
+        this.edgeEnhance_UseEdgeEnhanceCheckbox.Enabled = true;
+        this.edgeEnhance_AdvancedControlsDropDown.Enabled = WmParameterModelDataBindings.Instance.UseEdgeEnhancement;
+    }
+
+#endregion
+
+#region Event Handlers
+
+    /// <summary>
+    /// The model is written first because the enabling pass reads UseEdgeEnhancement from it.
+    /// </summary>
+    private void UseEdgeEnhancementCheckbox_Checked(System.Object sender, System.EventArgs e)
+    {
+        WmParameterModelDataBindings.Instance.UseEdgeEnhancement = this.edgeEnhance_UseEdgeEnhanceCheckbox.Checked;
+        EnableControlsDynamically();
+    }
+
+    /// <summary>
+    /// Fires only on user moves of the slider, not when its Value is set in code.
+    /// </summary>
+    private void EdgeEnhanceThresholdSlider_OnScroll(System.Object sender, System.EventArgs e)
+    {
+        float kMaxValueForEdgeEnhanceThreshold = 1.0f;
+        WmParameterModelDataBindings.Instance.EdgeEnhancementThreshold = WmBindingForSlider.GetSliderValueScaledToFloat(this.edgeEnhance_AdvancedThresholdSlider.Value, kMaxValueForEdgeEnhanceThreshold);
+    }
+
+    private void EdgeEnhanceThresholdUpDownEdit_ValueChanged(System.Object sender, System.EventArgs e)
+    {
+        decimal sliderValue = this.edgeEnhance_AdvancedThresholdUpDownEdit.Value;
+        WmParameterModelDataBindings.Instance.EdgeEnhancementThreshold = WmBindingForNumericUpDown.GetUpDownValueScaledToFloat(sliderValue, true);
+    }
+
+    #endregion
+}

@@ -1,0 +1,681 @@
+using System;
+using System.Collections;
+using System.Drawing;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+using System.Runtime.InteropServices;
+// ---------------------------------------------------------------------------
+internal partial class WmParameterPanelSuperResolutionMessageHandlerWrapper
+{
+	public unsafe void Dispose() { Dispose(true); }
+	public unsafe WParameterPanelSuperResolutionMessageHandler* Get() { return handler; }
+	private unsafe WParameterPanelSuperResolutionMessageHandler* handler;
+}
+
+// ---------------------------------------------------------------------------
+internal partial class WmParameterPanelInitialDeconvolution : WmParameterPanel
+{
+	private CheckBox superResolution_UseSuperResolutionCheckbox;
+
+	private GroupBox superResolution_CameraInformationGroup;
+	private ComboBox superResolution_CameraManufacturerCombobox;
+	private ComboBox superResolution_CameraModelComboBox;
+	private ComboBox superResolution_FLansComboBox;
+	private Label superResolution_FLansLabel;
+	private Panel superResolution_AdvancedControls;
+
+	private GroupBox superResolution_AdvancedQualityGroupBox;
+	private RadioButton superResolution_AdvancedQualityDraftCheckbox;
+	private RadioButton superResolution_AdvancedQualityFastCheckbox;
+
+	private Label superResolution_CameraInformatedAutomatedLabel;
+
+	private RadioButton superResolution_AdvancedQualityGoodCheckbox;
+	private RadioButton superResolution_AdvancedQualityVeryGoodCheckbox;
+
+	private GroupBox superResolution_AdvancedControlsFocusThresholdGroup;
+	private Label superResolution_AdvancedThresholdLabel;
+	private TrackBar superResolution_AdvancedThresholdSlider;
+
+	private Panel superResolution_AdvancedControlsDropdown;
+
+	private TrackBar superResolution_AdvancedRadiusSlider;
+	private Label superResolution_AdvancedRadiusLabel;
+	private NumericUpDown superResolution_AdvancedThresholdUpDownEdit;
+	private NumericUpDown superResolution_AdvancedRadiusUpDownEdit;
+	private Label superResolution_AdvancedThresholdUnitLabel;
+	private Label superResolution_AdvancedRadiusUnitLabel;
+
+	private Label superResolution_CameraInformationMustChooseCameraLabel;
+
+	private IContainer components;
+
+private int thresholdValueBeforeOverride;
+private int amountValueBeforeOverride;
+
+private static readonly float kMaxValueforSuperResRadius = 1f;
+private static readonly float kMaxValueforSuperResThreshold = 1f;
+
+	private ToolTip cameraInformationPromptOTip;
+
+	protected override void CreateControls()
+	{
+		components = new Container();
+		superResolution_AdvancedControls = new Panel();
+		superResolution_AdvancedControlsFocusThresholdGroup = new GroupBox();
+		superResolution_AdvancedRadiusSlider = new TrackBar();
+		superResolution_AdvancedRadiusLabel = new Label();
+		superResolution_AdvancedThresholdLabel = new Label();
+		superResolution_AdvancedThresholdSlider = new TrackBar();
+		superResolution_AdvancedThresholdUpDownEdit = new WmNumericUpDownWithValidation();
+		superResolution_AdvancedRadiusUpDownEdit = new WmNumericUpDownWithValidation();
+		superResolution_AdvancedThresholdUnitLabel = new Label();
+		superResolution_AdvancedRadiusUnitLabel = new Label();
+		superResolution_AdvancedQualityGroupBox = new GroupBox();
+		superResolution_AdvancedQualityDraftCheckbox = new RadioButton();
+		superResolution_AdvancedQualityFastCheckbox = new RadioButton();
+		superResolution_AdvancedQualityGoodCheckbox = new RadioButton();
+		superResolution_AdvancedQualityVeryGoodCheckbox = new RadioButton();
+		superResolution_CameraInformationGroup = new GroupBox();
+		superResolution_CameraInformatedAutomatedLabel = new Label();
+		superResolution_CameraModelComboBox = new ComboBox();
+		superResolution_CameraManufacturerCombobox = new ComboBox();
+		superResolution_UseSuperResolutionCheckbox = new CheckBox();
+		superResolution_FLansComboBox = new ComboBox();
+		cameraInformationPromptOTip = new ToolTip();
+
+		superResolution_CameraManufacturerCombobox.MaxDropDownItems = 20;
+		superResolution_CameraModelComboBox.MaxDropDownItems = 20;
+		superResolution_FLansComboBox.MaxDropDownItems = 20;
+	}
+
+	void InitializeMustChooseCameraLabel() 
+	{
+		bool useSmallFonts = IsUsingSmallerFonts();
+		superResolution_CameraInformationMustChooseCameraLabel = new Label();
+		superResolution_CameraInformationMustChooseCameraLabel.Name = "superResolution_CameraInformationMustChooseCameraLabel";
+		// The height is 24 pixels with small fonts and 32 otherwise, so the message fits on two
+		// lines at 232 pixels wide.
+		superResolution_CameraInformationMustChooseCameraLabel.Size = new Size(232, useSmallFonts ? 24 : 32);
+		superResolution_CameraInformationMustChooseCameraLabel.ForeColor = Color.Red;
+		// Placed 36 pixels below the f-number combo and lined up with the manufacturer combo.
+		superResolution_CameraInformationMustChooseCameraLabel.Location = new Point(superResolution_CameraManufacturerCombobox.Location.X,
+			superResolution_FLansComboBox.Location.Y + 36);
+		superResolution_CameraInformationMustChooseCameraLabel.TabIndex = 2;
+		superResolution_CameraInformationMustChooseCameraLabel.Text = GetTextForMustChooseCamera();
+		superResolution_CameraInformationGroup.Controls.Add(superResolution_CameraInformationMustChooseCameraLabel);
+	}
+
+	void EnableControlsBasedOnCameraSelection()
+	{
+		bool useSuperRes = superResolution_UseSuperResolutionCheckbox.Checked;
+		bool showMustChooseCamera;
+		if (WmEXIFParameterModelBindings.Instance.AllowChooseCamera && useSuperRes &&
+			!WmEXIFParameterModelBindings.Instance.CameraSettingsAreCorrupted)
+		{
+			showMustChooseCamera = WmEXIFParameterModelBindings.Instance.NoCameraModelSelected;
+		}
+		else
+		{
+			showMustChooseCamera = false;
+		}
+
+		int modelIndex = superResolution_CameraModelComboBox.SelectedIndex;
+		int flanIndex = superResolution_FLansComboBox.SelectedIndex;
+		// The advanced controls are enabled only when super resolution is on, an f-number is
+		// chosen, and either a model is chosen or the bindings say no model change is needed.
+		bool validFlanModelSelection = CheckCameraModel() && CheckCameraFNumber() && useSuperRes;
+		superResolution_AdvancedControlsDropdown.Enabled = validFlanModelSelection;
+		// Index 0 of the model and f-number lists means nothing has been chosen; every check here
+		// treats only an index above 0 as a real choice.
+		if (useSuperRes && (modelIndex == 0 || flanIndex == 0))
+		{
+			superResolution_CameraInformationMustChooseCameraLabel.Visible = true;
+		}
+		else
+		{
+			superResolution_CameraInformationMustChooseCameraLabel.Visible = false;
+		}
+
+		DisableOrEnableFLansCombo(!showMustChooseCamera);
+
+		// change location and size for advanced
+		bool useSmallFonts = IsUsingSmallerFonts();
+		// The label is hidden here whatever the check above decided, so the expanded branch below
+		// never runs and the group always takes the compact height.
+		superResolution_CameraInformationMustChooseCameraLabel.Visible = false;
+		if (superResolution_CameraInformationMustChooseCameraLabel.Visible)
+		{
+			int heightOfDropdownWhenExpanded;
+			if (useSmallFonts)
+			{
+				heightOfDropdownWhenExpanded = superResolution_FLansComboBox.Height + 108;
+			}
+			else
+			{
+				heightOfDropdownWhenExpanded = 110 + 36;
+			}
+			superResolution_CameraInformationGroup.Size = new Size(superResolution_CameraInformationGroup.Size.Width, heightOfDropdownWhenExpanded);
+
+			superResolution_AdvancedControlsDropdown.Location = new Point(superResolution_CameraInformationGroup.Location.X,
+				superResolution_CameraInformationGroup.Size.Height + superResolution_CameraInformationGroup.Location.Y + 10);
+		}
+		else
+		{
+			// Compact layout: the group is the f-number combo height plus 68 pixels, and the
+			// advanced dropdown sits 10 pixels below the group's bottom edge.
+			superResolution_CameraInformationGroup.Size = new Size(superResolution_CameraInformationGroup.Size.Width, superResolution_FLansComboBox.Height + 68);
+
+			superResolution_AdvancedControlsDropdown.Location = new Point(superResolution_CameraInformationGroup.Location.X,
+				superResolution_CameraInformationGroup.Size.Height + superResolution_CameraInformationGroup.Location.Y + 10);
+		}
+	}
+	
+	private bool CheckCameraModel()
+	{
+		// When the bindings report that no model change is needed, the model taken from the image
+		// counts as valid even with nothing chosen in the combo.
+		if (!WmEXIFParameterModelBindings.Instance.DoIneedChangeModelCamera())
+		{
+			return true;
+		}
+		return (superResolution_CameraModelComboBox.SelectedIndex > 0);
+	}
+	private bool CheckCameraFNumber()
+	{
+		return (superResolution_FLansComboBox.SelectedIndex > 0);
+	}
+
+
+	string GetTextForMustChooseCamera()
+	{
+		return "Super resolution will be active when you have chosen a camera and f/# number from the list above.";
+	}
+
+	#region WmParameterPanel overrides
+
+		//---------------------------------------------------------------------------
+		protected override Control[] GetOrderedArrayOfControlsForTabOrdering()
+		{
+			// The array is sized from a count outside this class; only the first seven slots are
+			// filled here, and any extra slots stay null.
+			int unordered_member_count = (int) (Module.unordered_member_count);
+			Control[] orderedArrayOfControlsForTabOrdering = new Control[unordered_member_count];
+			orderedArrayOfControlsForTabOrdering[0] = superResolution_UseSuperResolutionCheckbox;
+			orderedArrayOfControlsForTabOrdering[1] = superResolution_CameraManufacturerCombobox;
+			orderedArrayOfControlsForTabOrdering[2] = superResolution_CameraModelComboBox;
+			orderedArrayOfControlsForTabOrdering[3] = superResolution_AdvancedRadiusUpDownEdit;
+			orderedArrayOfControlsForTabOrdering[4] = superResolution_AdvancedRadiusSlider;
+			orderedArrayOfControlsForTabOrdering[5] = superResolution_AdvancedThresholdUpDownEdit;
+			orderedArrayOfControlsForTabOrdering[6] = superResolution_AdvancedThresholdSlider;
+		
+			return orderedArrayOfControlsForTabOrdering;
+		}
+	
+		//---------------------------------------------------------------------------
+		protected override void SetAllParameterToDefaults()
+		{
+			superResolution_AdvancedThresholdSlider.Value = 0;
+			superResolution_UseSuperResolutionCheckbox.Checked = false;
+			superResolution_UseSuperResolutionCheckbox.Checked = false;
+			superResolution_AdvancedQualityGoodCheckbox.Checked = true;
+			ToggleAdvancedControlsEnabled();
+		}
+
+		//---------------------------------------------------------------------------
+		protected override void AddDataBindings()
+		{
+			SetAppropriateQualityButton();
+			ToggleAdvancedControlsEnabled();
+			// With a maximum of 1, the slider's whole range maps to values from 0 to 1.
+			AddBindingForSliderAndUpDownEdit("Value", WmParameterModelDataBindings.Instance, "SuperResolutionRadius", superResolution_AdvancedRadiusSlider, superResolution_AdvancedRadiusUpDownEdit, kMaxValueforSuperResRadius, false);
+			AddBindingForSliderAndUpDownEdit("Value", WmParameterModelDataBindings.Instance, "SuperResolutionThreshold", superResolution_AdvancedThresholdSlider, superResolution_AdvancedThresholdUpDownEdit, kMaxValueforSuperResThreshold, false);
+	
+		// Setting the manufacturer from the model must not be treated as a user change; the flag
+		// is raised again before the model is set so later user edits are processed.
+		processChangesInManufacturerSelection = false;
+		
+		SetManufacturerFromSelected();
+		
+		processChangesInManufacturerSelection = true;
+		SetModelFromSelected();
+		// The model read back from the combo, not the stored value, is written to the model
+		// bindings; if the stored model is not in the list this writes null.
+		string modelInEXIF = superResolution_CameraModelComboBox.SelectedItem as string;
+
+		WmEXIFParameterModelBindings.Instance.SelectedModel = modelInEXIF;
+
+		}
+
+		//---------------------------------------------------------------------------
+		protected override void RemoveDataBindings()
+		{
+			// Stops manufacturer changes from reaching the model while the bindings are being torn
+			// down.
+			processChangesInManufacturerSelection = false;
+			superResolution_UseSuperResolutionCheckbox.DataBindings.Clear();
+			superResolution_AdvancedThresholdSlider.DataBindings.Clear();
+			superResolution_AdvancedThresholdUpDownEdit.DataBindings.Clear();
+			superResolution_AdvancedRadiusSlider.DataBindings.Clear();
+			superResolution_AdvancedRadiusUpDownEdit.DataBindings.Clear();
+		}
+
+		private void ToggleAdvancedControlsEnabled()
+		{
+			superResolution_AdvancedThresholdLabel.Enabled = true;
+			superResolution_AdvancedThresholdSlider.Enabled = true;
+			superResolution_AdvancedThresholdUpDownEdit.Enabled = true;
+			superResolution_AdvancedThresholdUnitLabel.Enabled = true;
+			superResolution_AdvancedRadiusLabel.Enabled = true;
+			superResolution_AdvancedRadiusSlider.Enabled = true;
+			superResolution_AdvancedRadiusUpDownEdit.Enabled = true;
+			superResolution_AdvancedRadiusUnitLabel.Enabled = true;
+		}
+		
+
+		//---------------------------------------------------------------------------
+		// Call once only
+		protected void DoOneTimeInitialisation()
+		{
+			WmParameterPanel.InitialiseSliderScaleFromValueHolderModel(superResolution_AdvancedThresholdSlider);
+			superResolution_AdvancedThresholdSlider.Scroll += new EventHandler(this.SuperResolutionThreshold_OnScroll);
+			superResolution_AdvancedThresholdUpDownEdit.ValueChanged += new EventHandler(SuperResolutionThresholdUpDownEdit_ValueChanged);
+
+			WmParameterPanel.InitialiseSliderScaleFromValueHolderModel(superResolution_AdvancedRadiusSlider);
+			superResolution_AdvancedRadiusSlider.Scroll += new EventHandler(this.SuperResolutionRadius_OnScroll);
+			superResolution_AdvancedRadiusUpDownEdit.ValueChanged += new EventHandler(SuperResolutionRadiusUpDownEdit_ValueChanged);
+
+			superResolution_UseSuperResolutionCheckbox.CheckedChanged += new EventHandler(this.UseSuperResolutionCheckbox_Checked);
+			
+			superResolution_AdvancedQualityDraftCheckbox.CheckedChanged += new EventHandler(this.SuperResolutionQualityRadio_Checked);
+			superResolution_AdvancedQualityFastCheckbox.CheckedChanged += new EventHandler(this.SuperResolutionQualityRadio_Checked);
+			superResolution_AdvancedQualityGoodCheckbox.CheckedChanged += new EventHandler(this.SuperResolutionQualityRadio_Checked);
+			superResolution_AdvancedQualityVeryGoodCheckbox.CheckedChanged += new EventHandler(this.SuperResolutionQualityRadio_Checked);
+
+
+			RepopulateManufacturerList();
+			RepopulateModelList();
+			// The selection handlers are attached after the lists are first filled, so filling
+			// them at start-up does not write back to the model.
+			superResolution_CameraManufacturerCombobox.SelectedIndexChanged += new EventHandler(this.SuperResolution_CameraManufacturerCombobox_SelectedItemChanged);
+			superResolution_CameraModelComboBox.SelectedIndexChanged += new EventHandler(this.SuperResolution_CameraModelCombobox_SelectedItemChanged);
+			superResolution_FLansComboBox.SelectedIndexChanged += new EventHandler(this.SuperResolution_FLans_SelectedItemChanged);
+			
+		}
+
+	//---------------------------------------------------------------------------
+	protected override void RegisterPanelControlsForEntryBasedOnReturn()
+	{
+	}
+	#endregion
+	
+	
+	
+	private void DisableOrEnableFLansCombo(  [MarshalAs(UnmanagedType.U1)]bool a_bool) {
+		superResolution_FLansComboBox.Enabled = a_bool;
+	}
+	
+	private void ChangeFlansByModel([In] String a_sModel) {
+		WmEXIFParameterModelBindings instance = WmEXIFParameterModelBindings.Instance;
+
+		bool successful = Module.WasSuccessful(WmEXIFParameterModelBindings.GetPixelSizeAndFStopFromEXIF());
+
+		// The f-number is taken from the image metadata only while no camera model is chosen and
+		// the metadata was read; otherwise the current f-number is kept.
+		if(WmEXIFParameterModelBindings.Instance.NoCameraModelSelected && successful)
+		{	
+			String flans = WmEXIFParameterModelBindings.Instance.getFlansFromExif();
+			superResolution_FLansComboBox.SelectedItem = flans;
+		}
+	}
+	private void SetupFlans(){
+		WmEXIFParameterModelBindings instance = WmEXIFParameterModelBindings.Instance;
+	
+		//if there is exif data only we follow this
+		bool successful = Module.WasSuccessful(WmEXIFParameterModelBindings.GetPixelSizeAndFStopFromEXIF());
+		// Without readable metadata the first entry is selected, which every check here treats as
+		// "nothing chosen". This needs at least one item in the list.
+		if(successful){
+			String flans = WmEXIFParameterModelBindings.Instance.getFlansFromExif(); 
+			superResolution_FLansComboBox.SelectedItem = flans;
+		} else {
+			// Throws if the f-number list is empty.
+			superResolution_FLansComboBox.SelectedItem = superResolution_FLansComboBox.Items[0].ToString();
+		}
+	}
+
+	public override void Dispose(
+		[MarshalAs(UnmanagedType.U1)]bool disposing
+	)
+	{
+		if(disposing && (components != null))
+			{
+				components.Dispose();
+				// Disposed only in the branch where components is not null.
+				updateHandler.Dispose();
+			}
+		base.Dispose(disposing);
+	}
+	
+	//Updates controls that depend on the image and is guarded for there being no image
+
+	//--------------------------------------------------------------------------
+	protected override void EnableControlsDynamicallyGivenThatTheresAnImageOpenThatIsntBeingProcessed()
+	{
+		bool superResChecked = superResolution_UseSuperResolutionCheckbox.Checked;
+		// The model flag always follows the check box; the later test cannot change it.
+		WmParameterModelDataBindings.Instance.UseSuperResolution = superResChecked;
+		
+		
+		
+		if(!superResChecked){
+			WmParameterModelDataBindings.Instance.UseSuperResolution = false;
+		}
+	
+		superResolution_UseSuperResolutionCheckbox.Enabled = true;
+		// Despite the name, true means super resolution is on and the camera controls are enabled.
+		bool collapsed = WmParameterModelDataBindings.Instance.UseSuperResolution;
+		
+		bool showMustChooseCamera;
+		// Unlike the camera-selection method, this ignores whether a model has already been
+		// chosen, so the prompt and tooltips show whenever choosing is allowed.
+		if (WmEXIFParameterModelBindings.Instance.AllowChooseCamera && superResChecked &&
+			!WmEXIFParameterModelBindings.Instance.CameraSettingsAreCorrupted)
+		{
+			showMustChooseCamera = true;
+		}
+		else
+		{
+			showMustChooseCamera = false;
+		}
+
+		// enabled
+		superResolution_CameraInformationGroup.Enabled = collapsed;
+
+			superResolution_CameraManufacturerCombobox.Enabled = WmEXIFParameterModelBindings.Instance.DoIneedChangeModelCamera();
+			superResolution_CameraModelComboBox.Enabled = WmEXIFParameterModelBindings.Instance.DoIneedChangeModelCamera();
+		
+		superResolution_FLansComboBox.Enabled = collapsed;
+		
+		superResolution_CameraInformatedAutomatedLabel.Enabled = collapsed;
+		
+
+
+			// visible
+			if (!ThereIsAnImageOpen())
+			{
+				superResolution_CameraInformatedAutomatedLabel.Text = "There is no image open.";
+			}
+			else
+				if (!superResChecked)
+				{
+					superResolution_CameraInformatedAutomatedLabel.Text = "Not enough info present for modelling.";
+				}
+			else if (!collapsed)
+			{
+				superResolution_CameraInformatedAutomatedLabel.Text = "Super resolution is not enabled.";
+			}
+			else if (WmEXIFParameterModelBindings.Instance.CameraSettingsAreCorrupted)
+			{
+				superResolution_CameraInformatedAutomatedLabel.Text = "No camera profiles loaded";
+			}
+			else if (!showMustChooseCamera)
+			{
+				superResolution_CameraInformatedAutomatedLabel.Text = "Using information from image.";
+			}
+			else
+			{
+				superResolution_CameraInformatedAutomatedLabel.Text = "Choose a camera from the list.";
+			}
+
+		superResolution_CameraManufacturerCombobox.Visible =
+		superResolution_CameraModelComboBox.Visible =
+		superResolution_FLansComboBox.Visible = 
+		superResolution_UseSuperResolutionCheckbox.Checked;
+		// The status label is always hidden after its text is set.
+		superResolution_CameraInformatedAutomatedLabel.Visible = false;
+
+		if (collapsed && showMustChooseCamera)
+		{
+			SetToolTipsForCameraCombos();
+		}
+		else
+		{
+			cameraInformationPromptOTip.RemoveAll();
+		}
+		EnableControlsBasedOnCameraSelection();
+		return;
+	}
+
+	void ResetFLans()
+	{
+		superResolution_FLansComboBox.SelectedIndex = 0;	
+	}
+
+	private void UseSuperResolutionCheckbox_Checked(object sender, 
+		EventArgs e) {
+
+		if (ListenToEvents())
+		{
+			//Model update
+
+			WmParameterModelDataBindings.Instance.UseSuperResolution = superResolution_UseSuperResolutionCheckbox.Checked;
+
+			//View update
+			EnableControlsDynamically();
+		}
+	}
+
+
+	//----------------------------------------------------------------------------------
+
+	private void SuperResolutionThreshold_OnScroll(object sender, EventArgs e)
+	{
+		if (ListenToEvents())
+		{
+			// The slider position is scaled to a float up to kMaxValueforSuperResThreshold before
+			// it is stored.
+			WmParameterModelDataBindings.Instance.SuperResolutionThreshold =
+				WmBindingForSlider.GetSliderValueScaledToFloat(superResolution_AdvancedThresholdSlider.Value, kMaxValueforSuperResThreshold);
+		}
+	}
+
+	private void SuperResolutionRadius_OnScroll(object sender, EventArgs e)
+	{
+		if (ListenToEvents())
+		{
+			WmParameterModelDataBindings.Instance.SuperResolutionRadius =
+				WmBindingForSlider.GetSliderValueScaledToFloat(superResolution_AdvancedRadiusSlider.Value, kMaxValueforSuperResRadius);
+		}
+	}
+
+	/// <summary>
+	/// This handler does not check ListenToEvents, so a value set by code also reaches the model.
+	/// </summary>
+	private void SuperResolutionThresholdUpDownEdit_ValueChanged(object sender, EventArgs e)
+	{
+		decimal upDownEditValue = superResolution_AdvancedThresholdUpDownEdit.Value;
+		WmParameterModelDataBindings.Instance.SuperResolutionThreshold =
+			WmBindingForNumericUpDown.GetUpDownValueScaledToFloat(upDownEditValue, false);
+	}
+
+	private void SuperResolutionRadiusUpDownEdit_ValueChanged(object sender, EventArgs e)
+	{
+		decimal upDownEditValue = superResolution_AdvancedRadiusUpDownEdit.Value;
+		WmParameterModelDataBindings.Instance.SuperResolutionRadius =
+			WmBindingForNumericUpDown.GetUpDownValueScaledToFloat(upDownEditValue, false);
+		return;
+	}
+
+	private void SuperResolutionQualityRadio_Checked(object sender, EventArgs e)
+	{
+		if (ListenToEvents())
+		{
+			// Every quality radio button shares this handler; only the newly checked one writes,
+			// so the button being unchecked does not overwrite the choice.
+			RadioButton radioButton = (RadioButton)sender;
+			if (radioButton.Checked)
+			{
+				int quality = GetQualityForRadioButton(radioButton);
+				WmParameterModelDataBindings.Instance.SuperResolutionQuality = quality;
+			}
+		}
+	}
+
+	void SetAppropriateQualityButton()
+	{
+		int quality = WmParameterModelDataBindings.Instance.SuperResolutionQuality;
+		RadioButton radioButton = GetRadioButtonForQuality(quality);
+		// Checking this button raises the shared handler, which writes the same quality back to
+		// the model.
+		radioButton.Checked = true;
+	}
+	
+	bool processChangesInManufacturerSelection = false;
+	//called when manufacturer is changed
+	void SuperResolution_CameraManufacturerCombobox_SelectedItemChanged(
+		Object sender, 
+		EventArgs e) 
+	{
+		if(processChangesInManufacturerSelection){
+			String manufacturer = (superResolution_CameraManufacturerCombobox.SelectedItem) as string;
+			WmEXIFParameterModelBindings.Instance.SelectedManufacturer = manufacturer;
+			// Changing the manufacturer resets the model in the bindings, so the combo is brought
+			// in line with that reset before the list is rebuilt.
+			SetModelFromSelected(); //the model is set to what the model is, as reset by the manufacturer being changed
+		}
+		// The model list is rebuilt even when the change is not processed, so the list always
+		// matches the manufacturer shown.
+		RepopulateModelList();
+	}
+	
+	//called when model is changed
+	void SuperResolution_CameraModelCombobox_SelectedItemChanged(
+		Object sender, 
+		EventArgs e) 
+	{				
+		String model = (superResolution_CameraModelComboBox.SelectedItem) as string;
+		
+			WmEXIFParameterModelBindings.Instance.SelectedModel = model;
+			ChangeFlansByModel( model );
+			EnableControlsBasedOnCameraSelection();
+
+
+}
+	
+	void SuperResolution_FLans_SelectedItemChanged(
+		Object sender, 
+		EventArgs e) 
+	{	
+		String selectedFLans = (superResolution_FLansComboBox.SelectedItem) as string;
+		WmEXIFParameterModelBindings.Instance.SelectedFLans(selectedFLans);
+		
+		// The same rule as CheckCameraModel and CheckCameraFNumber, but here a model choice is
+		// always required.
+		if(superResolution_FLansComboBox.SelectedIndex > 0 &&
+			superResolution_CameraModelComboBox.SelectedIndex > 0 &&
+			WmParameterModelDataBindings.Instance.UseSuperResolution){
+			superResolution_AdvancedControlsDropdown.Enabled = true;
+		} else {
+			superResolution_AdvancedControlsDropdown.Enabled = false;
+		}
+		
+	}
+	
+
+	private WmParameterPanelSuperResolutionMessageHandlerWrapper updateHandler;
+
+
+	
+	public WmParameterPanelInitialDeconvolution([MarshalAs(UnmanagedType.U1)] bool useSmallFonts): base(useSmallFonts){
+		processChangesInManufacturerSelection = false;
+		InitializeComponent();
+		Size theSize = Size;
+		initialSize = theSize;
+		InitializeMustChooseCameraLabel();
+
+		// Event handlers are attached here, after the controls and the label exist, and must be
+		// attached only once or each change would be handled twice.
+		DoOneTimeInitialisation();
+		
+		InitiallyEnableOrDisableControls();
+		RegisterPanelControlsForEntryBasedOnReturn();
+		
+		// The f-number list depends on the selected model and the image metadata, so it is filled
+		// only when an image is open.
+		if(ThereIsAnImageOpen()){
+			InitFLansList();
+			SetupFlans();
+		}
+		
+		// Created last so that it only sees a fully built panel; it is disposed together with the
+		// components in Dispose.
+		updateHandler = new WmParameterPanelSuperResolutionMessageHandlerWrapper(this);
+		return;
+	}
+	
+	private void RepopulateManufacturerList(){
+		superResolution_CameraManufacturerCombobox.Items.Clear();
+		IEnumerator it = WmEXIFParameterModelBindings.Instance.GetAllManufacturers().GetEnumerator();
+		if(it.MoveNext()) { do {
+			superResolution_CameraManufacturerCombobox.Items.Add(it.Current);
+		} while(it.MoveNext()); };
+		SetManufacturerFromSelected();
+	}
+	
+	private void RepopulateModelList(){
+		superResolution_CameraModelComboBox.Items.Clear();
+		IEnumerator it = WmEXIFParameterModelBindings.Instance.GetAllModelsForCurrentManufacturer().GetEnumerator();
+		if(it.MoveNext()) { do {
+			superResolution_CameraModelComboBox.Items.Add(it.Current);
+		} while(it.MoveNext()); };
+		SetModelFromSelected();
+	}
+
+	private void RepopulateFLansList(){		
+		superResolution_FLansComboBox.Items.Clear();
+		// SelectedItem is null when no model is chosen, so this throws; callers must make sure a
+		// model is selected first.
+		IEnumerator it = WmEXIFParameterModelBindings.Instance.GetAllFLans(superResolution_CameraModelComboBox.SelectedItem.ToString()).GetEnumerator();
+		if(it.MoveNext()) { do {
+			superResolution_FLansComboBox.Items.Add(it.Current);
+		} while(it.MoveNext()); };
+	}
+	
+	private void InitFLansList() {	
+		superResolution_FLansComboBox.Items.Clear();
+		IEnumerator it = WmEXIFParameterModelBindings.Instance.GetAllFLans(superResolution_CameraModelComboBox.SelectedItem.ToString()).GetEnumerator();
+		if(it.MoveNext()) { do {
+			superResolution_FLansComboBox.Items.Add(it.Current);
+		} while(it.MoveNext()); };
+	}
+	
+	private void SetManufacturerFromSelected(){
+		// The flag is cleared while the selection is set from the model, so the manufacturer
+		// handler does not write the same value back or reset the model; it is always left true on
+		// exit.
+		processChangesInManufacturerSelection = false;
+		superResolution_CameraManufacturerCombobox.SelectedItem = WmEXIFParameterModelBindings.Instance.SelectedManufacturer;
+		processChangesInManufacturerSelection = true;
+	}
+	
+	private void SetModelFromSelected(){
+		superResolution_CameraModelComboBox.SelectedItem = WmEXIFParameterModelBindings.Instance.SelectedModel;
+	}
+	
+	/// <summary>
+	/// The f-number list is filled from the model selected before the update, so it may lag one
+	/// step behind the new model.
+	/// </summary>
+	public void ForceCameraAndSpeedUpdates(){
+		InitFLansList();
+		// The manufacturer is set before the model so the model list matches it; the f-number is
+		// set last.
+		SetManufacturerFromSelected();
+		SetModelFromSelected();
+		SetupFlans();
+		SetAppropriateQualityButton();
+	}
+}
+// ---------------------------------------------------------------------------

@@ -1,0 +1,108 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.Collections;
+using System.Drawing;
+
+/// <summary>
+/// Panel that scrolls and holds stacked child controls. The constructor flag picks whether the
+/// children's bottom or right edges are measured.
+/// </summary>
+class WmResizableControlContainerPanel : Panel
+{
+	public static int indentForChildren = 6;
+	public static int separator = 4;
+	public static int spaceAtEdgeOfPanel = 8;
+
+	bool allowExpansionDownRatherThanRight;
+
+	public WmResizableControlContainerPanel(bool allowExpansionDownRatherThanRight_ )
+	{
+		allowExpansionDownRatherThanRight = allowExpansionDownRatherThanRight_;
+
+		// Layout is suspended while the panel is set up, and resuming with false skips an
+		// immediate layout pass.
+		this.SuspendLayout();
+		this.AutoScroll = true;
+		this.BorderStyle = BorderStyle.FixedSingle;
+
+		this.Layout += new LayoutEventHandler(this.WmResizableControlContainerPanel_LayoutChange);
+
+		this.ResumeLayout(false);
+	}
+
+	public void DisposeOfAllOfChildPanels()
+	{
+		this.SuspendLayout();
+
+		// Copy the children first, since removing them while enumerating Controls would change the
+		// collection mid-loop.
+		Control[] children = new Control[this.Controls.Count];
+		this.Controls.CopyTo(children, 0);
+		IEnumerator enumerator = children.GetEnumerator();
+		if (enumerator.MoveNext())
+			do
+			{
+				Control control = (Control) enumerator.Current;
+				// Children are only removed from the panel, not disposed here.
+				this.Controls.Remove(control);
+			} while (enumerator.MoveNext());
+
+		this.ResumeLayout(false);
+	}
+
+	public void ShuffleInitialLayoutOfDropDowns()
+	{
+	}
+
+	private void WmResizableControlContainerPanel_LayoutChange(object __unnamed000, LayoutEventArgs e)
+	{
+		// Stays 0 when there are no children.
+		int largestExtentOfChildren = 0;
+
+		IEnumerator enumerator = this.Controls.GetEnumerator();
+		if (enumerator.MoveNext())
+			do
+			{
+				Control control = enumerator.Current as Control;
+
+				Point positionIncludingSize = new Point(control.Width, control.Height);
+
+				Size size = new Size(positionIncludingSize);
+
+				Point location = control.Location;
+
+				// Far edge of the child: for example, location (10, 20) plus size 100x30 gives
+				// (110, 50).
+				Point farEdgeOfControl = location + size;
+
+				Point p = farEdgeOfControl;
+
+                if (allowExpansionDownRatherThanRight)
+                {
+                    if (p.Y > largestExtentOfChildren)
+                        largestExtentOfChildren = p.Y;
+                }
+                else
+                {
+                    if (p.X > largestExtentOfChildren)
+                        largestExtentOfChildren = p.X;
+                }
+			} while (enumerator.MoveNext());
+
+        if (allowExpansionDownRatherThanRight)
+        {
+            Size d = this.Size;
+
+            Size d_ = this.Size;
+            d_.Height = d.Height + spaceAtEdgeOfPanel;
+        }
+        else
+        {
+            Size d = this.Size;
+
+            Size d_ = this.Size;
+            d_.Width = d.Width + spaceAtEdgeOfPanel;
+        }
+	}
+}

@@ -1,0 +1,559 @@
+using System;
+using System.Runtime.CompilerServices;
+
+internal partial class WmUISpecificParameterModelDataBindings
+{
+	/// <summary>
+	/// Raises change events for the size, resolution, unit and crop settings held in the native
+	/// parameter model. Each setter writes to the model first, then raises the events that bound
+	/// controls need in order to re-read their values.
+	/// </summary>
+	private EventHandler outputWidthChanged;
+
+	private EventHandler outputHeightChanged;
+
+	private EventHandler documentOutputWidthChanged;
+
+	private EventHandler documentOutputHeightChanged;
+
+	private EventHandler outputResolutionChanged;
+
+	private EventHandler outputSizeUnitChanged;
+
+	private EventHandler documentOutputSizeUnitChanged;
+
+	private EventHandler outputResolutionUnitChanged;
+
+	private EventHandler cropModeIsPhotographerModeChanged;
+
+	/// <summary>
+	/// This is the only instance: the constructor is private and the static constructor creates it
+	/// once.
+	/// </summary>
+	private static WmUISpecificParameterModelDataBindings staticInstance;
+
+	public unsafe string OutputWidth
+	{
+		set
+		{
+			// float.Parse uses the current culture. Text that isn't a number, or null, throws
+			// before the model is written, so no event fires.
+			if (!ReferenceEquals(value, OutputWidth))
+			{
+				Module.zyl(Module.tjb(Module.thd()), float.Parse(value));
+				// Both the pixel and the document size bindings are refreshed, and only after the
+				// model holds the new value, so handlers read back the new value.
+				FirePixelAndDocumentChangedEvents();
+			}
+		}
+	}
+
+	public virtual void OnOutputWidthChanged()
+	{
+		// This unlocked check skips taking the lock when nobody listens; raise_OutputWidthChanged
+		// checks again under the lock.
+		if (outputWidthChanged != null)
+		{
+			raise_OutputWidthChanged(this, EventArgs.Empty);
+		}
+	}
+
+	public unsafe string OutputHeight
+	{
+		set
+		{
+			if (!ReferenceEquals(value, OutputHeight))
+			{
+				// As with OutputWidth, a parse failure leaves both the model and the bindings
+				// untouched.
+				Module.zyn(Module.tjb(Module.thd()), float.Parse(value));
+				FirePixelAndDocumentChangedEvents();
+			}
+		}
+	}
+
+	public virtual void OnOutputHeightChanged()
+	{
+		if (outputHeightChanged != null)
+		{
+			raise_OutputHeightChanged(this, EventArgs.Empty);
+		}
+	}
+
+	public unsafe string DocumentOutputWidth
+	{
+		set
+		{
+			if (!ReferenceEquals(value, DocumentOutputWidth))
+			{
+				Module.zyr(Module.tjb(Module.thd()), float.Parse(value));
+				// The document size is always refreshed. The resample flag decides what is
+				// announced next: with it on, pixel width and height follow; with it off, the
+				// resolution event fires instead.
+				FireDocumentChangedEvents();
+				if (ResampleRatherThanAdjustResolution)
+				{
+					FirePixelChangedEvents();
+				}
+				else
+				{
+					OnOutputResolutionChanged();
+				}
+			}
+		}
+	}
+
+	public virtual void OnDocumentOutputWidthChanged()
+	{
+		if (documentOutputWidthChanged != null)
+		{
+			raise_DocumentOutputWidthChanged(this, EventArgs.Empty);
+		}
+	}
+
+	public unsafe string DocumentOutputHeight
+	{
+		set
+		{
+			if (!ReferenceEquals(value, DocumentOutputHeight))
+			{
+				Module.zyt(Module.tjb(Module.thd()), float.Parse(value));
+				FireDocumentChangedEvents();
+				if (ResampleRatherThanAdjustResolution)
+				{
+					FirePixelChangedEvents();
+				}
+				else
+				{
+					OnOutputResolutionChanged();
+				}
+			}
+		}
+	}
+
+	public virtual void OnDocumentOutputHeightChanged()
+	{
+		if (documentOutputHeightChanged != null)
+		{
+			raise_DocumentOutputHeightChanged(this, EventArgs.Empty);
+		}
+	}
+
+	/// <summary>
+	/// Setting this raises no event, so controls bound to it are not told of a change. It only
+	/// decides which events the document-size setters raise.
+	/// </summary>
+	public unsafe bool ResampleRatherThanAdjustResolution
+	{
+		get
+		{
+			return Module.zyx(Module.tjb(Module.thd()));
+		}
+		set
+		{
+			XUISpecificParameterModel* model = Module.tjb(Module.thd());
+			// The model is written only when the flag actually differs from its current value.
+			if (value != ResampleRatherThanAdjustResolution)
+			{
+				Module.zyy(model, value);
+			}
+		}
+	}
+
+	public unsafe string OutputResolution
+	{
+		set
+		{
+			if (!ReferenceEquals(value, OutputResolution))
+			{
+				Module.zyw(Module.tjb(Module.thd()), float.Parse(value));
+				OnOutputResolutionChanged();
+			}
+		}
+	}
+
+	/// <summary>
+	/// Width and height are re-raised together with the resolution, but only when the resolution
+	/// event has a subscriber. With none, width and height listeners get nothing from this method.
+	/// </summary>
+	public virtual void OnOutputResolutionChanged()
+	{
+		if (outputResolutionChanged != null)
+		{
+			raise_OutputResolutionChanged(this, EventArgs.Empty);
+			raise_OutputHeightChanged(this, EventArgs.Empty);
+			raise_OutputWidthChanged(this, EventArgs.Empty);
+		}
+	}
+
+	public unsafe int OutputSizeUnit
+	{
+		get
+		{
+			return Module.aaah(Module.tjb(Module.thd()));
+		}
+		set
+		{
+			// Only a real change writes the unit. Width and height are re-raised because their
+			// displayed values are expressed in this unit.
+			if (value != OutputSizeUnit)
+			{
+				Module.aaai(Module.tjb(Module.thd()), value);
+				OnOutputSizeUnitChanged();
+			}
+		}
+	}
+
+	/// <summary>
+	/// The same gating as for resolution applies: width and height follow only if the unit event
+	/// has a subscriber.
+	/// </summary>
+	public virtual void OnOutputSizeUnitChanged()
+	{
+		if (outputSizeUnitChanged != null)
+		{
+			raise_OutputSizeUnitChanged(this, EventArgs.Empty);
+			raise_OutputHeightChanged(this, EventArgs.Empty);
+			raise_OutputWidthChanged(this, EventArgs.Empty);
+		}
+	}
+
+	/// <summary>
+	/// A unit value of 0 stands for pixels.
+	/// </summary>
+	public bool OutputSizeUnitIsPixels()
+	{
+		return OutputSizeUnit == 0;
+	}
+
+	public unsafe int DocumentOutputSizeUnit
+	{
+		get
+		{
+			return Module.aaaj(Module.tjb(Module.thd()));
+		}
+		set
+		{
+			if (value != DocumentOutputSizeUnit)
+			{
+				Module.aaak(Module.tjb(Module.thd()), value);
+				OnDocumentOutputSizeUnitChanged();
+			}
+		}
+	}
+
+	/// <summary>
+	/// Only the document width and height follow a document unit change; pixel size listeners are
+	/// not notified.
+	/// </summary>
+	public virtual void OnDocumentOutputSizeUnitChanged()
+	{
+		if (documentOutputSizeUnitChanged != null)
+		{
+			raise_DocumentOutputSizeUnitChanged(this, EventArgs.Empty);
+			raise_DocumentOutputHeightChanged(this, EventArgs.Empty);
+			raise_DocumentOutputWidthChanged(this, EventArgs.Empty);
+		}
+	}
+
+	public unsafe int OutputResolutionUnit
+	{
+		get
+		{
+			return Module.aaay(Module.tjb(Module.thd()));
+		}
+		set
+		{
+			if (value != OutputResolutionUnit)
+			{
+				Module.aaaz(Module.tjb(Module.thd()), value);
+				OnOutputResolutionUnitChanged();
+			}
+		}
+	}
+
+	public virtual void OnOutputResolutionUnitChanged()
+	{
+		if (outputResolutionUnitChanged != null)
+		{
+			raise_OutputResolutionUnitChanged(this, EventArgs.Empty);
+			raise_OutputHeightChanged(this, EventArgs.Empty);
+			raise_OutputWidthChanged(this, EventArgs.Empty);
+		}
+	}
+
+	public unsafe bool CropModeIsPhotographerMode
+	{
+		get
+		{
+			return Module.zzd(Module.tjb(Module.thd()));
+		}
+		set
+		{
+			if (value != CropModeIsPhotographerMode)
+			{
+				Module.zze(Module.tjb(Module.thd()), value);
+				OnCropModeIsPhotographerModeChanged();
+			}
+		}
+	}
+
+	public virtual void OnCropModeIsPhotographerModeChanged()
+	{
+		if (cropModeIsPhotographerModeChanged != null)
+		{
+			raise_CropModeIsPhotographerModeChanged(this, EventArgs.Empty);
+		}
+	}
+
+	/// <summary>
+	/// Refreshes only the four size bindings. Resolution, units, the resample flag and crop mode
+	/// are not announced here.
+	/// </summary>
+	public void FireEventChangedForAll()
+	{
+		FirePixelAndDocumentChangedEvents();
+	}
+
+	private void FirePixelChangedEvents()
+	{
+		OnOutputHeightChanged();
+		OnOutputWidthChanged();
+	}
+
+	private void FireDocumentChangedEvents()
+	{
+		OnDocumentOutputHeightChanged();
+		OnDocumentOutputWidthChanged();
+	}
+
+	/// <summary>
+	/// Pixel events fire first, height before width, then the document events in the same order.
+	/// </summary>
+	private void FirePixelAndDocumentChangedEvents()
+	{
+		FirePixelChangedEvents();
+		FireDocumentChangedEvents();
+	}
+
+	static WmUISpecificParameterModelDataBindings()
+	{
+		staticInstance = new WmUISpecificParameterModelDataBindings();
+	}
+
+	private WmUISpecificParameterModelDataBindings()
+	{
+	}
+
+	public event EventHandler OutputWidthChanged
+	{
+		// Synchronized locks on this instance, so adding, removing and raising events never
+		// interleave, and all events share that one lock. Handlers run while the lock is held, so
+		// another thread touching any of these events waits until the handlers return.
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		add
+		{
+			outputWidthChanged = (EventHandler)Delegate.Combine(outputWidthChanged, value);
+		}
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		remove
+		{
+			outputWidthChanged = (EventHandler)Delegate.Remove(outputWidthChanged, value);
+		}
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	protected void raise_OutputWidthChanged(object sender, EventArgs e)
+	{
+		// Checked again under the lock, because a subscriber may have been removed after the
+		// caller's unlocked check.
+		if (outputWidthChanged != null)
+		{
+			outputWidthChanged(sender, e);
+		}
+	}
+
+	public event EventHandler OutputHeightChanged
+	{
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		add
+		{
+			outputHeightChanged = (EventHandler)Delegate.Combine(outputHeightChanged, value);
+		}
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		remove
+		{
+			outputHeightChanged = (EventHandler)Delegate.Remove(outputHeightChanged, value);
+		}
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	protected void raise_OutputHeightChanged(object sender, EventArgs e)
+	{
+		if (outputHeightChanged != null)
+		{
+			outputHeightChanged(sender, e);
+		}
+	}
+
+	public event EventHandler DocumentOutputWidthChanged
+	{
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		add
+		{
+			documentOutputWidthChanged = (EventHandler)Delegate.Combine(documentOutputWidthChanged, value);
+		}
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		remove
+		{
+			documentOutputWidthChanged = (EventHandler)Delegate.Remove(documentOutputWidthChanged, value);
+		}
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	protected void raise_DocumentOutputWidthChanged(object sender, EventArgs e)
+	{
+		if (documentOutputWidthChanged != null)
+		{
+			documentOutputWidthChanged(sender, e);
+		}
+	}
+
+	public event EventHandler DocumentOutputHeightChanged
+	{
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		add
+		{
+			documentOutputHeightChanged = (EventHandler)Delegate.Combine(documentOutputHeightChanged, value);
+		}
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		remove
+		{
+			documentOutputHeightChanged = (EventHandler)Delegate.Remove(documentOutputHeightChanged, value);
+		}
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	protected void raise_DocumentOutputHeightChanged(object sender, EventArgs e)
+	{
+		if (documentOutputHeightChanged != null)
+		{
+			documentOutputHeightChanged(sender, e);
+		}
+	}
+
+	public event EventHandler OutputResolutionChanged
+	{
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		add
+		{
+			outputResolutionChanged = (EventHandler)Delegate.Combine(outputResolutionChanged, value);
+		}
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		remove
+		{
+			outputResolutionChanged = (EventHandler)Delegate.Remove(outputResolutionChanged, value);
+		}
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	protected void raise_OutputResolutionChanged(object sender, EventArgs e)
+	{
+		if (outputResolutionChanged != null)
+		{
+			outputResolutionChanged(sender, e);
+		}
+	}
+
+	public event EventHandler OutputSizeUnitChanged
+	{
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		add
+		{
+			outputSizeUnitChanged = (EventHandler)Delegate.Combine(outputSizeUnitChanged, value);
+		}
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		remove
+		{
+			outputSizeUnitChanged = (EventHandler)Delegate.Remove(outputSizeUnitChanged, value);
+		}
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	protected void raise_OutputSizeUnitChanged(object sender, EventArgs e)
+	{
+		if (outputSizeUnitChanged != null)
+		{
+			outputSizeUnitChanged(sender, e);
+		}
+	}
+
+	public event EventHandler DocumentOutputSizeUnitChanged
+	{
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		add
+		{
+			documentOutputSizeUnitChanged = (EventHandler)Delegate.Combine(documentOutputSizeUnitChanged, value);
+		}
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		remove
+		{
+			documentOutputSizeUnitChanged = (EventHandler)Delegate.Remove(documentOutputSizeUnitChanged, value);
+		}
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	protected void raise_DocumentOutputSizeUnitChanged(object sender, EventArgs e)
+	{
+		if (documentOutputSizeUnitChanged != null)
+		{
+			documentOutputSizeUnitChanged(sender, e);
+		}
+	}
+
+	public event EventHandler OutputResolutionUnitChanged
+	{
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		add
+		{
+			outputResolutionUnitChanged = (EventHandler)Delegate.Combine(outputResolutionUnitChanged, value);
+		}
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		remove
+		{
+			outputResolutionUnitChanged = (EventHandler)Delegate.Remove(outputResolutionUnitChanged, value);
+		}
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	protected void raise_OutputResolutionUnitChanged(object sender, EventArgs e)
+	{
+		if (outputResolutionUnitChanged != null)
+		{
+			outputResolutionUnitChanged(sender, e);
+		}
+	}
+
+	public event EventHandler CropModeIsPhotographerModeChanged
+	{
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		add
+		{
+			cropModeIsPhotographerModeChanged = (EventHandler)Delegate.Combine(cropModeIsPhotographerModeChanged, value);
+		}
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		remove
+		{
+			cropModeIsPhotographerModeChanged = (EventHandler)Delegate.Remove(cropModeIsPhotographerModeChanged, value);
+		}
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	protected void raise_CropModeIsPhotographerModeChanged(object sender, EventArgs e)
+	{
+		if (cropModeIsPhotographerModeChanged != null)
+		{
+			cropModeIsPhotographerModeChanged(sender, e);
+		}
+	}
+}
