@@ -3,7 +3,7 @@
 /// slots. They also work on pointer pairs, vectors and a tree map through fixed byte offsets, and
 /// those offsets must match the layouts of the types involved.
 /// </summary>
-internal class Module {
+internal partial class Module {
     /// <summary>
     /// Assigns into an existing handle, so the slot at a must already hold an allocated one;
     /// nothing is allocated or freed here. Returns a so calls can chain.
@@ -88,7 +88,7 @@ internal class Module {
     public static unsafe void akna(boost.bwp* a) {
         uint b = (uint)(*(int*)((nint)a + 4));
         if (b != 0u) {
-            apnx(b);
+            apnx((boost.detail.sp_counted_base*)(b));
         }
     }
     /// <summary>
@@ -122,7 +122,7 @@ internal class Module {
     public static unsafe void aknq(boost.bnm* a) {
         uint b = (uint)(*(int*)((nint)a + 4));
         if (b != 0u) {
-            apny(b);
+            SpCountedBaseWeakRelease((boost.detail.sp_counted_base*)(b));
         }
     }
     [System.Runtime.CompilerServices.SpecialName]
@@ -182,7 +182,7 @@ internal class Module {
     public static unsafe void akod(boost.bnn* a) {
         uint b = (uint)(*(int*)((nint)a + 4));
         if (b != 0u) {
-            apny(b);
+            SpCountedBaseWeakRelease((boost.detail.sp_counted_base*)(b));
         }
     }
     [System.Runtime.CompilerServices.SpecialName]
@@ -202,7 +202,7 @@ internal class Module {
         int b = *(int*)((nint)r + 4);
         *(int*)c = b;
         if (b != 0) {
-            apno(b);
+            apno((boost.detail.sp_counted_base*)(b));
         }
         return a;
     }
@@ -214,7 +214,7 @@ internal class Module {
     }
     /// <summary>
     /// Makes pe share px and pn's count. The incoming count goes to apnp before pe's previous count
-    /// goes to apny. Keep this order, since both may be the same count. A null pe leaves everything
+    /// goes to SpCountedBaseWeakRelease. Keep this order, since both may be the same count. A null pe leaves everything
     /// unchanged.
     /// </summary>
     public static unsafe void akor(boost.detail.shared_count* pn,boost.bnm* pe,WImageOnBitmap* px) {
@@ -226,7 +226,7 @@ internal class Module {
             }
             uint b = (uint)(*(int*)((nint)pe + 4));
             if (b != 0u) {
-                apny(b);
+                SpCountedBaseWeakRelease((boost.detail.sp_counted_base*)(b));
             }
             *(int*)((nint)pe + 4) = (int)a;
         }
@@ -240,7 +240,7 @@ internal class Module {
             }
             uint b = (uint)(*(int*)((nint)pe + 4));
             if (b != 0u) {
-                apny(b);
+                SpCountedBaseWeakRelease((boost.detail.sp_counted_base*)(b));
             }
             *(int*)((nint)pe + 4) = (int)a;
         }
@@ -257,7 +257,7 @@ internal class Module {
         }
         uint c = (uint)(*(int*)((nint)a + 4));
         if (c != 0u) {
-            apny(c);
+            SpCountedBaseWeakRelease((boost.detail.sp_counted_base*)(c));
         }
         *(int*)((nint)a + 4) = (int)b;
     }
@@ -280,7 +280,7 @@ internal class Module {
     public static unsafe void akpw(boost.bww* a) {
         uint b = (uint)(*(int*)((nint)a + 4));
         if (b != 0u) {
-            apnx(b);
+            apnx((boost.detail.sp_counted_base*)(b));
         }
     }
     public static unsafe int akpx(SizeFixer.WImageViewCollectionController* a,cg* r) {
@@ -349,8 +349,8 @@ internal class Module {
         if (b != 0u) {
             std._Nonscalar_ptr_iterator_tag c, d;
             c = d;
-            akvy(b,*(int*)((nint)a + 8),(std.bxh*)a,c);
-            delete(*(int*)((nint)a + 4));
+            akvy((std.bxe*)(b),(std.bxe*)(*(int*)((nint)a + 8)),(std.bxh*)a,c);
+            delete((void*)(*(int*)((nint)a + 4)));
         }
         *(int*)((nint)a + 4) = 0;
         *(int*)((nint)a + 8) = 0;
@@ -376,7 +376,7 @@ internal class Module {
     public static unsafe void akrq(std.bxe* a) {
         uint b = (uint)(*(int*)((nint)a + 4));
         if (b != 0u) {
-            delete(b);
+            delete((void*)(b));
         }
         *(int*)((nint)a + 4) = 0;
         *(int*)((nint)a + 8) = 0;
@@ -515,7 +515,7 @@ internal class Module {
             akui(a);
         }
         c = _Capacity * 16u;
-        b = @new(c);
+        b = (int)(@new(c));
         *(int*)((nint)a + 4) = b;
         *(int*)((nint)a + 8) = b;
         *(int*)((nint)a + 12) = (int)c + b;
@@ -530,8 +530,8 @@ internal class Module {
         if (b != 0u) {
             std._Nonscalar_ptr_iterator_tag c, d;
             c = d;
-            akvy(b,*(int*)((nint)a + 8),(std.bxh*)a,c);
-            delete(*(int*)((nint)a + 4));
+            akvy((std.bxe*)(b),(std.bxe*)(*(int*)((nint)a + 8)),(std.bxh*)a,c);
+            delete((void*)(*(int*)((nint)a + 4)));
         }
         *(int*)((nint)a + 4) = 0;
         *(int*)((nint)a + 8) = 0;
@@ -597,7 +597,7 @@ internal class Module {
             akuo(a);
         }
         c = _Capacity * 16u;
-        b = @new(c);
+        b = (int)(@new(c));
         *(int*)((nint)a + 4) = b;
         *(int*)((nint)a + 8) = b;
         *(int*)((nint)a + 12) = (int)c + b;
@@ -610,7 +610,7 @@ internal class Module {
     public static unsafe void aktm(std.bxe* a) {
         uint b = (uint)(*(int*)((nint)a + 4));
         if (b != 0u) {
-            delete(b);
+            delete((void*)(b));
         }
         *(int*)((nint)a + 4) = 0;
         *(int*)((nint)a + 8) = 0;

@@ -98,12 +98,12 @@ internal unsafe partial class Module
             result = ~result;
         }
 
-        return result;
+        return (XPurgeable**)(result);
     }
 
     public static boost.brz* anhz(std.cea.iterator* self)
     {
-        return *(int*)self + 8;
+        return (boost.brz*)(*(int*)self + 8);
     }
 
     /// <summary>
@@ -141,20 +141,20 @@ internal unsafe partial class Module
 
     public static std.cea* anii(boost.cdz* self)
     {
-        return *(int*)(self);
+        return (std.cea*)(*(int*)(self));
     }
 
     [System.Runtime.CompilerServices.SpecialName]
     public static std.cea.iterator* anij(std.cea.iterator* self,
                                          std.ceb._Node* _Pnode)
     {
-        *(int*)self = _Pnode;
+        *(int*)self = (int)(_Pnode);
         return self;
     }
 
     public static boost.brz* anik(std.cea.const_iterator* self)
     {
-        return *(int*)self + 8;
+        return (boost.brz*)(*(int*)self + 8);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -166,7 +166,7 @@ internal unsafe partial class Module
 
     public static std.ceb._Node* anim(std.cea.const_iterator* self)
     {
-        return *(int*)(self);
+        return (std.ceb._Node*)(*(int*)(self));
     }
 
     public static boost.brz* anin(std.ceb._Node* _Pnode)
@@ -178,7 +178,7 @@ internal unsafe partial class Module
     public static std.cea.const_iterator* aniq(std.cea.const_iterator* self,
                                            std.ceb._Node* _Pnode)
     {
-        *(int*)self = _Pnode;
+        *(int*)self = (int)(_Pnode);
         return self;
     }
 
@@ -206,8 +206,8 @@ internal unsafe partial class Module
                                 std.ceb._Node* _Prevarg,
                                 boost.brz* _Myvalarg)
     {
-        *(int*)(self) = _Nextarg;
-        *(int*)((byte*)self + 4) = _Prevarg;
+        *(int*)(self) = (int)(_Nextarg);
+        *(int*)((byte*)self + 4) = (int)(_Prevarg);
         int counter;
         std.ceb._Node* value = (std.ceb._Node*)((byte*)self + 8);
         *(int*)value = *(int*)_Myvalarg;
@@ -219,7 +219,7 @@ internal unsafe partial class Module
         // teardown must keep these two calls paired.
         if (counter != 0)
         {
-            apno(counter);
+            apno((boost.detail.sp_counted_base*)(counter));
         }
 
         return self;
@@ -264,7 +264,7 @@ internal unsafe partial class Module
     public static void anjc(std.ceb._Node* self)
     {
         std.ceb._Node* value = (std.ceb._Node*)((byte*)self + 8);
-        { uint counter; counter = (uint)(*(int*)((byte*)value + 4)); if (counter != 0) apnx(counter); }
+        { uint counter; counter = (uint)(*(int*)((byte*)value + 4)); if (counter != 0) apnx((boost.detail.sp_counted_base*)(counter)); }
     }
 
     /// <summary>
@@ -378,11 +378,11 @@ internal unsafe partial class Module
     /// </summary>
     public static void anjs(boost.detail.ceh* self)
     {
-        std.cea* list = *(int*)((byte*)self + 12);
+        std.cea* list = (std.cea*)(*(int*)((byte*)self + 12));
         if (list != null)
         {
             anht(list);
-            delete(*(int*)((byte*)list + 4));
+            delete((void*)(*(int*)((byte*)list + 4)));
             *(int*)((byte*)list + 4) = 0;
             delete((void*)list);
         }
@@ -401,7 +401,7 @@ internal unsafe partial class Module
         if (list != null)
         {
             anht(list);
-            delete(*(int*)((byte*)list + 4));
+            delete((void*)(*(int*)((byte*)list + 4)));
             *(int*)((byte*)list + 4) = 0;
             delete((void*)list);
         }
@@ -414,7 +414,7 @@ internal unsafe partial class Module
     public static void* anjx(std.cea* self, uint flags)
     {
         anht(self);
-        delete(*(int*)((byte*)self + 4));
+        delete((void*)(*(int*)((byte*)self + 4)));
         *(int*)((byte*)self + 4) = 0;
         if ((flags & 1) != 0)
         {
@@ -427,14 +427,14 @@ internal unsafe partial class Module
     public static void anjy(std.cea* self)
     {
         anht(self);
-        delete(*(int*)((byte*)self + 4));
+        delete((void*)(*(int*)((byte*)self + 4)));
         *(int*)((byte*)self + 4) = 0;
     }
 
     public static void anjz(std.cea* self)
     {
         anht(self);
-        delete(*(int*)((byte*)self + 4));
+        delete((void*)(*(int*)((byte*)self + 4)));
         *(int*)((byte*)self + 4) = 0;
     }
 
@@ -464,7 +464,7 @@ internal unsafe partial class Module
 
     public static XShutDownTask** ankq(std.cek.iterator* self)
     {
-        return *(int*)self + 12;
+        return (XShutDownTask**)(*(int*)self + 12);
     }
 
     public static std.cek.iterator* ankr(std.cek.iterator* self)
@@ -510,12 +510,12 @@ internal unsafe partial class Module
     /// </summary>
     public static std.cem._Node** ankz(std.cek* self)
     {
-        return *(int*)((byte*)self + 4);
+        return (std.cem._Node**)(*(int*)((byte*)self + 4));
     }
 
     public static std.cem._Node** anla(std.cek* self)
     {
-        return *(int*)((byte*)self + 4) + 4;
+        return (std.cem._Node**)(*(int*)((byte*)self + 4) + 4);
     }
 
     public static XShutDownTask** anlc(XShutDownTask** _Val)
@@ -546,7 +546,7 @@ internal unsafe partial class Module
     public static std.cek.iterator* anlf(std.cek.iterator* self,
                                          std.cem._Node* _Pnode)
     {
-        *(int*)self = _Pnode;
+        *(int*)self = (int)(_Pnode);
         return self;
     }
 
@@ -558,7 +558,7 @@ internal unsafe partial class Module
 
     public static XShutDownTask** anlh(std.cek.const_iterator* self)
     {
-        return *(int*)self + 12;
+        return (XShutDownTask**)(*(int*)self + 12);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -570,7 +570,7 @@ internal unsafe partial class Module
 
     public static std.cem._Node* anlj(std.cek.const_iterator* self)
     {
-        return *(int*)(self);
+        return (std.cem._Node*)(*(int*)(self));
     }
 
     public static sbyte* anlk(std.cem._Node* _Pnode)
@@ -598,7 +598,7 @@ internal unsafe partial class Module
 
     public static std.cem._Node** anlr(std.cek* self)
     {
-        return *(int*)((byte*)self + 4) + 8;
+        return (std.cem._Node**)(*(int*)((byte*)self + 4) + 8);
     }
 
     [System.Runtime.CompilerServices.SpecialName]
@@ -622,7 +622,7 @@ internal unsafe partial class Module
     public static std.cek.const_iterator* anlx(std.cek.const_iterator* self,
                                            std.cem._Node* _Pnode)
     {
-        *(int*)self = _Pnode;
+        *(int*)self = (int)(_Pnode);
         return self;
     }
 
@@ -670,9 +670,9 @@ internal unsafe partial class Module
                                 XShutDownTask** _Val,
                                 sbyte _Carg)
     {
-        *(int*)(self) = _Larg;
-        *(int*)((byte*)self + 4) = _Parg;
-        *(int*)((byte*)self + 8) = _Rarg;
+        *(int*)(self) = (int)(_Larg);
+        *(int*)((byte*)self + 4) = (int)(_Parg);
+        *(int*)((byte*)self + 8) = (int)(_Rarg);
         *(int*)((byte*)self + 12) = *(int*)_Val;
         *(sbyte*)((byte*)self + 16) = _Carg;
         *(sbyte*)((byte*)self + 17) = 0;
@@ -692,8 +692,8 @@ internal unsafe partial class Module
         {
             do
             {
-                anmh(self, *(int*)((byte*)node + 8));
-                node = *(int*)(node);
+                anmh(self, (std.cem._Node*)(*(int*)((byte*)node + 8)));
+                node = (std.cem._Node*)(*(int*)(node));
                 delete((void*)_Rootnode);
                 _Rootnode = node;
             } while (*(sbyte*)((byte*)node + 17) == 0);
@@ -781,7 +781,7 @@ internal unsafe partial class Module
 
     public static XStartUpTask** annh(std.ceu.iterator* self)
     {
-        return *(int*)self + 12;
+        return (XStartUpTask**)(*(int*)self + 12);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -816,12 +816,12 @@ internal unsafe partial class Module
     /// </summary>
     public static std.cew._Node** annq(std.ceu* self)
     {
-        return *(int*)((byte*)self + 4);
+        return (std.cew._Node**)(*(int*)((byte*)self + 4));
     }
 
     public static std.cew._Node** annr(std.ceu* self)
     {
-        return *(int*)((byte*)self + 4) + 4;
+        return (std.cew._Node**)(*(int*)((byte*)self + 4) + 4);
     }
 
     public static XStartUpTask** annt(XStartUpTask** _Val)
@@ -850,7 +850,7 @@ internal unsafe partial class Module
     public static std.ceu.iterator* annw(std.ceu.iterator* self,
                                          std.cew._Node* _Pnode)
     {
-        *(int*)self = _Pnode;
+        *(int*)self = (int)(_Pnode);
         return self;
     }
 
@@ -868,7 +868,7 @@ internal unsafe partial class Module
 
     public static XStartUpTask** anny(std.ceu.const_iterator* self)
     {
-        return *(int*)self + 12;
+        return (XStartUpTask**)(*(int*)self + 12);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -880,7 +880,7 @@ internal unsafe partial class Module
 
     public static std.cew._Node* anoa(std.ceu.const_iterator* self)
     {
-        return *(int*)(self);
+        return (std.cew._Node*)(*(int*)(self));
     }
 
     public static sbyte* anob(std.cew._Node* _Pnode)
@@ -905,7 +905,7 @@ internal unsafe partial class Module
 
     public static std.cew._Node** anoi(std.ceu* self)
     {
-        return *(int*)((byte*)self + 4) + 8;
+        return (std.cew._Node**)(*(int*)((byte*)self + 4) + 8);
     }
 
     [System.Runtime.CompilerServices.SpecialName]
@@ -929,7 +929,7 @@ internal unsafe partial class Module
     public static std.ceu.const_iterator* anoo(std.ceu.const_iterator* self,
                                            std.cew._Node* _Pnode)
     {
-        *(int*)self = _Pnode;
+        *(int*)self = (int)(_Pnode);
         return self;
     }
 
@@ -971,9 +971,9 @@ internal unsafe partial class Module
                                 XStartUpTask** _Val,
                                 sbyte _Carg)
     {
-        *(int*)(self) = _Larg;
-        *(int*)((byte*)self + 4) = _Parg;
-        *(int*)((byte*)self + 8) = _Rarg;
+        *(int*)(self) = (int)(_Larg);
+        *(int*)((byte*)self + 4) = (int)(_Parg);
+        *(int*)((byte*)self + 8) = (int)(_Rarg);
         *(int*)((byte*)self + 12) = *(int*)_Val;
         *(sbyte*)((byte*)self + 16) = _Carg;
         *(sbyte*)((byte*)self + 17) = 0;
@@ -987,8 +987,8 @@ internal unsafe partial class Module
         {
             do
             {
-                anoy(self, *(int*)((byte*)node + 8));
-                node = *(int*)(node);
+                anoy(self, (std.cew._Node*)(*(int*)((byte*)node + 8)));
+                node = (std.cew._Node*)(*(int*)(node));
                 delete((void*)_Rootnode);
                 _Rootnode = node;
             } while (*(sbyte*)((byte*)node + 17) == 0);

@@ -444,7 +444,7 @@ internal partial class Module
 			}
 			int num;
 			uint num2 = _Capacity * 4u;
-			num = Module.@new(num2);
+			num = (int)(Module.@new(num2));
 			*(int*)((sbyte*)vector + 4) = num;
 			*(int*)((sbyte*)vector + 8) = num;
 			*(int*)((sbyte*)vector + 12) = (int)num2 + num;
@@ -856,7 +856,7 @@ internal partial class Module
 			}
 			int num;
 			uint num2 = _Capacity * 56u;
-			num = Module.@new(num2);
+			num = (int)(Module.@new(num2));
 			*(int*)((sbyte*)vector + 4) = num;
 			*(int*)((sbyte*)vector + 8) = num;
 			*(int*)((sbyte*)vector + 12) = (int)num2 + num;

@@ -208,7 +208,7 @@ internal partial class Module
         form.SetVisibilityOfControl(control, visible);
     }
 
-    public static unsafe void rzx(WMainInterfaceController* controller, int control, std.StlString* text)
+    public static unsafe void rzx(WMainInterfaceController* controller, int control, std.z* text)
     {
         nint handleValue = new System.IntPtr(*(int*)((nint)controller + 0x3c));
         GCHandle gch = (GCHandle)handleValue;
@@ -232,7 +232,7 @@ internal partial class Module
         form.SetVisibilityOfMenuItem(control, visible);
     }
 
-    public static unsafe void saa(WMainInterfaceController* controller, int control, std.StlString* text)
+    public static unsafe void saa(WMainInterfaceController* controller, int control, std.z* text)
     {
         nint handleValue = new System.IntPtr(*(int*)((nint)controller + 0x3c));
         GCHandle gch = (GCHandle)handleValue;
@@ -240,7 +240,7 @@ internal partial class Module
         form.SetMenuItemText(control, text);
     }
 
-    public static unsafe void sab(WMainInterfaceController* controller, int control, std.StlString* text)
+    public static unsafe void sab(WMainInterfaceController* controller, int control, std.z* text)
     {
         nint handleValue = new System.IntPtr(*(int*)((nint)controller + 0x3c));
         GCHandle gch = (GCHandle)handleValue;
@@ -248,7 +248,7 @@ internal partial class Module
         form.SetToolTipForControl(control, text);
     }
 
-    public static unsafe void sac(WMainInterfaceController* controller, std.StlString* s)
+    public static unsafe void sac(WMainInterfaceController* controller, std.z* s)
     {
         nint handleValue = new System.IntPtr(*(int*)((nint)controller + 0x3c));
         GCHandle gch = (GCHandle)handleValue;
@@ -389,7 +389,7 @@ internal partial class Module
         gch = GCHandle.Alloc(gch2.Target);
         nint newHandleValue = (nint)gch;
 
-        *(int*)root = newHandleValue.ToInt32();
+        *(int*)root = ((System.IntPtr)newHandleValue).ToInt32();
         return root;
     }
 
@@ -426,7 +426,7 @@ internal partial class Module
         gch = GCHandle.Alloc(gch2.Target);
         nint newHandleValue = (nint)gch;
 
-        *(int*)root = newHandleValue.ToInt32();
+        *(int*)root = ((System.IntPtr)newHandleValue).ToInt32();
         return root;
     }
 
@@ -441,7 +441,7 @@ internal partial class Module
         gch = gch2;
         IntPtr handleValue = (nint)gch;
 
-        *(int*)root = handleValue.ToInt32();
+        *(int*)root = ((System.IntPtr)handleValue).ToInt32();
         return root;
     }
 
@@ -456,7 +456,7 @@ internal partial class Module
         gch = GCHandle.Alloc(gch2.Target);
         nint newHandleValue = (nint)gch;
 
-        *(int*)root = newHandleValue.ToInt32();
+        *(int*)root = ((System.IntPtr)newHandleValue).ToInt32();
         return root;
     }
 
@@ -479,7 +479,7 @@ internal partial class Module
         gch = gch2;
         IntPtr handleValue = (nint)gch;
 
-        *(int*)root = handleValue.ToInt32();
+        *(int*)root = ((System.IntPtr)handleValue).ToInt32();
         return root;
     }
 
@@ -494,7 +494,7 @@ internal partial class Module
         gch = GCHandle.Alloc(gch2.Target);
         nint newHandleValue = (nint)gch;
 
-        *(int*)root = newHandleValue.ToInt32();
+        *(int*)root = ((System.IntPtr)newHandleValue).ToInt32();
         return root;
     }
 
@@ -517,7 +517,7 @@ internal partial class Module
         gch = gch2;
         IntPtr handleValue = (nint)gch;
 
-        *(int*)root = handleValue.ToInt32();
+        *(int*)root = ((System.IntPtr)handleValue).ToInt32();
         return root;
     }
 
@@ -532,7 +532,7 @@ internal partial class Module
         gch = GCHandle.Alloc(gch2.Target);
         nint newHandleValue = (nint)gch;
 
-        *(int*)root = newHandleValue.ToInt32();
+        *(int*)root = ((System.IntPtr)newHandleValue).ToInt32();
         return root;
     }
 
@@ -556,7 +556,7 @@ internal partial class Module
         gch = gch2;
         IntPtr handleValue = (nint)gch;
 
-        *(int*)root = handleValue.ToInt32();
+        *(int*)root = ((System.IntPtr)handleValue).ToInt32();
         return root;
     }
 
@@ -579,7 +579,7 @@ internal partial class Module
         gch = gch2;
         IntPtr handleValue = (nint)gch;
 
-        *(int*)root = handleValue.ToInt32();
+        *(int*)root = ((System.IntPtr)handleValue).ToInt32();
         return root;
     }
 
@@ -594,7 +594,7 @@ internal partial class Module
         gch = GCHandle.Alloc(gch2.Target);
         nint newHandleValue = (nint)gch;
 
-        *(int*)root = newHandleValue.ToInt32();
+        *(int*)root = ((System.IntPtr)newHandleValue).ToInt32();
         return root;
     }
 

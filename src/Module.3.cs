@@ -1432,7 +1432,7 @@ internal partial class Module
 
   /// <summary>
   /// Weak handle made from a strong count: the same control block is stored and passed to apnp,
-  /// whose matching release is apny in uee.
+  /// whose matching release is SpCountedBaseWeakRelease in uee.
   /// </summary>
   [SpecialName]
   public static unsafe boost.detail.weak_count* rne(boost.detail.weak_count* a, boost.detail.shared_count* r)
@@ -1456,7 +1456,7 @@ internal partial class Module
     counter = (uint)(*(int*)a);
     if (counter != 0U)
     {
-      apny((boost.detail.sp_counted_base*)counter);
+      SpCountedBaseWeakRelease((boost.detail.sp_counted_base*)counter);
     }
   }
 
@@ -1466,7 +1466,7 @@ internal partial class Module
   }
 
   /// <summary>
-  /// Weak handle with its control block at offset 4. It is released through apny, the weak-side
+  /// Weak handle with its control block at offset 4. It is released through SpCountedBaseWeakRelease, the weak-side
   /// call, not apnx.
   /// </summary>
   public static unsafe void uej(boost.qu* a)
@@ -1476,7 +1476,7 @@ internal partial class Module
     counter = (uint)(*(int*)((nint)a + 4));
     if (counter != 0U)
     {
-      apny((boost.detail.sp_counted_base*)counter);
+      SpCountedBaseWeakRelease((boost.detail.sp_counted_base*)counter);
     }
   }
 

@@ -949,9 +949,9 @@ internal partial class Module
         return *x > *y ? *x : *y;
     }
 
-    public static unsafe dc* GetPictureBoxRoot(SizeFixer.WNavigatorController* controller, dc* result)
+    public static unsafe PictureBoxRoot* GetPictureBoxRoot(SizeFixer.WNavigatorController* controller, PictureBoxRoot* result)
     {
-        sbg(result, (dc*)((byte*)controller + 24));
+        sbg(result, (PictureBoxRoot*)((byte*)controller + 24));
         return result;
     }
 
@@ -969,7 +969,7 @@ internal partial class Module
         return (Image)handle.Target;
     }
 
-    public static unsafe PictureBox GetPictureBox(dc* root)
+    public static unsafe PictureBox GetPictureBox(PictureBoxRoot* root)
     {
         GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(int*)root));
         return (PictureBox)handle.Target;

@@ -79,7 +79,7 @@ internal unsafe partial class Module
         boost.detail.sp_counted_base* counter = (boost.detail.sp_counted_base*)*PointerAt(weakPointer, 4);
         if (counter != null)
         {
-            apny(counter);
+            SpCountedBaseWeakRelease(counter);
         }
     }
 
@@ -990,7 +990,7 @@ internal unsafe partial class Module
             boost.detail.sp_counted_base* previous = (boost.detail.sp_counted_base*)*PointerAt(pe, 4);
             if (previous != null)
             {
-                apny(previous);
+                SpCountedBaseWeakRelease(previous);
             }
             *PointerAt(pe, 4) = counter;
         }
@@ -1004,7 +1004,7 @@ internal unsafe partial class Module
     }
 
     /// <summary>
-    /// There is no equality check here. apnp on the new counter runs before apny on the old, so
+    /// There is no equality check here. apnp on the new counter runs before SpCountedBaseWeakRelease on the old, so
     /// when both are the same counter the first call always comes first.
     /// </summary>
     public static void AssignWeakPointer(boost.aod* pointer, XImageThatWritesToRasterData* px2, boost.detail.shared_count* pn2)
@@ -1018,7 +1018,7 @@ internal unsafe partial class Module
         boost.detail.sp_counted_base* previous = (boost.detail.sp_counted_base*)*PointerAt(pointer, 4);
         if (previous != null)
         {
-            apny(previous);
+            SpCountedBaseWeakRelease(previous);
         }
         *PointerAt(pointer, 4) = counter;
     }

@@ -28,7 +28,7 @@ internal partial class Module
 		interval->lowerBound = bound;
 	}
 
-	public static unsafe void SetLowerIdentifier(XParameterInterval* interval, std.basic_string* identifier)
+	public static unsafe void SetLowerIdentifier(XParameterInterval* interval, std.z* identifier)
 	{
 		rnv(&interval->lowerIdentifier, identifier, 0u, uint.MaxValue);
 	}
@@ -38,7 +38,7 @@ internal partial class Module
 		interval->upperBound = bound;
 	}
 
-	public static unsafe void SetUpperIdentifier(XParameterInterval* interval, std.basic_string* identifier)
+	public static unsafe void SetUpperIdentifier(XParameterInterval* interval, std.z* identifier)
 	{
 		rnv(&interval->upperIdentifier, identifier, 0u, uint.MaxValue);
 	}
@@ -99,21 +99,21 @@ internal partial class Module
 		return 32767f;
 	}
 
-	public static unsafe void CheckParameter(XParameterLimits* limits, std.basic_string* identifier, int inputValue, boost.VectorContextPtr* isThisWidthAsPartOfAVector)
+	public static unsafe void CheckParameter(XParameterLimits* limits, std.z* identifier, int inputValue, boost.VectorContextPtr* isThisWidthAsPartOfAVector)
 	{
 		if (isThisWidthAsPartOfAVector->counter != null) {
 			apnx(isThisWidthAsPartOfAVector->counter);
 		}
 	}
 
-	public static unsafe void CheckParameter(XParameterLimits* limits, std.basic_string* identifier, float inputValue, boost.VectorContextPtr* isThisWidthAsPartOfAVector)
+	public static unsafe void CheckParameter(XParameterLimits* limits, std.z* identifier, float inputValue, boost.VectorContextPtr* isThisWidthAsPartOfAVector)
 	{
 		if (isThisWidthAsPartOfAVector->counter != null) {
 			apnx(isThisWidthAsPartOfAVector->counter);
 		}
 	}
 
-	public static unsafe void CheckParameter(XSizeFixerParameterLimits* limits, std.basic_string* id, int inputValue, boost.VectorContextPtr* isThisWidthAsPartOfAVector)
+	public static unsafe void CheckParameter(XSizeFixerParameterLimits* limits, std.z* id, int inputValue, boost.VectorContextPtr* isThisWidthAsPartOfAVector)
 	{
 		if (isThisWidthAsPartOfAVector->counter != null) {
 			apnx(isThisWidthAsPartOfAVector->counter);

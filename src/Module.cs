@@ -25,14 +25,6 @@ internal partial class Module
 	public static extern unsafe void SpCountedBaseRelease(boost.detail.sp_counted_base* p0);
 
 	/// <summary>
-	/// Drops one weak reference. The control block itself is destroyed only when this count reaches
-	/// zero, so a call here must pair with exactly one earlier weak acquire.
-	/// </summary>
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe void SpCountedBaseWeakRelease(boost.detail.sp_counted_base* p0);
-
-	/// <summary>
 	/// Releases the lock taken by LockitConstruct. Every construct needs exactly one destroy on
 	/// every path, including exceptional ones, or the lock stays held for the rest of the process.
 	/// </summary>
@@ -48,18 +40,6 @@ internal partial class Module
 	[SpecialName]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std._Lockit* LockitConstruct(std._Lockit* p0, int p1);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe void delete(void* p0);
-
-	/// <summary>
-	/// Allocates p0 bytes through C++ operator new. Failure is reported by a native exception, not
-	/// by a null return, and the memory must go back through delete.
-	/// </summary>
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe void* @new(uint p0);
 
 	/// <summary>
 	/// Copy-constructs an exception object in place at p0 from p1. p0 must point to uninitialised
@@ -131,14 +111,6 @@ internal partial class Module
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void StringBaseThrowRange(std._String_base* p0);
-
-	/// <summary>
-	/// Counts bytes up to the first zero byte. It reads past the buffer if no terminator exists,
-	/// and the result is in bytes, not characters, for multibyte text.
-	/// </summary>
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe uint strlen(sbyte* p0);
 
 	/// <summary>
 	/// Dispose destroys the managed object while the control block lives on. Destroy frees the
@@ -1863,14 +1835,6 @@ internal partial class Module
 	public static extern void RuntimeHelper7();
 
 	/// <summary>
-	/// Must succeed before the other eSellerate calls are made. A nonzero result is returned as a
-	/// status code, not thrown.
-	/// </summary>
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern int eSellerate_InstallEngine();
-
-	/// <summary>
 	/// Normalises out-of-range fields in p0 in place and returns the resulting time, or -1 when it
 	/// cannot be represented. Day 32 of one month rolls over to day 1 of the next.
 	/// </summary>
@@ -1896,18 +1860,6 @@ internal partial class Module
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe int eSellerate_ActivateSerialNumber(sbyte* p0, sbyte* p1, sbyte* p2, short p3);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe int eSellerate_ValidateActivation(sbyte* p0, sbyte* p1, sbyte* p2);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe short eSellerate_ValidateSerialNumber(sbyte* p0, sbyte* p1, sbyte* p2, sbyte* p3);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int eSellerate_ManualActivateSerialNumber(sbyte* p0, sbyte* p1, sbyte* p2, sbyte* p3, sbyte* p4);
 
 	/// <summary>
@@ -1926,14 +1878,6 @@ internal partial class Module
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void eSellerate_DeleteResultData(void* p0);
-
-	/// <summary>
-	/// The result data handed back through p12 is the kind eSellerate_IndexSerialNumberData reads
-	/// and eSellerate_DeleteResultData frees.
-	/// </summary>
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe int eSellerate_Purchase(sbyte* p0, sbyte* p1, sbyte* p2, sbyte* p3, sbyte* p4, sbyte* p5, short p6, sbyte* p7, sbyte* p8, sbyte* p9, sbyte* p10, sbyte* p11, void** p12);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]

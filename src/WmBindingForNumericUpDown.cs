@@ -35,4 +35,38 @@ class WmBindingForNumericUpDown : Binding
 		maximumValue = maximumValue_;
 		displayAsPercentage = displayAsPercentage_;
 	}
+
+	/// <summary>
+	/// Model to number box: the value is kept within 0..max and shown as a percentage when the
+	/// flag is set, so 0.5 with the flag shows as 50.
+	/// </summary>
+	protected override void OnFormat( ConvertEventArgs cevent )
+	{
+		float value = System.Convert.ToSingle( cevent.Value );
+		if ( value < 0.0F )
+		{
+			value = 0.0F;
+		}
+		else if ( value > maximumValue )
+		{
+			value = maximumValue;
+		}
+		if ( displayAsPercentage )
+		{
+			value *= 100.0F;
+		}
+		cevent.Value = ( decimal ) value;
+
+		base.OnFormat( cevent );
+	}
+
+	/// <summary>
+	/// Number box to model, undoing the percentage display.
+	/// </summary>
+	protected override void OnParse( ConvertEventArgs cevent )
+	{
+		cevent.Value = GetUpDownValueScaledToFloat( System.Convert.ToDecimal( cevent.Value ), displayAsPercentage );
+
+		base.OnParse( cevent );
+	}
 }

@@ -34,5 +34,35 @@ class WmBindingForSlider : Binding
 		maximumToSendToBinding = maximumToSendToBinding_;
 	}
 
+	/// <summary>
+	/// Model to slider: 0..max becomes 0..1000, rounded to the nearest step and kept in range.
+	/// </summary>
+	protected override void OnFormat( ConvertEventArgs cevent )
+	{
+		float value = System.Convert.ToSingle( cevent.Value );
+		int sliderValue = ( int ) System.Math.Round( value / maximumToSendToBinding * ( float ) sliderMaximum );
+		if ( sliderValue < 0 )
+		{
+			sliderValue = 0;
+		}
+		else if ( sliderValue > sliderMaximum )
+		{
+			sliderValue = sliderMaximum;
+		}
+		cevent.Value = sliderValue;
+
+		base.OnFormat( cevent );
+	}
+
+	/// <summary>
+	/// Slider to model: 0..1000 becomes 0..max.
+	/// </summary>
+	protected override void OnParse( ConvertEventArgs cevent )
+	{
+		cevent.Value = GetSliderValueScaledToFloat( System.Convert.ToInt32( cevent.Value ), maximumToSendToBinding );
+
+		base.OnParse( cevent );
+	}
+
 	private const int sliderMaximum = 1000;
 }

@@ -3,6 +3,8 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
+enum WmScrollDirections { kDown, kRight }
+
 partial class WmDropDownPanel : Panel
 {
 	public WmDropDownPanel( Panel childPanel_, WmScrollDirections direction, bool initiallyDroppedDownOrRight, String name, Boolean usingSmallerFonts )
@@ -51,6 +53,98 @@ partial class WmDropDownPanel : Panel
 	static WmDropDownPanel()
 	{
 		InitializeArrows();
+	}
+
+	/// <summary>
+	/// Builds the header (the fold button and the name) above the child panel. isDropped already
+	/// holds the state the constructor ends with (its two flips cancel out), so the panel starts at
+	/// the size that matches the button's arrow.
+	/// </summary>
+	void InitialiseComponents( String name, Boolean usingSmallerFonts )
+	{
+		allowDropDownOrUp = allowUpOrDownAtAll;
+
+		int headerHeight = usingSmallerFonts ? dropDownHeaderPanelHeight_SmallFonts : dropDownHeaderPanelHeight_LargeFonts;
+
+		this.SuspendLayout();
+		// 
+		// dropDownButton
+		// 
+		dropDownButton = new Button();
+		dropDownButton.FlatStyle = FlatStyle.Flat;
+		dropDownButton.Location = new Point( indentForButton, indentForButton + marginAllowedOnEitherSize );
+		dropDownButton.Name = "dropDownButton";
+		dropDownButton.Size = new Size( sizeAllowedForButton, sizeAllowedForButton );
+		dropDownButton.TabStop = false;
+		dropDownButton.Click += new EventHandler( OnButtonClicked );
+		// 
+		// myNameLabel
+		// 
+		myNameLabel = new Label();
+		myNameLabel.Font = new Font( "Microsoft Sans Serif", usingSmallerFonts ? 6.75F : 8.25F, FontStyle.Bold, GraphicsUnit.Point, ( ( Byte )( 0 ) ) );
+		myNameLabel.Location = new Point( indentForButton + sizeAllowedForButton + indentForButton, indentForButton );
+		myNameLabel.Name = "myNameLabel";
+		myNameLabel.Size = new Size( maximumPanelSize.Width - myNameLabel.Location.X, headerHeight - indentForButton );
+		myNameLabel.Text = name;
+		// 
+		// childPanel
+		// 
+		childPanel.Location = new Point( hoizontonalIndent, indentForButton + marginAllowedOnEitherSize + sizeAllowedForButton + indentForButton );
+		// 
+		// WmDropDownPanel
+		// 
+		this.Controls.Add( dropDownButton );
+		this.Controls.Add( myNameLabel );
+		this.Controls.Add( childPanel );
+		this.Size = isDropped ? maximumPanelSize : minimumPanelSize;
+		this.ResumeLayout( false );
+	}
+
+	/// <summary>
+	/// One animation frame. isDropped already holds the state being moved to, because the button
+	/// is toggled before the timer starts. The size travels from the other extreme towards it,
+	/// overshooting a little on the way, and lands on it exactly on the last frame.
+	/// </summary>
+	void OnTimerTickReceived( Object sender, EventArgs e )
+	{
+		Size targetSize = isDropped ? maximumPanelSize : minimumPanelSize;
+		Size startSize  = isDropped ? minimumPanelSize : maximumPanelSize;
+
+		myTimerMechanism.IncrementFramesDone();
+		int framesDone  = myTimerMechanism.GetFramesDone();
+		int totalFrames = myTimerMechanism.GetTotalFrames();
+
+		if ( framesDone >= totalFrames )
+		{
+			this.Size = targetSize;
+			myTimerMechanism.StopTimer();
+			myTimerMechanism.ResetFramesDone();
+		}
+		else
+		{
+			float travelLeft = CalculateTravelOnFramesAndTotalFrames( framesDone, totalFrames );
+			this.Size = new Size( targetSize.Width  + ( int )( ( startSize.Width  - targetSize.Width  ) * travelLeft ),
+								  targetSize.Height + ( int )( ( startSize.Height - targetSize.Height ) * travelLeft ) );
+		}
+	}
+
+	/// <summary>
+	/// The program carries no arrow images, so both are drawn here: a small black triangle on a
+	/// transparent square the size of the button.
+	/// </summary>
+	static void InitializeArrows()
+	{
+		downArrow = new Bitmap( sizeAllowedForButton, sizeAllowedForButton );
+		using ( Graphics g = Graphics.FromImage( downArrow ) )
+		{
+			g.FillPolygon( Brushes.Black, new Point[] { new Point( 4, 6 ), new Point( 12, 6 ), new Point( 8, 10 ) } );
+		}
+
+		rightArrow = new Bitmap( sizeAllowedForButton, sizeAllowedForButton );
+		using ( Graphics g = Graphics.FromImage( rightArrow ) )
+		{
+			g.FillPolygon( Brushes.Black, new Point[] { new Point( 6, 4 ), new Point( 6, 12 ), new Point( 10, 8 ) } );
+		}
 	}
 
 	public Size GetDifferenceFromMaxSize()
@@ -230,6 +324,11 @@ partial class WmDropDownPanel : Panel
 		public void IncrementFramesDone()
 		{
 			++framesDone;
+		}
+
+		public void ResetFramesDone()
+		{
+			framesDone = 0;
 		}
 
 		public int GetTotalFrames()

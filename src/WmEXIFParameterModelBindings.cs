@@ -1,3 +1,7 @@
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+
 /// <summary>
 /// A single shared instance is built by the static constructor before first use.
 /// </summary>
@@ -53,6 +57,50 @@ class WmEXIFParameterModelBindings {
     }
 
     /// <summary>
+    /// Choosing a manufacturer clears the chosen model and f-number.
+    /// </summary>
+    public unsafe string SelectedManufacturer {
+        get {
+            return NS_WMEXIFParameterModel.cpp_GetSelectedManufacturer(GetPixelSizeFromUserCameraSelection());
+        }
+        set {
+            NS_WMEXIFParameterModel.cpp_SelectManufacturer(GetPixelSizeFromUserCameraSelection(), value);
+        }
+    }
+    /// <summary>
+    /// "-" (the lists' first entry) while no model is chosen; setting "-" or null clears the choice.
+    /// </summary>
+    public unsafe string SelectedModel {
+        get {
+            return NS_WMEXIFParameterModel.cpp_GetSelectedModel(GetPixelSizeFromUserCameraSelection());
+        }
+        set {
+            NS_WMEXIFParameterModel.cpp_SelectModel(GetPixelSizeFromUserCameraSelection(), value);
+        }
+    }
+    /// <summary>
+    /// Takes an entry of GetAllFLans ("f/2.8"); "-" or null clears the f-number.
+    /// </summary>
+    public unsafe void SelectedFLans(string fLans) {
+        NS_WMEXIFParameterModel.cpp_SelectFNumber(GetPixelSizeFromUserCameraSelection(), fLans);
+    }
+    public IEnumerable<string> GetAllManufacturers() {
+        return NS_WMEXIFParameterModel.cpp_GetManufacturers();
+    }
+    /// <summary>
+    /// "-" first, for no model chosen, then the chosen manufacturer's models.
+    /// </summary>
+    public unsafe IEnumerable<string> GetAllModelsForCurrentManufacturer() {
+        return NS_WMEXIFParameterModel.cpp_GetModels(SelectedManufacturer);
+    }
+    /// <summary>
+    /// "-" first, for no f-number chosen, then the model's f-numbers as "f/2.8".
+    /// </summary>
+    public unsafe IEnumerable<string> GetAllFLans(string model) {
+        return NS_WMEXIFParameterModel.cpp_GetFNumbers(SelectedManufacturer, model);
+    }
+
+    /// <summary>
     /// Points 288 bytes into the block returned by cpp_GetOpams; the struct layout there must match
     /// XPixelSizeAndFStopFromEXIF.
     /// </summary>
@@ -74,5 +122,153 @@ class WmEXIFParameterModelBindings {
     /// </summary>
     static unsafe XPixelSizeFromUserCameraSelection* GetPixelSizeFromUserCameraSelection() {
         return (XPixelSizeFromUserCameraSelection*)((int)((void*)NS_WMEXIFParameterModel.cpp_GetOpams(NS_WMEXIFParameterInterface.cpp_GetParameterInterface())) + (int)320);
+    }
+}
+
+static class NS_WMEXIFParameterInterface {
+    /// <summary>
+    /// The parameters are reached through the application controller.
+    /// </summary>
+    public static unsafe XApplicationController* cpp_GetParameterInterface() {
+        return Module.GetApplicationController();
+    }
+}
+
+/// <summary>
+/// The camera list and the user's camera choice. The list ships as cameras.txt beside the program,
+/// one camera a line: manufacturer|model|pixel size in micrometres|f-numbers separated by spaces,
+/// '#' starting a comment. The choice lives in the parameter model's camera block (+320): the
+/// manufacturer's number at +0 and the camera's number at +4 (both counted from 1 in list order, 0
+/// for none), the f-number at +8 and the chosen camera's pixel size at +12 (0 for none).
+/// </summary>
+static class NS_WMEXIFParameterModel {
+    class Camera {
+        public string manufacturer;
+        public string model;
+        public float pixelSize;
+        public List<string> fNumbers = new List<string>();
+    }
+    static List<Camera> cameras;
+    static List<string> manufacturers;
+    static bool camerasAreValid;
+
+    /// <summary>
+    /// Reads the camera list once. False when it is missing, empty or holds a line whose pixel size
+    /// or f-numbers are not numbers.
+    /// </summary>
+    public static bool cpp_StringToNumberModelAndFStop() {
+        if (cameras == null) {
+            cameras = new List<Camera>();
+            manufacturers = new List<string>();
+            string path = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "cameras.txt");
+            camerasAreValid = File.Exists(path);
+            if (camerasAreValid) {
+                foreach (string line in File.ReadAllLines(path)) {
+                    if (line.Trim().Length == 0 || line.StartsWith("#")) {
+                        continue;
+                    }
+                    string[] fields = line.Split('|');
+                    Camera camera = new Camera();
+                    float number;
+                    camerasAreValid = camerasAreValid && fields.Length == 4 &&
+                        float.TryParse(fields[2], NumberStyles.Float, CultureInfo.InvariantCulture, out camera.pixelSize);
+                    if (!camerasAreValid) {
+                        break;
+                    }
+                    camera.manufacturer = fields[0].Trim();
+                    camera.model = fields[1].Trim();
+                    foreach (string fNumber in fields[3].Split(new char[] { ' ' }, System.StringSplitOptions.RemoveEmptyEntries)) {
+                        camerasAreValid = camerasAreValid && float.TryParse(fNumber, NumberStyles.Float, CultureInfo.InvariantCulture, out number);
+                        camera.fNumbers.Add("f/" + fNumber);
+                    }
+                    cameras.Add(camera);
+                    if (!manufacturers.Contains(camera.manufacturer)) {
+                        manufacturers.Add(camera.manufacturer);
+                    }
+                }
+            }
+            camerasAreValid = camerasAreValid && cameras.Count > 0;
+        }
+        return camerasAreValid;
+    }
+
+    public static unsafe XParameterModel* cpp_GetOpams(XApplicationController* parameterInterface) {
+        return Module.GetParameterModel(parameterInterface);
+    }
+    public static unsafe bool cpp_HasEXIF(XApplicationController* parameterInterface) {
+        return Module.ControllerHasImageOpen(parameterInterface);
+    }
+    public static unsafe bool cpp_DoIDontKnowMyCameraModelOrPixelSize(XPixelSizeAndFStopFromEXIF* exif) {
+        return !Module.WasSuccessful(exif);
+    }
+    public static unsafe bool cpp_NoModelSelected(XPixelSizeFromUserCameraSelection* selection) {
+        return *(int*)((byte*)selection + 4) == 0;
+    }
+    /// <summary>
+    /// Drops the user's choice, so that the camera read from the image's EXIF applies.
+    /// </summary>
+    public static unsafe void cpp_SelectFromExif(XPixelSizeFromUserCameraSelection* selection) {
+        *(int*)selection = 0;
+        *(int*)((byte*)selection + 4) = 0;
+        *(float*)((byte*)selection + 8) = 0f;
+        *(float*)((byte*)selection + 12) = 0f;
+    }
+
+    public static List<string> cpp_GetManufacturers() {
+        cpp_StringToNumberModelAndFStop();
+        return manufacturers;
+    }
+    public static unsafe string cpp_GetSelectedManufacturer(XPixelSizeFromUserCameraSelection* selection) {
+        int number = *(int*)selection;
+        return number > 0 ? cpp_GetManufacturers()[number - 1] : null;
+    }
+    public static unsafe void cpp_SelectManufacturer(XPixelSizeFromUserCameraSelection* selection, string manufacturer) {
+        cpp_SelectFromExif(selection);
+        *(int*)selection = cpp_GetManufacturers().IndexOf(manufacturer) + 1;
+    }
+    public static List<string> cpp_GetModels(string manufacturer) {
+        List<string> models = new List<string>();
+        models.Add("-");
+        cpp_StringToNumberModelAndFStop();
+        foreach (Camera camera in cameras) {
+            if (camera.manufacturer == manufacturer) {
+                models.Add(camera.model);
+            }
+        }
+        return models;
+    }
+    public static unsafe string cpp_GetSelectedModel(XPixelSizeFromUserCameraSelection* selection) {
+        int number = *(int*)((byte*)selection + 4);
+        return number > 0 ? cameras[number - 1].model : "-";
+    }
+    /// <summary>
+    /// A model of the chosen manufacturer; any other name clears the model.
+    /// </summary>
+    public static unsafe void cpp_SelectModel(XPixelSizeFromUserCameraSelection* selection, string model) {
+        int number = FindCamera(cpp_GetSelectedManufacturer(selection), model) + 1;
+        *(int*)((byte*)selection + 4) = number;
+        *(float*)((byte*)selection + 12) = number > 0 ? cameras[number - 1].pixelSize : 0f;
+    }
+    public static List<string> cpp_GetFNumbers(string manufacturer, string model) {
+        List<string> fNumbers = new List<string>();
+        fNumbers.Add("-");
+        int index = FindCamera(manufacturer, model);
+        if (index >= 0) {
+            fNumbers.AddRange(cameras[index].fNumbers);
+        }
+        return fNumbers;
+    }
+    public static unsafe void cpp_SelectFNumber(XPixelSizeFromUserCameraSelection* selection, string fNumber) {
+        float number;
+        if (fNumber == null || !fNumber.StartsWith("f/") ||
+            !float.TryParse(fNumber.Substring(2), NumberStyles.Float, CultureInfo.InvariantCulture, out number)) {
+            number = 0f;
+        }
+        *(float*)((byte*)selection + 8) = number;
+    }
+
+    static int FindCamera(string manufacturer, string model) {
+        cpp_StringToNumberModelAndFStop();
+        return cameras.FindIndex(camera => camera.manufacturer == manufacturer && camera.model == model);
     }
 }

@@ -33,6 +33,20 @@ partial class WmFileDialogFunctions
 	}
 
 	/// <summary>
+	/// An open dialog over the valid extensions; cancelling gives an empty array.
+	/// </summary>
+	public static string[] GetFilenamesFromOpenDialog(bool allowMultiple, string initialPath)
+	{
+		OpenFileDialog dialog = new OpenFileDialog();
+		dialog.Multiselect = allowMultiple;
+		dialog.InitialDirectory = initialPath;
+		dialog.Filter = "Images|*." + String.Join(";*.", ValidExtensions);
+		if (dialog.ShowDialog() != DialogResult.OK)
+			return EmptyStringArray;
+		return dialog.FileNames;
+	}
+
+	/// <summary>
 	/// Only files directly in the chosen folder are listed, not subfolders, and only those whose
 	/// extension is in ValidExtensions. Cancelling gives an empty list.
 	/// </summary>

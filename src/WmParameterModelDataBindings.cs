@@ -2,9 +2,10 @@ using System;
 using System.Runtime.CompilerServices;
 
 /// <summary>
-/// Source of change events for the super-resolution, unsharp-mask and edge-enhancement settings. It
-/// holds no values, only subscriber lists. Whoever changes a setting must call the matching On...
-/// method, or bound controls keep showing the old value.
+/// The super-resolution, unsharp-mask and edge-enhancement settings, held in the application
+/// controller's native parameter model. Each setter writes the model and fires its ...Changed
+/// event; whoever changes the model directly must call the matching On... method, or bound
+/// controls keep showing the old value.
 /// </summary>
 internal class WmParameterModelDataBindings
 {
@@ -40,6 +41,167 @@ internal class WmParameterModelDataBindings
 	}
 
 	public static WmParameterModelDataBindings Instance => staticInstance;
+
+	private static unsafe XParameterModel* Model => Module.GetParameterModel(Module.GetApplicationController());
+
+	public unsafe bool UseSuperResolution
+	{
+		get
+		{
+			return Module.GetUseSuperResolution(Model);
+		}
+		set
+		{
+			if (value != UseSuperResolution)
+			{
+				Module.SetUseSuperResolution(Model, value);
+				OnUseSuperResolutionChanged();
+			}
+		}
+	}
+
+	public unsafe float SuperResolutionRadius
+	{
+		get
+		{
+			return Module.GetSuperResolutionRadius(Model);
+		}
+		set
+		{
+			if (value != SuperResolutionRadius)
+			{
+				Module.SetSuperResolutionRadius(Model, value);
+				OnSuperResolutionRadiusChanged();
+			}
+		}
+	}
+
+	public unsafe float SuperResolutionThreshold
+	{
+		get
+		{
+			return Module.GetSuperResolutionThreshold(Model);
+		}
+		set
+		{
+			if (value != SuperResolutionThreshold)
+			{
+				Module.SetSuperResolutionThreshold(Model, value);
+				OnSuperResolutionThresholdChanged();
+			}
+		}
+	}
+
+	/// <summary>
+	/// Has no change event: the panel reads it when it binds.
+	/// </summary>
+	public unsafe int SuperResolutionQuality
+	{
+		get
+		{
+			return Module.GetSuperResolutionQuality(Model);
+		}
+		set
+		{
+			Module.SetSuperResolutionQuality(Model, value);
+		}
+	}
+
+	public unsafe bool UseUSM
+	{
+		get
+		{
+			return Module.GetUseUSM(Model);
+		}
+		set
+		{
+			if (value != UseUSM)
+			{
+				Module.SetUseUSM(Model, value);
+				OnUseUSMChanged();
+			}
+		}
+	}
+
+	public unsafe float USMAmount
+	{
+		get
+		{
+			return Module.GetUSMAmount(Model);
+		}
+		set
+		{
+			if (value != USMAmount)
+			{
+				Module.SetUSMAmount(Model, value);
+				OnUSMAmountChanged();
+			}
+		}
+	}
+
+	public unsafe float USMRadius
+	{
+		get
+		{
+			return Module.GetUSMRadius(Model);
+		}
+		set
+		{
+			if (value != USMRadius)
+			{
+				Module.SetUSMRadius(Model, value);
+				OnUSMRadiusChanged();
+			}
+		}
+	}
+
+	public unsafe float USMThreshold
+	{
+		get
+		{
+			return Module.GetUSMThreshold(Model);
+		}
+		set
+		{
+			if (value != USMThreshold)
+			{
+				Module.SetUSMThreshold(Model, value);
+				OnUSMThresholdChanged();
+			}
+		}
+	}
+
+	public unsafe bool UseEdgeEnhancement
+	{
+		get
+		{
+			return Module.GetUseEdgeEnhancement(Model);
+		}
+		set
+		{
+			if (value != UseEdgeEnhancement)
+			{
+				Module.SetUseEdgeEnhancement(Model, value);
+				OnUseEdgeEnhancementChanged();
+			}
+		}
+	}
+
+	public unsafe float EdgeEnhancementThreshold
+	{
+		get
+		{
+			return Module.GetEdgeEnhancementThreshold(Model);
+		}
+		set
+		{
+			if (value != EdgeEnhancementThreshold)
+			{
+				Module.SetEdgeEnhancementThreshold(Model, value);
+				OnEdgeEnhancementThresholdChanged();
+			}
+		}
+	}
 
 	/// <summary>
 	/// Raises nothing when there are no subscribers; raise_UseSuperResolutionChanged repeats the

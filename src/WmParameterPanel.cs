@@ -10,6 +10,23 @@ using System.Reflection;
 /// </summary>
 internal abstract class WmParameterPanel : Panel {
 
+    #region CONSTRUCTION AND DISPOSAL
+
+    // The error indicator is made here, before the subclass's InitializeComponent runs
+    // CreateControls, because the validated text boxes are given it when they are created.
+    public WmParameterPanel( [MarshalAs(UnmanagedType.U1)] bool useSmallFonts ) {
+        useSmallerFonts = useSmallFonts;
+        validationErrorIndicator = new ErrorProvider();
+    }
+
+    protected override void Dispose( [MarshalAs(UnmanagedType.U1)] bool disposing ) {
+        if ( disposing && validationErrorIndicator != null ) {
+            validationErrorIndicator.Dispose();
+        }
+        base.Dispose( disposing );
+    }
+    #endregion
+
     #region PUBLIC ROUTINES
     
     // CALL THIS TO INITIALLY ENABLE/DISABLE CONTROLS:
@@ -67,6 +84,13 @@ internal abstract class WmParameterPanel : Panel {
         }
     }
     
+    // BINDS A SLIDER AND ITS NUMBER BOX TO THE SAME MODEL PROPERTY. THE SLIDER SPANS 0..maxValue
+    // OVER ITS WHOLE RANGE; THE NUMBER BOX SHOWS THE VALUE, OR 100 TIMES IT FOR A PERCENTAGE:
+    protected static void AddBindingForSliderAndUpDownEdit( string propertyName, WmParameterModelDataBindings dataSource, string dataMember, TrackBar slider, NumericUpDown upDownEdit, float maxValue, [MarshalAs(UnmanagedType.U1)] bool displayAsPercentage ) {
+        slider.DataBindings.Add( WmBindingForSlider.GetBindingForSlider( propertyName, dataSource, dataMember, maxValue ) );
+        upDownEdit.DataBindings.Add( WmBindingForNumericUpDown.GetBindingForUpDown( propertyName, dataSource, dataMember, maxValue, displayAsPercentage ) );
+    }
+
     // FOR INITIALISING A DROP DOWN PANEL WITH ITS LABEL:
     protected static string GetTextForDropDownPanels() {
         return "Parameter controls";

@@ -49,6 +49,164 @@ partial class WmParameterPanelEdgeEnhance : WmParameterPanel
         this.edgeEnhance_AdvancedThresholdUnitLabel = new System.Windows.Forms.Label();
     }
 
+    /// <summary>
+    /// Large-font layout: the checkbox above the drop-down that holds the threshold controls. The
+    /// drop-down takes its size from the advanced panel, so that panel is laid out first.
+    /// </summary>
+    protected override void InitializeComponentLargeFonts()
+    {
+        this.edgeEnhance_AdvancedControls.SuspendLayout();
+        this.SuspendLayout();
+        // 
+        // edgeEnhance_UseEdgeEnhanceCheckbox
+        // 
+        this.edgeEnhance_UseEdgeEnhanceCheckbox.Location = new System.Drawing.Point(8, 8);
+        this.edgeEnhance_UseEdgeEnhanceCheckbox.Name = "edgeEnhance_UseEdgeEnhanceCheckbox";
+        this.edgeEnhance_UseEdgeEnhanceCheckbox.Size = new System.Drawing.Size(248, 24);
+        this.edgeEnhance_UseEdgeEnhanceCheckbox.TabIndex = 0;
+        this.edgeEnhance_UseEdgeEnhanceCheckbox.Text = "Use edge enhancement";
+        // 
+        // edgeEnhance_AdvancedControls
+        // 
+        this.edgeEnhance_AdvancedControls.Controls.Add(this.edgeEnhance_AdvancedThresholdLabel);
+        this.edgeEnhance_AdvancedControls.Controls.Add(this.edgeEnhance_AdvancedThresholdUpDownEdit);
+        this.edgeEnhance_AdvancedControls.Controls.Add(this.edgeEnhance_AdvancedThresholdUnitLabel);
+        this.edgeEnhance_AdvancedControls.Controls.Add(this.edgeEnhance_AdvancedThresholdSlider);
+        this.edgeEnhance_AdvancedControls.Name = "edgeEnhance_AdvancedControls";
+        this.edgeEnhance_AdvancedControls.Size = new System.Drawing.Size(240, 80);
+        this.edgeEnhance_AdvancedControls.TabIndex = 1;
+        // 
+        // edgeEnhance_AdvancedThresholdLabel
+        // 
+        this.edgeEnhance_AdvancedThresholdLabel.Location = new System.Drawing.Point(8, 8);
+        this.edgeEnhance_AdvancedThresholdLabel.Name = "edgeEnhance_AdvancedThresholdLabel";
+        this.edgeEnhance_AdvancedThresholdLabel.Size = new System.Drawing.Size(120, 16);
+        this.edgeEnhance_AdvancedThresholdLabel.TabIndex = 0;
+        this.edgeEnhance_AdvancedThresholdLabel.Text = "Threshold:";
+        // 
+        // edgeEnhance_AdvancedThresholdUpDownEdit
+        // 
+        this.edgeEnhance_AdvancedThresholdUpDownEdit.DecimalPlaces = 1;
+        this.edgeEnhance_AdvancedThresholdUpDownEdit.Location = new System.Drawing.Point(144, 6);
+        this.edgeEnhance_AdvancedThresholdUpDownEdit.Maximum = new decimal(100);
+        this.edgeEnhance_AdvancedThresholdUpDownEdit.Name = "edgeEnhance_AdvancedThresholdUpDownEdit";
+        this.edgeEnhance_AdvancedThresholdUpDownEdit.Size = new System.Drawing.Size(56, 20);
+        this.edgeEnhance_AdvancedThresholdUpDownEdit.TabIndex = 1;
+        // 
+        // edgeEnhance_AdvancedThresholdUnitLabel
+        // 
+        this.edgeEnhance_AdvancedThresholdUnitLabel.Location = new System.Drawing.Point(204, 8);
+        this.edgeEnhance_AdvancedThresholdUnitLabel.Name = "edgeEnhance_AdvancedThresholdUnitLabel";
+        this.edgeEnhance_AdvancedThresholdUnitLabel.Size = new System.Drawing.Size(32, 16);
+        this.edgeEnhance_AdvancedThresholdUnitLabel.TabIndex = 2;
+        this.edgeEnhance_AdvancedThresholdUnitLabel.Text = "%";
+        // 
+        // edgeEnhance_AdvancedThresholdSlider
+        // 
+        this.edgeEnhance_AdvancedThresholdSlider.Location = new System.Drawing.Point(0, 32);
+        this.edgeEnhance_AdvancedThresholdSlider.Name = "edgeEnhance_AdvancedThresholdSlider";
+        this.edgeEnhance_AdvancedThresholdSlider.Size = new System.Drawing.Size(240, 45);
+        this.edgeEnhance_AdvancedThresholdSlider.TabIndex = 3;
+        // 
+        // edgeEnhance_AdvancedControlsDropDown
+        // 
+        this.edgeEnhance_AdvancedControlsDropDown = new WmDropDownPanel(this.edgeEnhance_AdvancedControls, WmScrollDirections.kDown, startControlsRaised, GetTextForDropDownPanels(), false);
+        this.edgeEnhance_AdvancedControlsDropDown.Location = new System.Drawing.Point(8, 40);
+        this.edgeEnhance_AdvancedControlsDropDown.Name = "edgeEnhance_AdvancedControlsDropDown";
+        this.edgeEnhance_AdvancedControlsDropDown.TabIndex = 1;
+        // 
+        // edgeEnhancePanel
+        // 
+        this.Controls.Add(this.edgeEnhance_UseEdgeEnhanceCheckbox);
+        this.Controls.Add(this.edgeEnhance_AdvancedControlsDropDown);
+        this.Location = new System.Drawing.Point(8, 8);
+        this.Name = "edgeEnhancePanel";
+        this.Size = new System.Drawing.Size(264, 156);
+        this.TabIndex = 4;
+        this.edgeEnhance_AdvancedControls.ResumeLayout(false);
+        this.ResumeLayout(false);
+    }
+
+    /// <summary>
+    /// Small-font counterpart of InitializeComponentLargeFonts: 6.75 pt on the panel, shorter rows
+    /// and a 32-pixel slider.
+    /// </summary>
+    protected override void InitializeComponentSmallFonts()
+    {
+        this.edgeEnhance_AdvancedControls.SuspendLayout();
+        this.SuspendLayout();
+        // 
+        // edgeEnhance_UseEdgeEnhanceCheckbox
+        // 
+        this.edgeEnhance_UseEdgeEnhanceCheckbox.Location = new System.Drawing.Point(8, 8);
+        this.edgeEnhance_UseEdgeEnhanceCheckbox.Name = "edgeEnhance_UseEdgeEnhanceCheckbox";
+        this.edgeEnhance_UseEdgeEnhanceCheckbox.Size = new System.Drawing.Size(248, 16);
+        this.edgeEnhance_UseEdgeEnhanceCheckbox.TabIndex = 0;
+        this.edgeEnhance_UseEdgeEnhanceCheckbox.Text = "Use edge enhancement";
+        // 
+        // edgeEnhance_AdvancedControls
+        // 
+        this.edgeEnhance_AdvancedControls.Controls.Add(this.edgeEnhance_AdvancedThresholdLabel);
+        this.edgeEnhance_AdvancedControls.Controls.Add(this.edgeEnhance_AdvancedThresholdUpDownEdit);
+        this.edgeEnhance_AdvancedControls.Controls.Add(this.edgeEnhance_AdvancedThresholdUnitLabel);
+        this.edgeEnhance_AdvancedControls.Controls.Add(this.edgeEnhance_AdvancedThresholdSlider);
+        this.edgeEnhance_AdvancedControls.Name = "edgeEnhance_AdvancedControls";
+        this.edgeEnhance_AdvancedControls.Size = new System.Drawing.Size(240, 60);
+        this.edgeEnhance_AdvancedControls.TabIndex = 1;
+        // 
+        // edgeEnhance_AdvancedThresholdLabel
+        // 
+        this.edgeEnhance_AdvancedThresholdLabel.Location = new System.Drawing.Point(8, 6);
+        this.edgeEnhance_AdvancedThresholdLabel.Name = "edgeEnhance_AdvancedThresholdLabel";
+        this.edgeEnhance_AdvancedThresholdLabel.Size = new System.Drawing.Size(120, 14);
+        this.edgeEnhance_AdvancedThresholdLabel.TabIndex = 0;
+        this.edgeEnhance_AdvancedThresholdLabel.Text = "Threshold:";
+        // 
+        // edgeEnhance_AdvancedThresholdUpDownEdit
+        // 
+        this.edgeEnhance_AdvancedThresholdUpDownEdit.DecimalPlaces = 1;
+        this.edgeEnhance_AdvancedThresholdUpDownEdit.Location = new System.Drawing.Point(144, 4);
+        this.edgeEnhance_AdvancedThresholdUpDownEdit.Maximum = new decimal(100);
+        this.edgeEnhance_AdvancedThresholdUpDownEdit.Name = "edgeEnhance_AdvancedThresholdUpDownEdit";
+        this.edgeEnhance_AdvancedThresholdUpDownEdit.Size = new System.Drawing.Size(56, 18);
+        this.edgeEnhance_AdvancedThresholdUpDownEdit.TabIndex = 1;
+        // 
+        // edgeEnhance_AdvancedThresholdUnitLabel
+        // 
+        this.edgeEnhance_AdvancedThresholdUnitLabel.Location = new System.Drawing.Point(204, 6);
+        this.edgeEnhance_AdvancedThresholdUnitLabel.Name = "edgeEnhance_AdvancedThresholdUnitLabel";
+        this.edgeEnhance_AdvancedThresholdUnitLabel.Size = new System.Drawing.Size(32, 14);
+        this.edgeEnhance_AdvancedThresholdUnitLabel.TabIndex = 2;
+        this.edgeEnhance_AdvancedThresholdUnitLabel.Text = "%";
+        // 
+        // edgeEnhance_AdvancedThresholdSlider
+        // 
+        this.edgeEnhance_AdvancedThresholdSlider.AutoSize = false;
+        this.edgeEnhance_AdvancedThresholdSlider.Location = new System.Drawing.Point(0, 24);
+        this.edgeEnhance_AdvancedThresholdSlider.Name = "edgeEnhance_AdvancedThresholdSlider";
+        this.edgeEnhance_AdvancedThresholdSlider.Size = new System.Drawing.Size(240, 32);
+        this.edgeEnhance_AdvancedThresholdSlider.TabIndex = 3;
+        // 
+        // edgeEnhance_AdvancedControlsDropDown
+        // 
+        this.edgeEnhance_AdvancedControlsDropDown = new WmDropDownPanel(this.edgeEnhance_AdvancedControls, WmScrollDirections.kDown, startControlsRaised, GetTextForDropDownPanels(), true);
+        this.edgeEnhance_AdvancedControlsDropDown.Location = new System.Drawing.Point(8, 32);
+        this.edgeEnhance_AdvancedControlsDropDown.Name = "edgeEnhance_AdvancedControlsDropDown";
+        this.edgeEnhance_AdvancedControlsDropDown.TabIndex = 1;
+        // 
+        // edgeEnhancePanel
+        // 
+        this.Controls.Add(this.edgeEnhance_UseEdgeEnhanceCheckbox);
+        this.Controls.Add(this.edgeEnhance_AdvancedControlsDropDown);
+        this.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((Byte)(0)));
+        this.Location = new System.Drawing.Point(8, 8);
+        this.Name = "edgeEnhancePanel";
+        this.Size = new System.Drawing.Size(264, 128);
+        this.TabIndex = 4;
+        this.edgeEnhance_AdvancedControls.ResumeLayout(false);
+        this.ResumeLayout(false);
+    }
+
     protected override Control[] GetOrderedArrayOfControlsForTabOrdering()
     {
         Control[] controls = {

@@ -8,6 +8,34 @@ using System.Runtime.InteropServices;
 // ---------------------------------------------------------------------------
 internal partial class WmParameterPanelSuperResolutionMessageHandlerWrapper
 {
+	// The native handler as allocated here: its first four bytes hold the gcroot to the panel, and
+	// the handler's message-handling part begins at +20.
+	private const uint kSizeOfHandler = 24;
+
+	public unsafe WmParameterPanelSuperResolutionMessageHandlerWrapper(WmParameterPanelInitialDeconvolution panel)
+	{
+		handler = (WParameterPanelSuperResolutionMessageHandler*) Module.@new(kSizeOfHandler);
+		Module.sbn((InitialDeconvolutionPanelRoot*) handler, panel);
+	}
+
+	/// <summary>
+	/// Frees the gcroot and the handler once; Get returns null afterwards.
+	/// </summary>
+	protected unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+	{
+		if (handler != (WParameterPanelSuperResolutionMessageHandler*) 0)
+		{
+			Module.sbo((InitialDeconvolutionPanelRoot*) handler);
+			Module.delete(handler);
+		}
+		handler = (WParameterPanelSuperResolutionMessageHandler*) 0;
+	}
+
+	~WmParameterPanelSuperResolutionMessageHandlerWrapper()
+	{
+		Dispose(false);
+	}
+
 	public unsafe void Dispose() { Dispose(true); }
 	public unsafe WParameterPanelSuperResolutionMessageHandler* Get() { return handler; }
 	private unsafe WParameterPanelSuperResolutionMessageHandler* handler;
@@ -90,6 +118,460 @@ private static readonly float kMaxValueforSuperResThreshold = 1f;
 		superResolution_FLansComboBox.MaxDropDownItems = 20;
 	}
 
+	/// <summary>
+	/// Large-font layout: the checkbox, the camera group and, 10 pixels below it, the drop-down with
+	/// the quality choice and the radius and threshold rows. EnableControlsBasedOnCameraSelection
+	/// later sizes the camera group and places the drop-down by the same rule.
+	/// </summary>
+	protected override void InitializeComponentLargeFonts()
+	{
+		superResolution_CameraInformationGroup.SuspendLayout();
+		superResolution_AdvancedControls.SuspendLayout();
+		superResolution_AdvancedQualityGroupBox.SuspendLayout();
+		superResolution_AdvancedControlsFocusThresholdGroup.SuspendLayout();
+		SuspendLayout();
+		// 
+		// superResolution_UseSuperResolutionCheckbox
+		// 
+		superResolution_UseSuperResolutionCheckbox.Location = new System.Drawing.Point(8, 8);
+		superResolution_UseSuperResolutionCheckbox.Name = "superResolution_UseSuperResolutionCheckbox";
+		superResolution_UseSuperResolutionCheckbox.Size = new System.Drawing.Size(248, 24);
+		superResolution_UseSuperResolutionCheckbox.TabIndex = 0;
+		superResolution_UseSuperResolutionCheckbox.Text = "Use super resolution";
+		// 
+		// superResolution_CameraInformationGroup
+		// 
+		superResolution_CameraInformationGroup.Controls.Add(superResolution_CameraInformatedAutomatedLabel);
+		superResolution_CameraInformationGroup.Controls.Add(superResolution_CameraManufacturerCombobox);
+		superResolution_CameraInformationGroup.Controls.Add(superResolution_CameraModelComboBox);
+		superResolution_CameraInformationGroup.Controls.Add(superResolution_FLansComboBox);
+		superResolution_CameraInformationGroup.Location = new System.Drawing.Point(8, 40);
+		superResolution_CameraInformationGroup.Name = "superResolution_CameraInformationGroup";
+		superResolution_CameraInformationGroup.Size = new System.Drawing.Size(248, 89);
+		superResolution_CameraInformationGroup.TabIndex = 1;
+		superResolution_CameraInformationGroup.TabStop = false;
+		superResolution_CameraInformationGroup.Text = "Camera information";
+		// 
+		// superResolution_CameraInformatedAutomatedLabel
+		// 
+		superResolution_CameraInformatedAutomatedLabel.Location = new System.Drawing.Point(8, 16);
+		superResolution_CameraInformatedAutomatedLabel.Name = "superResolution_CameraInformatedAutomatedLabel";
+		superResolution_CameraInformatedAutomatedLabel.Size = new System.Drawing.Size(232, 16);
+		superResolution_CameraInformatedAutomatedLabel.TabIndex = 3;
+		// Only ever shown by code that is switched off; kept hidden so it does not cover the combos.
+		superResolution_CameraInformatedAutomatedLabel.Visible = false;
+		// 
+		// superResolution_CameraManufacturerCombobox
+		// 
+		superResolution_CameraManufacturerCombobox.DropDownStyle = ComboBoxStyle.DropDownList;
+		superResolution_CameraManufacturerCombobox.Location = new System.Drawing.Point(8, 16);
+		superResolution_CameraManufacturerCombobox.Name = "superResolution_CameraManufacturerCombobox";
+		superResolution_CameraManufacturerCombobox.Size = new System.Drawing.Size(232, 21);
+		superResolution_CameraManufacturerCombobox.TabIndex = 0;
+		// 
+		// superResolution_CameraModelComboBox
+		// 
+		superResolution_CameraModelComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
+		superResolution_CameraModelComboBox.Location = new System.Drawing.Point(8, 44);
+		superResolution_CameraModelComboBox.Name = "superResolution_CameraModelComboBox";
+		superResolution_CameraModelComboBox.Size = new System.Drawing.Size(160, 21);
+		superResolution_CameraModelComboBox.TabIndex = 1;
+		// 
+		// superResolution_FLansComboBox
+		// 
+		superResolution_FLansComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
+		superResolution_FLansComboBox.Location = new System.Drawing.Point(176, 44);
+		superResolution_FLansComboBox.Name = "superResolution_FLansComboBox";
+		superResolution_FLansComboBox.Size = new System.Drawing.Size(64, 21);
+		superResolution_FLansComboBox.TabIndex = 2;
+		// 
+		// superResolution_AdvancedControls
+		// 
+		superResolution_AdvancedControls.Controls.Add(superResolution_AdvancedQualityGroupBox);
+		superResolution_AdvancedControls.Controls.Add(superResolution_AdvancedControlsFocusThresholdGroup);
+		superResolution_AdvancedControls.Name = "superResolution_AdvancedControls";
+		superResolution_AdvancedControls.Size = new System.Drawing.Size(240, 248);
+		superResolution_AdvancedControls.TabIndex = 2;
+		// 
+		// superResolution_AdvancedQualityGroupBox
+		// 
+		superResolution_AdvancedQualityGroupBox.Controls.Add(superResolution_AdvancedQualityDraftCheckbox);
+		superResolution_AdvancedQualityGroupBox.Controls.Add(superResolution_AdvancedQualityFastCheckbox);
+		superResolution_AdvancedQualityGroupBox.Controls.Add(superResolution_AdvancedQualityGoodCheckbox);
+		superResolution_AdvancedQualityGroupBox.Controls.Add(superResolution_AdvancedQualityVeryGoodCheckbox);
+		superResolution_AdvancedQualityGroupBox.Location = new System.Drawing.Point(0, 0);
+		superResolution_AdvancedQualityGroupBox.Name = "superResolution_AdvancedQualityGroupBox";
+		superResolution_AdvancedQualityGroupBox.Size = new System.Drawing.Size(240, 64);
+		superResolution_AdvancedQualityGroupBox.TabIndex = 0;
+		superResolution_AdvancedQualityGroupBox.TabStop = false;
+		superResolution_AdvancedQualityGroupBox.Text = "Quality";
+		// 
+		// superResolution_AdvancedQualityDraftCheckbox
+		// 
+		superResolution_AdvancedQualityDraftCheckbox.Location = new System.Drawing.Point(8, 16);
+		superResolution_AdvancedQualityDraftCheckbox.Name = "superResolution_AdvancedQualityDraftCheckbox";
+		superResolution_AdvancedQualityDraftCheckbox.Size = new System.Drawing.Size(104, 20);
+		superResolution_AdvancedQualityDraftCheckbox.TabIndex = 0;
+		superResolution_AdvancedQualityDraftCheckbox.Text = "Draft";
+		// 
+		// superResolution_AdvancedQualityFastCheckbox
+		// 
+		superResolution_AdvancedQualityFastCheckbox.Location = new System.Drawing.Point(120, 16);
+		superResolution_AdvancedQualityFastCheckbox.Name = "superResolution_AdvancedQualityFastCheckbox";
+		superResolution_AdvancedQualityFastCheckbox.Size = new System.Drawing.Size(104, 20);
+		superResolution_AdvancedQualityFastCheckbox.TabIndex = 1;
+		superResolution_AdvancedQualityFastCheckbox.Text = "Fast";
+		// 
+		// superResolution_AdvancedQualityGoodCheckbox
+		// 
+		superResolution_AdvancedQualityGoodCheckbox.Location = new System.Drawing.Point(8, 38);
+		superResolution_AdvancedQualityGoodCheckbox.Name = "superResolution_AdvancedQualityGoodCheckbox";
+		superResolution_AdvancedQualityGoodCheckbox.Size = new System.Drawing.Size(104, 20);
+		superResolution_AdvancedQualityGoodCheckbox.TabIndex = 2;
+		superResolution_AdvancedQualityGoodCheckbox.Text = "Good";
+		// 
+		// superResolution_AdvancedQualityVeryGoodCheckbox
+		// 
+		superResolution_AdvancedQualityVeryGoodCheckbox.Location = new System.Drawing.Point(120, 38);
+		superResolution_AdvancedQualityVeryGoodCheckbox.Name = "superResolution_AdvancedQualityVeryGoodCheckbox";
+		superResolution_AdvancedQualityVeryGoodCheckbox.Size = new System.Drawing.Size(104, 20);
+		superResolution_AdvancedQualityVeryGoodCheckbox.TabIndex = 3;
+		superResolution_AdvancedQualityVeryGoodCheckbox.Text = "Very good";
+		// 
+		// superResolution_AdvancedControlsFocusThresholdGroup
+		// 
+		superResolution_AdvancedControlsFocusThresholdGroup.Controls.Add(superResolution_AdvancedRadiusLabel);
+		superResolution_AdvancedControlsFocusThresholdGroup.Controls.Add(superResolution_AdvancedRadiusUpDownEdit);
+		superResolution_AdvancedControlsFocusThresholdGroup.Controls.Add(superResolution_AdvancedRadiusUnitLabel);
+		superResolution_AdvancedControlsFocusThresholdGroup.Controls.Add(superResolution_AdvancedRadiusSlider);
+		superResolution_AdvancedControlsFocusThresholdGroup.Controls.Add(superResolution_AdvancedThresholdLabel);
+		superResolution_AdvancedControlsFocusThresholdGroup.Controls.Add(superResolution_AdvancedThresholdUpDownEdit);
+		superResolution_AdvancedControlsFocusThresholdGroup.Controls.Add(superResolution_AdvancedThresholdUnitLabel);
+		superResolution_AdvancedControlsFocusThresholdGroup.Controls.Add(superResolution_AdvancedThresholdSlider);
+		superResolution_AdvancedControlsFocusThresholdGroup.Location = new System.Drawing.Point(0, 72);
+		superResolution_AdvancedControlsFocusThresholdGroup.Name = "superResolution_AdvancedControlsFocusThresholdGroup";
+		superResolution_AdvancedControlsFocusThresholdGroup.Size = new System.Drawing.Size(240, 176);
+		superResolution_AdvancedControlsFocusThresholdGroup.TabIndex = 1;
+		superResolution_AdvancedControlsFocusThresholdGroup.TabStop = false;
+		superResolution_AdvancedControlsFocusThresholdGroup.Text = "Radius and threshold";
+		// 
+		// superResolution_AdvancedRadiusLabel
+		// 
+		superResolution_AdvancedRadiusLabel.Location = new System.Drawing.Point(8, 20);
+		superResolution_AdvancedRadiusLabel.Name = "superResolution_AdvancedRadiusLabel";
+		superResolution_AdvancedRadiusLabel.Size = new System.Drawing.Size(120, 16);
+		superResolution_AdvancedRadiusLabel.TabIndex = 0;
+		superResolution_AdvancedRadiusLabel.Text = "Radius:";
+		// 
+		// superResolution_AdvancedRadiusUpDownEdit
+		// 
+		superResolution_AdvancedRadiusUpDownEdit.DecimalPlaces = 3;
+		superResolution_AdvancedRadiusUpDownEdit.Increment = new decimal(0.01);
+		superResolution_AdvancedRadiusUpDownEdit.Location = new System.Drawing.Point(144, 18);
+		superResolution_AdvancedRadiusUpDownEdit.Maximum = new decimal(1);
+		superResolution_AdvancedRadiusUpDownEdit.Name = "superResolution_AdvancedRadiusUpDownEdit";
+		superResolution_AdvancedRadiusUpDownEdit.Size = new System.Drawing.Size(56, 20);
+		superResolution_AdvancedRadiusUpDownEdit.TabIndex = 1;
+		// 
+		// superResolution_AdvancedRadiusUnitLabel
+		// 
+		superResolution_AdvancedRadiusUnitLabel.Location = new System.Drawing.Point(204, 20);
+		superResolution_AdvancedRadiusUnitLabel.Name = "superResolution_AdvancedRadiusUnitLabel";
+		superResolution_AdvancedRadiusUnitLabel.Size = new System.Drawing.Size(28, 16);
+		superResolution_AdvancedRadiusUnitLabel.TabIndex = 2;
+		superResolution_AdvancedRadiusUnitLabel.Text = "";
+		// 
+		// superResolution_AdvancedRadiusSlider
+		// 
+		superResolution_AdvancedRadiusSlider.Location = new System.Drawing.Point(8, 44);
+		superResolution_AdvancedRadiusSlider.Name = "superResolution_AdvancedRadiusSlider";
+		superResolution_AdvancedRadiusSlider.Size = new System.Drawing.Size(224, 45);
+		superResolution_AdvancedRadiusSlider.TabIndex = 3;
+		// 
+		// superResolution_AdvancedThresholdLabel
+		// 
+		superResolution_AdvancedThresholdLabel.Location = new System.Drawing.Point(8, 100);
+		superResolution_AdvancedThresholdLabel.Name = "superResolution_AdvancedThresholdLabel";
+		superResolution_AdvancedThresholdLabel.Size = new System.Drawing.Size(120, 16);
+		superResolution_AdvancedThresholdLabel.TabIndex = 4;
+		superResolution_AdvancedThresholdLabel.Text = "Threshold:";
+		// 
+		// superResolution_AdvancedThresholdUpDownEdit
+		// 
+		superResolution_AdvancedThresholdUpDownEdit.DecimalPlaces = 3;
+		superResolution_AdvancedThresholdUpDownEdit.Increment = new decimal(0.01);
+		superResolution_AdvancedThresholdUpDownEdit.Location = new System.Drawing.Point(144, 98);
+		superResolution_AdvancedThresholdUpDownEdit.Maximum = new decimal(1);
+		superResolution_AdvancedThresholdUpDownEdit.Name = "superResolution_AdvancedThresholdUpDownEdit";
+		superResolution_AdvancedThresholdUpDownEdit.Size = new System.Drawing.Size(56, 20);
+		superResolution_AdvancedThresholdUpDownEdit.TabIndex = 5;
+		// 
+		// superResolution_AdvancedThresholdUnitLabel
+		// 
+		superResolution_AdvancedThresholdUnitLabel.Location = new System.Drawing.Point(204, 100);
+		superResolution_AdvancedThresholdUnitLabel.Name = "superResolution_AdvancedThresholdUnitLabel";
+		superResolution_AdvancedThresholdUnitLabel.Size = new System.Drawing.Size(28, 16);
+		superResolution_AdvancedThresholdUnitLabel.TabIndex = 6;
+		superResolution_AdvancedThresholdUnitLabel.Text = "";
+		// 
+		// superResolution_AdvancedThresholdSlider
+		// 
+		superResolution_AdvancedThresholdSlider.Location = new System.Drawing.Point(8, 124);
+		superResolution_AdvancedThresholdSlider.Name = "superResolution_AdvancedThresholdSlider";
+		superResolution_AdvancedThresholdSlider.Size = new System.Drawing.Size(224, 45);
+		superResolution_AdvancedThresholdSlider.TabIndex = 7;
+		// 
+		// superResolution_AdvancedControlsDropdown
+		// 
+		superResolution_AdvancedControlsDropdown = new WmDropDownPanel(superResolution_AdvancedControls, WmScrollDirections.kDown, startControlsRaised, GetTextForDropDownPanels(), false);
+		superResolution_AdvancedControlsDropdown.Location = new System.Drawing.Point(8, 139);
+		superResolution_AdvancedControlsDropdown.Name = "superResolution_AdvancedControlsDropdown";
+		superResolution_AdvancedControlsDropdown.TabIndex = 2;
+		// 
+		// superResolutionPanel
+		// 
+		Controls.Add(superResolution_UseSuperResolutionCheckbox);
+		Controls.Add(superResolution_CameraInformationGroup);
+		Controls.Add(superResolution_AdvancedControlsDropdown);
+		Location = new System.Drawing.Point(8, 8);
+		Name = "superResolutionPanel";
+		Size = new System.Drawing.Size(264, 423);
+		TabIndex = 4;
+		superResolution_CameraInformationGroup.ResumeLayout(false);
+		superResolution_AdvancedControls.ResumeLayout(false);
+		superResolution_AdvancedQualityGroupBox.ResumeLayout(false);
+		superResolution_AdvancedControlsFocusThresholdGroup.ResumeLayout(false);
+		ResumeLayout(false);
+	}
+
+	/// <summary>
+	/// Small-font counterpart of InitializeComponentLargeFonts: 6.75 pt on the panel, shorter rows
+	/// and 32-pixel sliders.
+	/// </summary>
+	protected override void InitializeComponentSmallFonts()
+	{
+		superResolution_CameraInformationGroup.SuspendLayout();
+		superResolution_AdvancedControls.SuspendLayout();
+		superResolution_AdvancedQualityGroupBox.SuspendLayout();
+		superResolution_AdvancedControlsFocusThresholdGroup.SuspendLayout();
+		SuspendLayout();
+		// 
+		// superResolution_UseSuperResolutionCheckbox
+		// 
+		superResolution_UseSuperResolutionCheckbox.Location = new System.Drawing.Point(8, 8);
+		superResolution_UseSuperResolutionCheckbox.Name = "superResolution_UseSuperResolutionCheckbox";
+		superResolution_UseSuperResolutionCheckbox.Size = new System.Drawing.Size(248, 16);
+		superResolution_UseSuperResolutionCheckbox.TabIndex = 0;
+		superResolution_UseSuperResolutionCheckbox.Text = "Use super resolution";
+		// 
+		// superResolution_CameraInformationGroup
+		// 
+		superResolution_CameraInformationGroup.Controls.Add(superResolution_CameraInformatedAutomatedLabel);
+		superResolution_CameraInformationGroup.Controls.Add(superResolution_CameraManufacturerCombobox);
+		superResolution_CameraInformationGroup.Controls.Add(superResolution_CameraModelComboBox);
+		superResolution_CameraInformationGroup.Controls.Add(superResolution_FLansComboBox);
+		superResolution_CameraInformationGroup.Location = new System.Drawing.Point(8, 32);
+		superResolution_CameraInformationGroup.Name = "superResolution_CameraInformationGroup";
+		superResolution_CameraInformationGroup.Size = new System.Drawing.Size(248, 88);
+		superResolution_CameraInformationGroup.TabIndex = 1;
+		superResolution_CameraInformationGroup.TabStop = false;
+		superResolution_CameraInformationGroup.Text = "Camera information";
+		// 
+		// superResolution_CameraInformatedAutomatedLabel
+		// 
+		superResolution_CameraInformatedAutomatedLabel.Location = new System.Drawing.Point(8, 16);
+		superResolution_CameraInformatedAutomatedLabel.Name = "superResolution_CameraInformatedAutomatedLabel";
+		superResolution_CameraInformatedAutomatedLabel.Size = new System.Drawing.Size(232, 14);
+		superResolution_CameraInformatedAutomatedLabel.TabIndex = 3;
+		// Only ever shown by code that is switched off; kept hidden so it does not cover the combos.
+		superResolution_CameraInformatedAutomatedLabel.Visible = false;
+		// 
+		// superResolution_CameraManufacturerCombobox
+		// 
+		superResolution_CameraManufacturerCombobox.DropDownStyle = ComboBoxStyle.DropDownList;
+		superResolution_CameraManufacturerCombobox.Location = new System.Drawing.Point(8, 14);
+		superResolution_CameraManufacturerCombobox.Name = "superResolution_CameraManufacturerCombobox";
+		superResolution_CameraManufacturerCombobox.Size = new System.Drawing.Size(232, 20);
+		superResolution_CameraManufacturerCombobox.TabIndex = 0;
+		// 
+		// superResolution_CameraModelComboBox
+		// 
+		superResolution_CameraModelComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
+		superResolution_CameraModelComboBox.Location = new System.Drawing.Point(8, 38);
+		superResolution_CameraModelComboBox.Name = "superResolution_CameraModelComboBox";
+		superResolution_CameraModelComboBox.Size = new System.Drawing.Size(160, 20);
+		superResolution_CameraModelComboBox.TabIndex = 1;
+		// 
+		// superResolution_FLansComboBox
+		// 
+		superResolution_FLansComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
+		superResolution_FLansComboBox.Location = new System.Drawing.Point(176, 38);
+		superResolution_FLansComboBox.Name = "superResolution_FLansComboBox";
+		superResolution_FLansComboBox.Size = new System.Drawing.Size(64, 20);
+		superResolution_FLansComboBox.TabIndex = 2;
+		// 
+		// superResolution_AdvancedControls
+		// 
+		superResolution_AdvancedControls.Controls.Add(superResolution_AdvancedQualityGroupBox);
+		superResolution_AdvancedControls.Controls.Add(superResolution_AdvancedControlsFocusThresholdGroup);
+		superResolution_AdvancedControls.Name = "superResolution_AdvancedControls";
+		superResolution_AdvancedControls.Size = new System.Drawing.Size(240, 192);
+		superResolution_AdvancedControls.TabIndex = 2;
+		// 
+		// superResolution_AdvancedQualityGroupBox
+		// 
+		superResolution_AdvancedQualityGroupBox.Controls.Add(superResolution_AdvancedQualityDraftCheckbox);
+		superResolution_AdvancedQualityGroupBox.Controls.Add(superResolution_AdvancedQualityFastCheckbox);
+		superResolution_AdvancedQualityGroupBox.Controls.Add(superResolution_AdvancedQualityGoodCheckbox);
+		superResolution_AdvancedQualityGroupBox.Controls.Add(superResolution_AdvancedQualityVeryGoodCheckbox);
+		superResolution_AdvancedQualityGroupBox.Location = new System.Drawing.Point(0, 0);
+		superResolution_AdvancedQualityGroupBox.Name = "superResolution_AdvancedQualityGroupBox";
+		superResolution_AdvancedQualityGroupBox.Size = new System.Drawing.Size(240, 56);
+		superResolution_AdvancedQualityGroupBox.TabIndex = 0;
+		superResolution_AdvancedQualityGroupBox.TabStop = false;
+		superResolution_AdvancedQualityGroupBox.Text = "Quality";
+		// 
+		// superResolution_AdvancedQualityDraftCheckbox
+		// 
+		superResolution_AdvancedQualityDraftCheckbox.Location = new System.Drawing.Point(8, 14);
+		superResolution_AdvancedQualityDraftCheckbox.Name = "superResolution_AdvancedQualityDraftCheckbox";
+		superResolution_AdvancedQualityDraftCheckbox.Size = new System.Drawing.Size(104, 18);
+		superResolution_AdvancedQualityDraftCheckbox.TabIndex = 0;
+		superResolution_AdvancedQualityDraftCheckbox.Text = "Draft";
+		// 
+		// superResolution_AdvancedQualityFastCheckbox
+		// 
+		superResolution_AdvancedQualityFastCheckbox.Location = new System.Drawing.Point(120, 14);
+		superResolution_AdvancedQualityFastCheckbox.Name = "superResolution_AdvancedQualityFastCheckbox";
+		superResolution_AdvancedQualityFastCheckbox.Size = new System.Drawing.Size(104, 18);
+		superResolution_AdvancedQualityFastCheckbox.TabIndex = 1;
+		superResolution_AdvancedQualityFastCheckbox.Text = "Fast";
+		// 
+		// superResolution_AdvancedQualityGoodCheckbox
+		// 
+		superResolution_AdvancedQualityGoodCheckbox.Location = new System.Drawing.Point(8, 32);
+		superResolution_AdvancedQualityGoodCheckbox.Name = "superResolution_AdvancedQualityGoodCheckbox";
+		superResolution_AdvancedQualityGoodCheckbox.Size = new System.Drawing.Size(104, 18);
+		superResolution_AdvancedQualityGoodCheckbox.TabIndex = 2;
+		superResolution_AdvancedQualityGoodCheckbox.Text = "Good";
+		// 
+		// superResolution_AdvancedQualityVeryGoodCheckbox
+		// 
+		superResolution_AdvancedQualityVeryGoodCheckbox.Location = new System.Drawing.Point(120, 32);
+		superResolution_AdvancedQualityVeryGoodCheckbox.Name = "superResolution_AdvancedQualityVeryGoodCheckbox";
+		superResolution_AdvancedQualityVeryGoodCheckbox.Size = new System.Drawing.Size(104, 18);
+		superResolution_AdvancedQualityVeryGoodCheckbox.TabIndex = 3;
+		superResolution_AdvancedQualityVeryGoodCheckbox.Text = "Very good";
+		// 
+		// superResolution_AdvancedControlsFocusThresholdGroup
+		// 
+		superResolution_AdvancedControlsFocusThresholdGroup.Controls.Add(superResolution_AdvancedRadiusLabel);
+		superResolution_AdvancedControlsFocusThresholdGroup.Controls.Add(superResolution_AdvancedRadiusUpDownEdit);
+		superResolution_AdvancedControlsFocusThresholdGroup.Controls.Add(superResolution_AdvancedRadiusUnitLabel);
+		superResolution_AdvancedControlsFocusThresholdGroup.Controls.Add(superResolution_AdvancedRadiusSlider);
+		superResolution_AdvancedControlsFocusThresholdGroup.Controls.Add(superResolution_AdvancedThresholdLabel);
+		superResolution_AdvancedControlsFocusThresholdGroup.Controls.Add(superResolution_AdvancedThresholdUpDownEdit);
+		superResolution_AdvancedControlsFocusThresholdGroup.Controls.Add(superResolution_AdvancedThresholdUnitLabel);
+		superResolution_AdvancedControlsFocusThresholdGroup.Controls.Add(superResolution_AdvancedThresholdSlider);
+		superResolution_AdvancedControlsFocusThresholdGroup.Location = new System.Drawing.Point(0, 60);
+		superResolution_AdvancedControlsFocusThresholdGroup.Name = "superResolution_AdvancedControlsFocusThresholdGroup";
+		superResolution_AdvancedControlsFocusThresholdGroup.Size = new System.Drawing.Size(240, 132);
+		superResolution_AdvancedControlsFocusThresholdGroup.TabIndex = 1;
+		superResolution_AdvancedControlsFocusThresholdGroup.TabStop = false;
+		superResolution_AdvancedControlsFocusThresholdGroup.Text = "Radius and threshold";
+		// 
+		// superResolution_AdvancedRadiusLabel
+		// 
+		superResolution_AdvancedRadiusLabel.Location = new System.Drawing.Point(8, 16);
+		superResolution_AdvancedRadiusLabel.Name = "superResolution_AdvancedRadiusLabel";
+		superResolution_AdvancedRadiusLabel.Size = new System.Drawing.Size(120, 14);
+		superResolution_AdvancedRadiusLabel.TabIndex = 0;
+		superResolution_AdvancedRadiusLabel.Text = "Radius:";
+		// 
+		// superResolution_AdvancedRadiusUpDownEdit
+		// 
+		superResolution_AdvancedRadiusUpDownEdit.DecimalPlaces = 3;
+		superResolution_AdvancedRadiusUpDownEdit.Increment = new decimal(0.01);
+		superResolution_AdvancedRadiusUpDownEdit.Location = new System.Drawing.Point(144, 14);
+		superResolution_AdvancedRadiusUpDownEdit.Maximum = new decimal(1);
+		superResolution_AdvancedRadiusUpDownEdit.Name = "superResolution_AdvancedRadiusUpDownEdit";
+		superResolution_AdvancedRadiusUpDownEdit.Size = new System.Drawing.Size(56, 18);
+		superResolution_AdvancedRadiusUpDownEdit.TabIndex = 1;
+		// 
+		// superResolution_AdvancedRadiusUnitLabel
+		// 
+		superResolution_AdvancedRadiusUnitLabel.Location = new System.Drawing.Point(204, 16);
+		superResolution_AdvancedRadiusUnitLabel.Name = "superResolution_AdvancedRadiusUnitLabel";
+		superResolution_AdvancedRadiusUnitLabel.Size = new System.Drawing.Size(28, 14);
+		superResolution_AdvancedRadiusUnitLabel.TabIndex = 2;
+		superResolution_AdvancedRadiusUnitLabel.Text = "";
+		// 
+		// superResolution_AdvancedRadiusSlider
+		// 
+		superResolution_AdvancedRadiusSlider.AutoSize = false;
+		superResolution_AdvancedRadiusSlider.Location = new System.Drawing.Point(8, 34);
+		superResolution_AdvancedRadiusSlider.Name = "superResolution_AdvancedRadiusSlider";
+		superResolution_AdvancedRadiusSlider.Size = new System.Drawing.Size(224, 32);
+		superResolution_AdvancedRadiusSlider.TabIndex = 3;
+		// 
+		// superResolution_AdvancedThresholdLabel
+		// 
+		superResolution_AdvancedThresholdLabel.Location = new System.Drawing.Point(8, 76);
+		superResolution_AdvancedThresholdLabel.Name = "superResolution_AdvancedThresholdLabel";
+		superResolution_AdvancedThresholdLabel.Size = new System.Drawing.Size(120, 14);
+		superResolution_AdvancedThresholdLabel.TabIndex = 4;
+		superResolution_AdvancedThresholdLabel.Text = "Threshold:";
+		// 
+		// superResolution_AdvancedThresholdUpDownEdit
+		// 
+		superResolution_AdvancedThresholdUpDownEdit.DecimalPlaces = 3;
+		superResolution_AdvancedThresholdUpDownEdit.Increment = new decimal(0.01);
+		superResolution_AdvancedThresholdUpDownEdit.Location = new System.Drawing.Point(144, 74);
+		superResolution_AdvancedThresholdUpDownEdit.Maximum = new decimal(1);
+		superResolution_AdvancedThresholdUpDownEdit.Name = "superResolution_AdvancedThresholdUpDownEdit";
+		superResolution_AdvancedThresholdUpDownEdit.Size = new System.Drawing.Size(56, 18);
+		superResolution_AdvancedThresholdUpDownEdit.TabIndex = 5;
+		// 
+		// superResolution_AdvancedThresholdUnitLabel
+		// 
+		superResolution_AdvancedThresholdUnitLabel.Location = new System.Drawing.Point(204, 76);
+		superResolution_AdvancedThresholdUnitLabel.Name = "superResolution_AdvancedThresholdUnitLabel";
+		superResolution_AdvancedThresholdUnitLabel.Size = new System.Drawing.Size(28, 14);
+		superResolution_AdvancedThresholdUnitLabel.TabIndex = 6;
+		superResolution_AdvancedThresholdUnitLabel.Text = "";
+		// 
+		// superResolution_AdvancedThresholdSlider
+		// 
+		superResolution_AdvancedThresholdSlider.AutoSize = false;
+		superResolution_AdvancedThresholdSlider.Location = new System.Drawing.Point(8, 94);
+		superResolution_AdvancedThresholdSlider.Name = "superResolution_AdvancedThresholdSlider";
+		superResolution_AdvancedThresholdSlider.Size = new System.Drawing.Size(224, 32);
+		superResolution_AdvancedThresholdSlider.TabIndex = 7;
+		// 
+		// superResolution_AdvancedControlsDropdown
+		// 
+		superResolution_AdvancedControlsDropdown = new WmDropDownPanel(superResolution_AdvancedControls, WmScrollDirections.kDown, startControlsRaised, GetTextForDropDownPanels(), true);
+		superResolution_AdvancedControlsDropdown.Location = new System.Drawing.Point(8, 130);
+		superResolution_AdvancedControlsDropdown.Name = "superResolution_AdvancedControlsDropdown";
+		superResolution_AdvancedControlsDropdown.TabIndex = 2;
+		// 
+		// superResolutionPanel
+		// 
+		Controls.Add(superResolution_UseSuperResolutionCheckbox);
+		Controls.Add(superResolution_CameraInformationGroup);
+		Controls.Add(superResolution_AdvancedControlsDropdown);
+		Font = new Font("Microsoft Sans Serif", 6.75F, FontStyle.Regular, GraphicsUnit.Point, ((Byte)(0)));
+		Location = new System.Drawing.Point(8, 8);
+		Name = "superResolutionPanel";
+		Size = new System.Drawing.Size(264, 358);
+		TabIndex = 4;
+		superResolution_CameraInformationGroup.ResumeLayout(false);
+		superResolution_AdvancedControls.ResumeLayout(false);
+		superResolution_AdvancedQualityGroupBox.ResumeLayout(false);
+		superResolution_AdvancedControlsFocusThresholdGroup.ResumeLayout(false);
+		ResumeLayout(false);
+	}
+
 	void InitializeMustChooseCameraLabel() 
 	{
 		bool useSmallFonts = IsUsingSmallerFonts();
@@ -104,6 +586,8 @@ private static readonly float kMaxValueforSuperResThreshold = 1f;
 			superResolution_FLansComboBox.Location.Y + 36);
 		superResolution_CameraInformationMustChooseCameraLabel.TabIndex = 2;
 		superResolution_CameraInformationMustChooseCameraLabel.Text = GetTextForMustChooseCamera();
+		// Hidden until EnableControlsBasedOnCameraSelection decides; it lies below the compact group.
+		superResolution_CameraInformationMustChooseCameraLabel.Visible = false;
 		superResolution_CameraInformationGroup.Controls.Add(superResolution_CameraInformationMustChooseCameraLabel);
 	}
 
@@ -316,7 +800,7 @@ private static readonly float kMaxValueforSuperResThreshold = 1f;
 		superResolution_FLansComboBox.Enabled = a_bool;
 	}
 	
-	private void ChangeFlansByModel([In] String a_sModel) {
+	private unsafe void ChangeFlansByModel([In] String a_sModel) {
 		WmEXIFParameterModelBindings instance = WmEXIFParameterModelBindings.Instance;
 
 		bool successful = Module.WasSuccessful(WmEXIFParameterModelBindings.GetPixelSizeAndFStopFromEXIF());
@@ -329,7 +813,7 @@ private static readonly float kMaxValueforSuperResThreshold = 1f;
 			superResolution_FLansComboBox.SelectedItem = flans;
 		}
 	}
-	private void SetupFlans(){
+	private unsafe void SetupFlans(){
 		WmEXIFParameterModelBindings instance = WmEXIFParameterModelBindings.Instance;
 	
 		//if there is exif data only we follow this
@@ -345,7 +829,7 @@ private static readonly float kMaxValueforSuperResThreshold = 1f;
 		}
 	}
 
-	public override void Dispose(
+	protected override void Dispose(
 		[MarshalAs(UnmanagedType.U1)]bool disposing
 	)
 	{
@@ -523,6 +1007,52 @@ private static readonly float kMaxValueforSuperResThreshold = 1f;
 		}
 	}
 
+	// Quality values in the model: Draft 0, Fast 1, Good 2, Very good 3.
+	int GetQualityForRadioButton(RadioButton radioButton)
+	{
+		if (radioButton == superResolution_AdvancedQualityDraftCheckbox)
+		{
+			return 0;
+		}
+		else if (radioButton == superResolution_AdvancedQualityFastCheckbox)
+		{
+			return 1;
+		}
+		else if (radioButton == superResolution_AdvancedQualityGoodCheckbox)
+		{
+			return 2;
+		}
+		else
+		{
+			return 3;
+		}
+	}
+
+	/// <summary>
+	/// A quality outside 0..3 gives the Good button, the default.
+	/// </summary>
+	RadioButton GetRadioButtonForQuality(int quality)
+	{
+		switch (quality)
+		{
+			case 0:
+				return superResolution_AdvancedQualityDraftCheckbox;
+			case 1:
+				return superResolution_AdvancedQualityFastCheckbox;
+			case 3:
+				return superResolution_AdvancedQualityVeryGoodCheckbox;
+			default:
+				return superResolution_AdvancedQualityGoodCheckbox;
+		}
+	}
+
+	void SetToolTipsForCameraCombos()
+	{
+		cameraInformationPromptOTip.SetToolTip(superResolution_CameraManufacturerCombobox, GetTextForMustChooseCamera());
+		cameraInformationPromptOTip.SetToolTip(superResolution_CameraModelComboBox, GetTextForMustChooseCamera());
+		cameraInformationPromptOTip.SetToolTip(superResolution_FLansComboBox, GetTextForMustChooseCamera());
+	}
+
 	void SetAppropriateQualityButton()
 	{
 		int quality = WmParameterModelDataBindings.Instance.SuperResolutionQuality;
@@ -679,3 +1209,9 @@ private static readonly float kMaxValueforSuperResThreshold = 1f;
 	}
 }
 // ---------------------------------------------------------------------------
+
+// The number of controls in WmParameterPanelInitialDeconvolution's tab order array.
+internal partial class Module
+{
+	public const int unordered_member_count = 7;
+}

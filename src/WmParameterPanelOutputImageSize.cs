@@ -41,10 +41,25 @@ class WmParameterPanelOutputImageSize : WmParameterPanel
     SizeFixer.WmCropForm cropForm;
 
     /// <summary>
+    /// Same order as the other panels: controls first, then handlers and unit lists, then the
+    /// first enable pass; initialSize holds the built layout. cropForm is not set here.
+    /// </summary>
+    public WmParameterPanelOutputImageSize(bool useSmallFonts)
+        : base(useSmallFonts)
+    {
+        InitializeComponent();
+        DoOneTimeInitialisation();
+        InitiallyEnableOrDisableControls();
+        Size s = this.Size;
+        initialSize = s;
+        RegisterPanelControlsForEntryBasedOnReturn();
+    }
+
+    /// <summary>
     /// The MarshalAs attribute marshals disposing as a one-byte boolean. Only the components
     /// container is disposed here; the call is then passed on to base.Dispose.
     /// </summary>
-    public override void Dispose ([MarshalAs(UnmanagedType.U1)] bool disposing)
+    protected override void Dispose ([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
         if (disposing && components != null)
             components.Dispose();

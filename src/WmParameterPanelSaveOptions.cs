@@ -54,6 +54,27 @@ partial class WmParameterPanelSaveOptions : WmParameterPanel
 	private System.ComponentModel.IContainer components;
 	private ToolTip saveOptionsExampleFilenameTooltip;		// tooltip for displaying the filename that would be written as output
 
+	/// <summary>
+	/// Slots of the tab order array; a control's value is its tab index.
+	/// </summary>
+	private enum ControlXibForControlsForTabOrdering
+	{
+		kNamingModeGroupBox								= 0,
+		kUniqueName_OutputFilenameBrowseButton			= 1,
+		kNumberedName_OutputFilenameTextBox				= 2,
+		kNumbered_OutputDirectoryBrowseButton			= 3,
+		kPrefixSuffix_OutputFilenamePrefixTextBox		= 4,
+		kPrefixSuffix_OutputFilenameSuffixTextBox		= 5,
+		kPrefixSuffix_OutputDirectoryBrowseButton		= 6,
+		kOutputColourDepthGroupBox						= 7,
+		kSum											= 8
+	};
+
+	// OutputBitDepth values: the two fixed depths in bits, and 0 for keeping the source's depth.
+	private const int kMatchSourceBitDepth = 0;
+	private const int k8BitDepth = 8;
+	private const int k16BitDepth = 16;
+
 
 
 	/// <summary>
@@ -80,7 +101,7 @@ partial class WmParameterPanelSaveOptions : WmParameterPanel
 	}
 
 
-	public override void Dispose( bool disposing )
+	protected override void Dispose( bool disposing )
 	{
 		if( disposing )
 		{
@@ -1119,6 +1140,26 @@ partial class WmParameterPanelSaveOptions : WmParameterPanel
 
 
 
+	/// <summary>
+	/// Binds the same controls that RemoveDataBindings clears, and subscribes the tooltip refresh
+	/// that it unsubscribes. The colour-depth radio is set from the model while events are ignored.
+	/// </summary>
+	protected override void AddDataBindings()
+	{
+		// add all data bindings associated with this panel
+		saveOptions_UniqueName_OutputFilenameLabel.DataBindings.Add( "Text", WmSaveOptionsModelBindings.Instance, "OutputFilename" );
+		saveOptions_PrefixSuffix_OutputFilenamePrefixTextBox.DataBindings.Add( "Text", WmSaveOptionsModelBindings.Instance, "SchemeFilenamePrefix" );
+		saveOptions_PrefixSuffix_OutputFilenameSuffixTextBox.DataBindings.Add( "Text", WmSaveOptionsModelBindings.Instance, "SchemeFilenameSuffix" );
+		saveOptions_PrefixSuffix_OutputEgFilenameLabel.DataBindings.Add( "Text", WmSaveOptionsModelBindings.Instance, "OutputFilenameWithoutPath" );
+		saveOptions_NumberedName_OutputFilenameTextBox.DataBindings.Add( "Text", WmSaveOptionsModelBindings.Instance, "NumberedBaseFilename" );
+
+		WmSaveOptionsModelBindings.Instance.OutputFilenameChanged += new System.EventHandler( this.RefreshExampleFilenameTooltipTextuals );
+
+		this.SetAppropriateOutputBitDepthButton();
+	}
+
+
+
 	// OBJECT TEARDOWN
 
 	protected override void RemoveDataBindings()
@@ -1291,6 +1332,63 @@ partial class WmParameterPanelSaveOptions : WmParameterPanel
 		if( pathToNewOutputDirectory != "" )
 		{
 			WmSaveOptionsModelBindings.Instance.SchemeDirectory = pathToNewOutputDirectory;
+		}
+	}
+
+
+	/// <summary>
+	/// Lets the user choose the unique output file, starting from the current one. Cancelling
+	/// keeps the current OutputFilename.
+	/// </summary>
+	private void OutputFilenameBrowseButton_Clicked( System.Object sender, System.EventArgs e )
+	{
+		string currentOutputFilename = WmSaveOptionsModelBindings.Instance.OutputFilename;
+
+		SaveFileDialog saveFileDialog = new SaveFileDialog();
+		saveFileDialog.Filter = "JPEG files (*.jpg;*.jpeg)|*.jpg;*.jpeg|TIFF files (*.tif;*.tiff)|*.tif;*.tiff";
+		saveFileDialog.FilterIndex = WmFileDialogFunctions.FilenameIsTIFF( currentOutputFilename ) ? 2 : 1;
+		saveFileDialog.InitialDirectory = WmSaveOptionsModelBindings.Instance.OutputPathWithoutFilename;
+		saveFileDialog.FileName = WmSaveOptionsModelBindings.Instance.OutputFilenameWithoutPath;
+
+		if( saveFileDialog.ShowDialog() == DialogResult.OK )
+		{
+			WmSaveOptionsModelBindings.Instance.OutputFilename = saveFileDialog.FileName;
+		}
+
+		saveFileDialog.Dispose();
+	}
+
+
+	private int GetBitDepthForRadioButton( RadioButton radioButton )
+	{
+		if( radioButton == this.saveOptions_OutputColourDepth_8BitRadioButton )
+		{
+			return k8BitDepth;
+		}
+		else if( radioButton == this.saveOptions_OutputColourDepth_16bitRadioButton )
+		{
+			return k16BitDepth;
+		}
+		else
+		{
+			return kMatchSourceBitDepth;
+		}
+	}
+
+
+	/// <summary>
+	/// Any depth other than 8 or 16 bits gives the match-source radio.
+	/// </summary>
+	private RadioButton GetRadioButtonForBitDepth( int bitDepth )
+	{
+		switch( bitDepth )
+		{
+			case k8BitDepth:
+				return this.saveOptions_OutputColourDepth_8BitRadioButton;
+			case k16BitDepth:
+				return this.saveOptions_OutputColourDepth_16bitRadioButton;
+			default:
+				return this.saveOptions_OutputColourDepth_MatchSourceButton;
 		}
 	}
 

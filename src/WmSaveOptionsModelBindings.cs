@@ -2,6 +2,33 @@ using System;
 
 partial class WmSaveOptionsModelBindings
 {
+    public static WmSaveOptionsModelBindings Instance
+    {
+        get
+        {
+            return staticInstance;
+        }
+    }
+    /// <summary>
+    /// use either unique filenames or numbered filenames.
+    /// </summary>
+    public unsafe bool UseUniqueFilename
+    {
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+        get
+        {
+            return Module.GetUseUniqueFilename(Module.GetSaveOptions(Module.GetSettings()));
+        }
+        [param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+        set
+        {
+            if(value != UseUniqueFilename)
+            {
+                Module.SetUseUniqueFilename(Module.GetSaveOptions(Module.GetSettings()), value);
+                OnUseUniqueFilenameChanged();
+            }
+        }
+    }
     /// <summary>
     /// use either unique filenames or numbered filenames.
     /// </summary>
@@ -47,9 +74,108 @@ partial class WmSaveOptionsModelBindings
     {
         if(null != useNumberedFilenameSchemeChanged) raise_UseNumberedFilenameSchemeChanged(this, System.EventArgs.Empty);
     }
+    /// <summary>
+    /// 8 or 16 bits per channel; 0 matches the source image.
+    /// </summary>
+    public unsafe int OutputBitDepth
+    {
+        get
+        {
+            return Module.GetOutputBitDepth(Module.GetSaveOptions(Module.GetSettings()));
+        }
+        set
+        {
+            if(value != OutputBitDepth)
+            {
+                Module.SetOutputBitDepth(Module.GetSaveOptions(Module.GetSettings()), value);
+                OnOutputBitDepthChanged();
+            }
+        }
+    }
     public virtual void OnOutputBitDepthChanged()
     {
         if(null != outputBitDepthChanged) raise_OutputBitDepthChanged(this, System.EventArgs.Empty);
+    }
+    /// <summary>
+    /// The output filename with its directory path; empty until one is chosen. Never null.
+    /// </summary>
+    public unsafe string OutputFilename
+    {
+        get
+        {
+            return Module.GetOutputFilename(Module.GetSaveOptions(Module.GetSettings()));
+        }
+        set
+        {
+            if(value != OutputFilename)
+            {
+                Module.SetOutputFilename(Module.GetSaveOptions(Module.GetSettings()), value);
+                OnAnythingToDoWithFilenamesChanged();
+            }
+        }
+    }
+    /// <summary>
+    /// The directory that the filename schemes write to.
+    /// </summary>
+    public unsafe string SchemeDirectory
+    {
+        get
+        {
+            return Module.GetSchemeDirectory(Module.GetSaveOptions(Module.GetSettings()));
+        }
+        set
+        {
+            if(value != SchemeDirectory)
+            {
+                Module.SetSchemeDirectory(Module.GetSaveOptions(Module.GetSettings()), value);
+                OnAnythingToDoWithFilenamesChanged();
+            }
+        }
+    }
+    public unsafe string NumberedBaseFilename
+    {
+        get
+        {
+            return Module.GetNumberedBaseFilename(Module.GetSaveOptions(Module.GetSettings()));
+        }
+        set
+        {
+            if(value != NumberedBaseFilename)
+            {
+                Module.SetNumberedBaseFilename(Module.GetSaveOptions(Module.GetSettings()), value);
+                OnAnythingToDoWithFilenamesChanged();
+            }
+        }
+    }
+    public unsafe string SchemeFilenamePrefix
+    {
+        get
+        {
+            return Module.GetSchemeFilenamePrefix(Module.GetSaveOptions(Module.GetSettings()));
+        }
+        set
+        {
+            if(value != SchemeFilenamePrefix)
+            {
+                Module.SetSchemeFilenamePrefix(Module.GetSaveOptions(Module.GetSettings()), value);
+                OnAnythingToDoWithFilenamesChanged();
+            }
+        }
+    }
+    public unsafe string SchemeFilenameSuffix
+    {
+        get
+        {
+            return Module.GetSchemeFilenameSuffix(Module.GetSaveOptions(Module.GetSettings()));
+        }
+        set
+        {
+            if(value != SchemeFilenameSuffix)
+            {
+                Module.SetSchemeFilenameSuffix(Module.GetSaveOptions(Module.GetSettings()), value);
+                OnAnythingToDoWithFilenamesChanged();
+            }
+        }
     }
     /// <summary>
     /// Splits at the last backslash only; forward slashes are not treated as separators. Example:

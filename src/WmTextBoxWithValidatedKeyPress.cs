@@ -13,6 +13,32 @@ class WmTextBoxWithValidatedKeyPress : System.Windows.Forms.TextBox
 		hideErrorProvider.Tick += new EventHandler( this.OnTimerTick );
 	}
 
+	/// <summary>
+	/// The box must have been created as a WmTextBoxWithValidatedKeyPress; from then on its key
+	/// presses are filtered for the given type.
+	/// </summary>
+	public static void SetControlToType( TextBox textBox, XSupportedTypes type )
+	{
+		WmTextBoxWithValidatedKeyPress validatedTextBox = ( WmTextBoxWithValidatedKeyPress ) textBox;
+		if ( ! validatedTextBox.TypeIsSupported( type ) )
+		{
+			throw new ArgumentException( "Unsupported type for a validated text box", "type" );
+		}
+		validatedTextBox.myType = type;
+	}
+
+	public static void SetControlToTypeAndAddValidationBinding( TextBox textBox, XSupportedTypes type, String validationString )
+	{
+		SetControlToType( textBox, type );
+		( ( WmTextBoxWithValidatedKeyPress ) textBox ).SetLostFocusValidationString( validationString );
+	}
+
+	public static void SetControlToTypeAndAddValidationBinding( TextBox textBox, XSupportedTypes type, String validationString, bool isWidth )
+	{
+		SetControlToTypeAndAddValidationBinding( textBox, type, validationString );
+		( ( WmTextBoxWithValidatedKeyPress ) textBox ).SetSsTheWidthPartOfAWidthHeightCombo( isWidth );
+	}
+
 	public void SetLostFocusValidationString( String s )
 	{
 		lostFocusValidationString = s;
@@ -58,6 +84,81 @@ class WmTextBoxWithValidatedKeyPress : System.Windows.Forms.TextBox
 		return retVal;
 	}
 
+	/// <summary>
+	/// A refused key is swallowed, and the error shows beside the box until the timer hides it.
+	/// Control keys (backspace, Enter and the like) always pass.
+	/// </summary>
+	protected override void OnKeyPress( KeyPressEventArgs e )
+	{
+		if ( ! Char.IsControl( e.KeyChar ) && ! KeyIsAllowed( e.KeyChar ) )
+		{
+			e.Handled = true;
+			errorProvider.SetError( this, GetErrorTextForType() );
+			// Restarting gives each refused key the full 30 seconds.
+			hideErrorProvider.Stop();
+			hideErrorProvider.Start();
+			return;
+		}
+
+		base.OnKeyPress( e );
+	}
+
+	/// <summary>
+	/// Integers take digits, floats also one decimal point, and either takes a leading minus only
+	/// when negatives are allowed. Filenames take anything but the characters Windows forbids.
+	/// An untyped box takes everything.
+	/// </summary>
+	bool KeyIsAllowed( char key )
+	{
+		switch ( myType )
+		{
+			case XSupportedTypes.kIntType:
+			case XSupportedTypes.kFloatType:
+			{
+				if ( Char.IsDigit( key ) )
+				{
+					return true;
+				}
+				if ( key == '-' )
+				{
+					return allowNegatives && SelectionStart == 0 && ! Text.Substring( SelectionLength ).Contains( "-" );
+				}
+				if ( key == '.' && myType == XSupportedTypes.kFloatType )
+				{
+					return ! Text.Remove( SelectionStart, SelectionLength ).Contains( "." );
+				}
+				return false;
+			}
+			case XSupportedTypes.kFilenameType:
+			{
+				return kCharactersNotAllowedInFilenames.IndexOf( key ) < 0;
+			}
+			default:
+			{
+				return true;
+			}
+		}
+	}
+
+	string GetErrorTextForType()
+	{
+		switch ( myType )
+		{
+			case XSupportedTypes.kIntType:
+			{
+				return "Please enter a whole number.";
+			}
+			case XSupportedTypes.kFloatType:
+			{
+				return "Please enter a number.";
+			}
+			default:
+			{
+				return "A filename cannot contain any of these characters: " + kCharactersNotAllowedInFilenames;
+			}
+		}
+	}
+
     void OnTimerTick( Object sender, EventArgs e )
     {
 		// An empty string clears the error icon from this control.
@@ -77,6 +178,8 @@ class WmTextBoxWithValidatedKeyPress : System.Windows.Forms.TextBox
 		kFloatTypeWithBoolRepresentingValueIsWidth = 4,
 		kFilenameType					= 5
 	};
+
+	const string kCharactersNotAllowedInFilenames = "\\/:*?\"<>|";
 
 	bool    thisControlRepresentsOnePartOfAVector;
 	bool    isTheWidthPartOfAWidthHeightCombo = false;

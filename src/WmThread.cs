@@ -6,7 +6,7 @@ using System.Threading;
 /// <summary>Runs a native starting point on a managed thread.</summary>
 partial class WmThread
 {
-  unsafe public WmThread(XThreadStartingPoint *startPoint, std.basic_string *name_, bool createAtLowPriority)
+  unsafe public WmThread(XThreadStartingPoint *startPoint, std.z *name_, bool createAtLowPriority)
 	{
 		this.name = Module.DotNetStringFromSTLString(name_);
 		this.threadStartingPoint = startPoint;

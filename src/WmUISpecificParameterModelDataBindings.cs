@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
+using System.Windows.Forms;
 
 internal partial class WmUISpecificParameterModelDataBindings
 {
@@ -26,14 +27,57 @@ internal partial class WmUISpecificParameterModelDataBindings
 
 	private EventHandler cropModeIsPhotographerModeChanged;
 
+	private EventHandler outputMegaPixelSizeChanged;
+
 	/// <summary>
 	/// This is the only instance: the constructor is private and the static constructor creates it
 	/// once.
 	/// </summary>
 	private static WmUISpecificParameterModelDataBindings staticInstance;
 
+	public static WmUISpecificParameterModelDataBindings Instance => staticInstance;
+
+	/// <summary>
+	/// Sizes in pixels show as whole numbers, everything else with up to two decimals, in the
+	/// current culture that the setters parse with.
+	/// </summary>
+	private static string FormatValue(float value, bool wholeNumber)
+	{
+		return wholeNumber ? Math.Round(value).ToString() : value.ToString("0.##");
+	}
+
+	/// <summary>
+	/// The lists are filled in the order of the native unit numbers, which the combo boxes'
+	/// SelectedIndex bindings rely on.
+	/// </summary>
+	public static void PopulateSizeUnitList(ComboBox.ObjectCollection items)
+	{
+		items.Clear();
+		items.Add("pixels");
+		items.Add("percent");
+	}
+
+	public static void PopulateDocumentSizeUnitList(ComboBox.ObjectCollection items)
+	{
+		items.Clear();
+		items.Add("inches");
+		items.Add("cm");
+		items.Add("mm");
+	}
+
+	public static void PopulateResolutionUnitList(ComboBox.ObjectCollection items)
+	{
+		items.Clear();
+		items.Add("pixels/inch");
+		items.Add("pixels/cm");
+	}
+
 	public unsafe string OutputWidth
 	{
+		get
+		{
+			return FormatValue(Module.GetOutputWidth(Module.tjb(Module.thd())), OutputSizeUnitIsPixels());
+		}
 		set
 		{
 			// float.Parse uses the current culture. Text that isn't a number, or null, throws
@@ -60,6 +104,10 @@ internal partial class WmUISpecificParameterModelDataBindings
 
 	public unsafe string OutputHeight
 	{
+		get
+		{
+			return FormatValue(Module.GetOutputHeight(Module.tjb(Module.thd())), OutputSizeUnitIsPixels());
+		}
 		set
 		{
 			if (!ReferenceEquals(value, OutputHeight))
@@ -82,6 +130,10 @@ internal partial class WmUISpecificParameterModelDataBindings
 
 	public unsafe string DocumentOutputWidth
 	{
+		get
+		{
+			return FormatValue(Module.GetDocumentOutputWidth(Module.tjb(Module.thd())), false);
+		}
 		set
 		{
 			if (!ReferenceEquals(value, DocumentOutputWidth))
@@ -113,6 +165,10 @@ internal partial class WmUISpecificParameterModelDataBindings
 
 	public unsafe string DocumentOutputHeight
 	{
+		get
+		{
+			return FormatValue(Module.GetDocumentOutputHeight(Module.tjb(Module.thd())), false);
+		}
 		set
 		{
 			if (!ReferenceEquals(value, DocumentOutputHeight))
@@ -162,13 +218,46 @@ internal partial class WmUISpecificParameterModelDataBindings
 
 	public unsafe string OutputResolution
 	{
+		get
+		{
+			return FormatValue(Module.GetOutputResolution(Module.tjb(Module.thd())), false);
+		}
 		set
 		{
 			if (!ReferenceEquals(value, OutputResolution))
 			{
 				Module.zyw(Module.tjb(Module.thd()), float.Parse(value));
 				OnOutputResolutionChanged();
+				// Resampling keeps the document size and changes the pixels; otherwise the pixels
+				// stay and the document size follows the new resolution.
+				if (ResampleRatherThanAdjustResolution)
+				{
+					OnOutputMegaPixelSizeChanged();
+				}
+				else
+				{
+					FireDocumentChangedEvents();
+				}
 			}
+		}
+	}
+
+	/// <summary>
+	/// The output size in megapixels, for the Size panel's label.
+	/// </summary>
+	public unsafe string OutputMegaPixelSize
+	{
+		get
+		{
+			return Module.GetOutputMegaPixelSize(Module.tjb(Module.thd())).ToString("0.0") + " megapixels";
+		}
+	}
+
+	public virtual void OnOutputMegaPixelSizeChanged()
+	{
+		if (outputMegaPixelSizeChanged != null)
+		{
+			raise_OutputMegaPixelSizeChanged(this, EventArgs.Empty);
 		}
 	}
 
@@ -272,11 +361,15 @@ internal partial class WmUISpecificParameterModelDataBindings
 		}
 	}
 
+	/// <summary>
+	/// The resolution is shown in this unit, so its binding re-reads it too.
+	/// </summary>
 	public virtual void OnOutputResolutionUnitChanged()
 	{
 		if (outputResolutionUnitChanged != null)
 		{
 			raise_OutputResolutionUnitChanged(this, EventArgs.Empty);
+			raise_OutputResolutionChanged(this, EventArgs.Empty);
 			raise_OutputHeightChanged(this, EventArgs.Empty);
 			raise_OutputWidthChanged(this, EventArgs.Empty);
 		}
@@ -307,18 +400,26 @@ internal partial class WmUISpecificParameterModelDataBindings
 	}
 
 	/// <summary>
-	/// Refreshes only the four size bindings. Resolution, units, the resample flag and crop mode
-	/// are not announced here.
+	/// Refreshes the units, the resolution and the four size bindings (e.g. after a preset or a new
+	/// image). The resample flag and crop mode are not announced here.
 	/// </summary>
 	public void FireEventChangedForAll()
 	{
+		OnOutputSizeUnitChanged();
+		OnDocumentOutputSizeUnitChanged();
+		OnOutputResolutionUnitChanged();
+		OnOutputResolutionChanged();
 		FirePixelAndDocumentChangedEvents();
 	}
 
+	/// <summary>
+	/// The megapixel label follows the pixel size.
+	/// </summary>
 	private void FirePixelChangedEvents()
 	{
 		OnOutputHeightChanged();
 		OnOutputWidthChanged();
+		OnOutputMegaPixelSizeChanged();
 	}
 
 	private void FireDocumentChangedEvents()
@@ -554,6 +655,29 @@ internal partial class WmUISpecificParameterModelDataBindings
 		if (cropModeIsPhotographerModeChanged != null)
 		{
 			cropModeIsPhotographerModeChanged(sender, e);
+		}
+	}
+
+	public event EventHandler OutputMegaPixelSizeChanged
+	{
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		add
+		{
+			outputMegaPixelSizeChanged = (EventHandler)Delegate.Combine(outputMegaPixelSizeChanged, value);
+		}
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		remove
+		{
+			outputMegaPixelSizeChanged = (EventHandler)Delegate.Remove(outputMegaPixelSizeChanged, value);
+		}
+	}
+
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	protected void raise_OutputMegaPixelSizeChanged(object sender, EventArgs e)
+	{
+		if (outputMegaPixelSizeChanged != null)
+		{
+			outputMegaPixelSizeChanged(sender, e);
 		}
 	}
 }

@@ -258,6 +258,73 @@ namespace SizeFixer
 			return Module.DotNetStringFromSTLString(Module.tex(12u));
 		}
 
+		private void SetVersionLabels()
+		{
+			Text = Text.Replace("PRODUCT_NAME", Application.ProductName);
+		}
+
+		/// <summary>
+		/// Activate: both fields are needed and the serial must be well formed before the licence
+		/// service is asked. Only a valid licence closes the form with OK.
+		/// </summary>
+		private unsafe void regButton_Click(object sender, EventArgs e)
+		{
+			string name = nameEditBox.Text.Trim();
+			string serial = numberEditBox.Text.Trim();
+			invalidFormatProvider.SetError(nameEditBox, "");
+			invalidFormatProvider.SetError(numberEditBox, "");
+			TextBox empty = name.Length == 0 ? nameEditBox : (serial.Length == 0 ? numberEditBox : null);
+			std.z* text = (std.z*)Module.@new(28);
+			if (empty != null)
+			{
+				invalidFormatProvider.SetError(empty, Module.DotNetStringFromSTLString(Module.apnj((XSizeFixerRegModule*)module, text)));
+				empty.Focus();
+				return;
+			}
+			std.z* serialText = Module.StlStringFromDotNetString(serial, (std.z*)Module.@new(28));
+			std.z* nameText = Module.StlStringFromDotNetString(name, (std.z*)Module.@new(28));
+			if (!Module.apnl(module, serialText))
+			{
+				invalidFormatProvider.SetError(numberEditBox, GetExampleFormat());
+				numberEditBox.Focus();
+				return;
+			}
+			ActivationProgressWindow progressWindow = new ActivationProgressWindow();
+			progressWindow.Show();
+			progressWindow.Refresh();
+			int code = Module.eSellerate_ActivateSerialNumber(null, null, Module.StringPointerAt(serialText, 0u), 1);
+			progressWindow.Close();
+			if (Module.IsLicenseValid((XESellerateModule*)module, serialText, nameText) && Module.SerialMatchesCode(serialText, code))
+			{
+				Application.UserAppDataRegistry.SetValue("Name", name);
+				Application.UserAppDataRegistry.SetValue("Serial", serial);
+				base.DialogResult = DialogResult.OK;
+				Close();
+				return;
+			}
+			MessageBox.Show(this, Module.DotNetStringFromSTLString(Module.apni((XSizeFixerRegModule*)module, text)), Text);
+		}
+
+		/// <summary>
+		/// Get Trial Serial Number: a purchase through the licence service; the serial it hands
+		/// back goes into the serial field.
+		/// </summary>
+		private unsafe void getSerialButton_Click(object sender, EventArgs e)
+		{
+			void* result = null;
+			if (Module.eSellerate_Purchase(null, null, null, null, null, null, 0, null, null, null, null, null, &result) < 0 || result == null)
+			{
+				MessageBox.Show(this, Module.DotNetStringFromSTLString(Module.apnj((XSizeFixerRegModule*)module, (std.z*)Module.@new(28))), Text);
+				return;
+			}
+			sbyte* serial;
+			sbyte* name;
+			sbyte* date;
+			Module.eSellerate_IndexSerialNumberData(result, &serial, &name, &date, 0);
+			numberEditBox.Text = new string(serial);
+			Module.eSellerate_DeleteResultData(result);
+		}
+
 		private void clearFieldsButton_Click(object sender, EventArgs e)
 		{
 			nameEditBox.Clear();
@@ -369,6 +436,12 @@ namespace SizeFixer
 			base.StartPosition = FormStartPosition.CenterScreen;
 			Text = "Switching current image...";
 			ResumeLayout(false);
+		}
+
+		private void SetVersionLabels()
+		{
+			titleLabel.Text = titleLabel.Text.Replace("PRODUCT_NAME", Application.ProductName);
+			captionLabel.Text = captionLabel.Text.Replace("PRODUCT_NAME", Application.ProductName);
 		}
 
 		public ProgressBar GetProgressIndicator()

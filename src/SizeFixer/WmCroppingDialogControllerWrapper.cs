@@ -5,6 +5,15 @@ namespace SizeFixer
 {
 	internal class WmCroppingDialogControllerWrapper: IDisposable
 	{
+		/// <summary>
+		/// Allocates the native controller with a gcroot to its form.
+		/// </summary>
+		public unsafe WmCroppingDialogControllerWrapper( WmCropForm form )
+		{
+			croppingController = (WCroppingDialogController*) Module.@new( (uint) sizeof( WCroppingDialogController ) );
+			croppingController->formRoot = GCHandle.ToIntPtr( GCHandle.Alloc( form ) ).ToInt32();
+		}
+
 		protected unsafe void Dispose( [MarshalAs(UnmanagedType.U1)] bool disposing )
 		{
 			// Null check makes disposal idempotent; a second Dispose or the finalizer after

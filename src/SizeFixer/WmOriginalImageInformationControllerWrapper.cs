@@ -5,6 +5,25 @@ namespace SizeFixer
 	internal partial class WmOriginalImageInformationControllerWrapper : IDisposable
 	{
 		/// <summary>
+		/// Allocates the native controller with a gcroot to its form at +16.
+		/// </summary>
+		public unsafe WmOriginalImageInformationControllerWrapper(WmOriginalImageInformationForm form)
+		{
+			originalInfoController = (WOriginalImageInformationController*)Module.@new((uint)sizeof(WOriginalImageInformationController));
+			Module.sbe((OriginalImageInformationFormRoot*)((byte*)originalInfoController + 16), form);
+		}
+
+		protected unsafe void Dispose(bool disposing)
+		{
+			if (originalInfoController != null)
+			{
+				Module.sbf((OriginalImageInformationFormRoot*)((byte*)originalInfoController + 16));
+				Module.delete(originalInfoController);
+			}
+			originalInfoController = null;
+		}
+
+		/// <summary>
 		/// Returned pointer stays owned by this wrapper; it dangles after Dispose.
 		/// </summary>
 		public unsafe WOriginalImageInformationController* Get()

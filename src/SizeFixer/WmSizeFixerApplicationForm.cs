@@ -91,12 +91,20 @@ namespace SizeFixer
 
 		private bool loaded;
 		
+		public WmSizeFixerApplicationForm()
+		{
+			InitializeComponent();
+			mainInterfaceControllerWrapper = new WmMainInterfaceControllerWrapper(this);
+			InitializePresetComboboxEventHandlers();
+		}
+
 		protected override void Dispose(bool disposing )
 		{
 			if( disposing )
 			{
 				if( components != null )
 					components.Dispose();
+				mainInterfaceControllerWrapper.Dispose();
 			}
 			base.Dispose( disposing );
 		}
@@ -763,7 +771,7 @@ namespace SizeFixer
 		/// The control number is mapped by GetControlForEnumeration, and the text is converted from
 		/// the native string.
 		/// </summary>
-		public void SetToolTipForControl(int control, xstring* text)
+		public void SetToolTipForControl(int control, std.z* text)
 		{
             mainFormTooltip.SetToolTip(GetControlForEnumeration(control), Module.DotNetStringFromSTLString(text));
 		}
@@ -788,12 +796,12 @@ namespace SizeFixer
 			GetMenuItemForEnumeration(menu).Enabled = enabled;
 		}
 		
-		public void SetControlText(int control, xstring* text)
+		public void SetControlText(int control, std.z* text)
 		{
             GetControlForEnumeration(control).Text = Module.DotNetStringFromSTLString(text);
 		}
 		
-		public void SetMenuItemText(int control, xstring* text)
+		public void SetMenuItemText(int control, std.z* text)
 		{
             GetMenuItemForEnumeration(control).Text = Module.DotNetStringFromSTLString(text);
 		}
@@ -994,10 +1002,69 @@ namespace SizeFixer
 		
 		private void menuFileAddDirectoryItem_Click(object sender, EventArgs e)
 		{
+			Module.OpenImages((string[])WmFileDialogFunctions.GetMultipleFilenamesFromChoosingADirectory(null).ToArray(typeof(string)));
 		}
 		
 		private void menuFileRemoveMultipleItem_Click(object sender, EventArgs e)
 		{
+			// The user ticks the open images to remove.
+			Form picker = new Form();
+			CheckedListBox imageList = new CheckedListBox();
+			Button removeButton = new Button();
+			imageList.Dock = DockStyle.Fill;
+			imageList.CheckOnClick = true;
+			foreach(MenuItem item in batchedImagesMenuTopLevel.MenuItems)
+			{
+				imageList.Items.Add(item.Text);
+			}
+			removeButton.Dock = DockStyle.Bottom;
+			removeButton.Text = menuFileRemoveMultipleItem.Text.Replace("&", "");
+			removeButton.DialogResult = DialogResult.OK;
+			picker.Text = removeButton.Text;
+			picker.Controls.Add(imageList);
+			picker.Controls.Add(removeButton);
+			if(picker.ShowDialog(this) == DialogResult.OK)
+			{
+				for(int index = imageList.Items.Count - 1; index >= 0; index--)
+				{
+					if(imageList.GetItemChecked(index))
+					{
+						Module.CloseImage(Module.GetBatchedImage(index));
+					}
+				}
+			}
+			picker.Dispose();
+		}
+
+		/// <summary>
+		/// One Batched images item per open image, the current one checked.
+		/// </summary>
+		public void ShowBatchedImages(string[] filenames, int current)
+		{
+			batchedImagesMenuTopLevel.MenuItems.Clear();
+			for(int index = 0; index < filenames.Length; index++)
+			{
+				MenuItem item = new MenuItem(filenames[index], new EventHandler(batchedImageItem_Click));
+				item.Checked = index == current;
+				batchedImagesMenuTopLevel.MenuItems.Add(item);
+			}
+		}
+
+		private void batchedImageItem_Click(object sender, EventArgs e)
+		{
+			Module.SwitchToBatchedImage(Module.GetMenuController((XMainInterfaceController*) mainInterfaceControllerWrapper.Get()), ((MenuItem)sender).Index);
+		}
+
+		/// <summary>
+		/// Dropped files with valid extensions open as File > Open opens them.
+		/// </summary>
+		private void WmSizeFixerApplicationForm_DragDrop(object sender, System.Windows.Forms.DragEventArgs e)
+		{
+			string[] dropped = e.Data.GetData(DataFormats.FileDrop) as string[];
+			if(dropped != null)
+			{
+				Module.OpenImages(Array.FindAll(dropped, WmFileDialogFunctions.FilenameHasValidExtension));
+			}
 		}
 		
 		private void processingMenuTopLevel_Popup(object sender, EventArgs e)
@@ -1147,6 +1214,165 @@ namespace SizeFixer
 			{
 				GetOriginalImageInfoForm().Show();
 			}
+		}
+
+		public void ChangeEnableStateOfParameterTabPanels(bool enabled)
+		{
+			foreach(TabPage page in parametersTab.TabPages)
+			{
+				foreach(Control panel in page.Controls)
+				{
+					panel.Enabled = enabled;
+				}
+			}
+		}
+
+		public void ClearAllParameterTabPanels()
+		{
+			foreach(TabPage page in parametersTab.TabPages)
+			{
+				while(page.Controls.Count > 0)
+				{
+					page.Controls[0].Dispose();
+				}
+			}
+		}
+
+		/// <summary>
+		/// The documents go between the exit separator and Exit, in the vector's order; the vector
+		/// holds 28-byte strings from +4 to +8.
+		/// </summary>
+		public void AddVectorElementsAsRecentlyUsedDocuments(std.StringVector* documents)
+		{
+			int insertIndex = fileMenuTopLevel.MenuItems.IndexOf(fileMenuExitSeparator) + 1;
+			for(byte* document = *(byte**)((byte*)documents + 4); document != *(byte**)((byte*)documents + 8); document += 28)
+			{
+				MenuItem item = new MenuItem(Module.DotNetStringFromSTLString((std.z*)document), new EventHandler(menuFileRecentDocument_Clicked));
+				fileMenuTopLevel.MenuItems.Add(insertIndex++, item);
+			}
+		}
+
+		private Control GetControlForEnumeration(int control)
+		{
+			switch((XMainInterfaceControl)control)
+			{
+				case XMainInterfaceControl.kProcessAndSaveButton: return temporaryStartButton;
+				case XMainInterfaceControl.kOriginalImageInformationButton: return showOriginalImageInformationButton;
+				case XMainInterfaceControl.kParameterPresetComboBox: return parameterPresetComboBox;
+				case XMainInterfaceControl.kOutputSizePresetComboBox: return outputSizePresetComboBox;
+				default: return wNavigatorControlPictureBox;
+			}
+		}
+
+		private MenuItem GetMenuItemForEnumeration(int menu)
+		{
+			switch((XMainInterfaceMenuItem)menu)
+			{
+				case XMainInterfaceMenuItem.kFileClose: return menuFileCloseItem;
+				case XMainInterfaceMenuItem.kFileRemoveMultiple: return menuFileRemoveMultipleItem;
+				case XMainInterfaceMenuItem.kProcessThisImage: return menuProcessingProcessThisImageItem;
+				case XMainInterfaceMenuItem.kStopProcessing: return menuProcessingStopProcessingItem;
+				case XMainInterfaceMenuItem.kProcessAllSeenImages: return menuProcessingProcessAllSeenImagesItem;
+				case XMainInterfaceMenuItem.kProcessAllImages: return menuProcessingProcessAllImagesImagesItem;
+				case XMainInterfaceMenuItem.kBatchedImages: return batchedImagesMenuTopLevel;
+				default: return menuSettingsToggleFontSizeItem;
+			}
+		}
+
+		/// <summary>
+		/// Pages in TabIndex order: Size, Super resolution, USM+, Edges+, Output.
+		/// </summary>
+		private TabPage GetTabPageForEnumeration(int page)
+		{
+			foreach(TabPage tabPage in parametersTab.TabPages)
+			{
+				if(tabPage.TabIndex == page)
+				{
+					return tabPage;
+				}
+			}
+			return null;
+		}
+
+		private void WmSizeFixerApplicationForm_Load(object sender, EventArgs e)
+		{
+			loaded = true;
+			SetDefaultParameterSets();
+		}
+
+		/// <summary>
+		/// Once loaded, the first resize is the window reaching its maximized size: the views are
+		/// then laid out over the area they have.
+		/// </summary>
+		private void WmSizeFixerApplicationForm_Resize(object sender, EventArgs e)
+		{
+			if(loaded && firstTimeThroughAdjustment)
+			{
+				firstTimeThroughAdjustment = false;
+				LayoutMdi(MdiLayout.Cascade);
+			}
+		}
+
+		private void WmSizeFixerApplicationForm_Move(object sender, EventArgs e)
+		{
+			WmSizeFixerApplicationForm_Resize(sender, e);
+		}
+
+		private void OpenThroughSystem(string target)
+		{
+			try
+			{
+				System.Diagnostics.Process.Start(target);
+			}
+			catch(Exception exception)
+			{
+				MessageBox.Show(this, exception.Message, target);
+			}
+		}
+
+		private void menuHelpUserGuideItem_Click(object sender, EventArgs e)
+		{
+			OpenThroughSystem(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "UserGuide.html"));
+		}
+
+		private void menuHelpHomepage_Click(object sender, EventArgs e)
+		{
+			OpenThroughSystem("http://www.zenvitia.com");
+		}
+
+		private void menuHelpRegister_Click(object sender, EventArgs e)
+		{
+			new SizeFixerTrialRgForm((XSizeFixerTrialRegModule*)Module.@new(4)).ShowDialog(this);
+		}
+
+		/// <summary>
+		/// A purchase through the licence service; nothing bought is reported.
+		/// </summary>
+		private void BuyThroughLicenceService(string edition)
+		{
+			void* result = null;
+			fixed(byte* sku = System.Text.Encoding.Default.GetBytes(edition + "\0"))
+			{
+				if(Module.eSellerate_Purchase((sbyte*)sku, null, null, null, null, null, 0, null, null, null, null, null, &result) < 0 || result == null)
+				{
+					MessageBox.Show(this, Module.DotNetStringFromSTLString(Module.apnn((std.z*)Module.@new(28))), edition);
+				}
+			}
+		}
+
+		private void menuHelpBuyHome_Click(object sender, EventArgs e)
+		{
+			BuyThroughLicenceService(menuHelpBuyHome.Text);
+		}
+
+		private void menuHelpBuySLR_Click(object sender, EventArgs e)
+		{
+			BuyThroughLicenceService(menuHelpBuySLR.Text);
+		}
+
+		private void menuHelpBuyXL_Click(object sender, EventArgs e)
+		{
+			BuyThroughLicenceService(menuHelpBuyXL.Text);
 		}
 	}
 }

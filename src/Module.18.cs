@@ -1,0 +1,154 @@
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using SizeFixer;
+
+/// <summary>The main window's controls that the native side addresses by number.</summary>
+public enum XMainInterfaceControl
+{
+	kProcessAndSaveButton,
+	kOriginalImageInformationButton,
+	kParameterPresetComboBox,
+	kOutputSizePresetComboBox,
+	kNavigator
+}
+
+/// <summary>The main window's menu items that the native side addresses by number.</summary>
+public enum XMainInterfaceMenuItem
+{
+	kFileClose,
+	kFileRemoveMultiple,
+	kProcessThisImage,
+	kStopProcessing,
+	kProcessAllSeenImages,
+	kProcessAllImages,
+	kBatchedImages,
+	kToggleFontSize
+}
+
+internal partial class Module
+{
+	private static unsafe XApplicationController* applicationController;
+
+	/// <summary>
+	/// Made once by the start, behind the licence check: the models, the menu controller and the
+	/// services.
+	/// </summary>
+	public static unsafe XApplicationController* CreateApplicationController()
+	{
+		applicationController = (XApplicationController*)@new((uint)sizeof(XApplicationController));
+		InitialiseParameterModels(applicationController);
+		applicationController->menuController = (XMenuController*)@new((uint)sizeof(XMenuController));
+		return applicationController;
+	}
+
+	public static unsafe XApplicationController* GetApplicationController()
+	{
+		return applicationController;
+	}
+
+	public static unsafe XApplicationController* thd()
+	{
+		return applicationController;
+	}
+
+	/// <summary>
+	/// Joins a new main interface controller (its form already held at +0x3c) to the application
+	/// controller and fills the parameter tabs.
+	/// </summary>
+	public static unsafe void AttachMainInterfaceController(WMainInterfaceController* controller)
+	{
+		applicationController->mainInterfaceController = (XMainInterfaceController*)controller;
+		applicationController->menuController->mainInterfaceController = controller;
+		AddParameterPanels(controller, sad(controller));
+	}
+
+	/// <summary>
+	/// The five panels in their tabs, in TabIndex order, each held by a gcroot in the controller.
+	/// </summary>
+	public static unsafe void AddParameterPanels(WMainInterfaceController* controller, [MarshalAs(UnmanagedType.U1)] bool useSmallFonts)
+	{
+		WmSizeFixerApplicationForm form = sbc((ApplicationFormRoot*)((byte*)controller + 0x3c));
+		WmParameterPanelInitialDeconvolution superResolutionPanel = new WmParameterPanelInitialDeconvolution(useSmallFonts);
+		WmParameterPanel[] panels = new WmParameterPanel[]
+		{
+			new WmParameterPanelOutputImageSize(useSmallFonts), superResolutionPanel, new WmParameterPanelUSM(useSmallFonts),
+			new WmParameterPanelEdgeEnhance(useSmallFonts), new WmParameterPanelSaveOptions(useSmallFonts)
+		};
+		for (int page = 0; page < panels.Length; page++)
+		{
+			sbk((ParameterPanelRoot*)&controller->panelRoots[page], panels[page]);
+			form.AddPanelToTabPage(panels[page], page);
+		}
+		sbn((InitialDeconvolutionPanelRoot*)&controller->superResolutionPanelRoot, superResolutionPanel);
+		form.ChangeEnableStateOfParameterTabPanels(ControllerHasImageOpen(applicationController));
+	}
+
+	public static unsafe void RemoveParameterPanels(WMainInterfaceController* controller)
+	{
+		rzq(controller);
+		for (int page = 0; page < 5; page++)
+		{
+			sbl((ParameterPanelRoot*)&controller->panelRoots[page]);
+		}
+		sbo((InitialDeconvolutionPanelRoot*)&controller->superResolutionPanelRoot);
+	}
+
+	public static unsafe XMenuController* GetMenuController(XMainInterfaceController* controller)
+	{
+		return applicationController->menuController;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static unsafe bool ControllerHasImageOpen(XApplicationController* controller)
+	{
+		return controller->currentImage != null;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static unsafe bool IsProcessing(XProcessingManager* manager)
+	{
+		return manager != null && manager->processing;
+	}
+
+	public static unsafe void FileMenuPopup(XMenuController* menu)
+	{
+		bool imageOpen = ControllerHasImageOpen(applicationController);
+		rzy(menu->mainInterfaceController, (int)XMainInterfaceMenuItem.kFileClose, imageOpen);
+		rzy(menu->mainInterfaceController, (int)XMainInterfaceMenuItem.kFileRemoveMultiple, imageOpen);
+	}
+
+	/// <summary>
+	/// Processing starts only with an image open and nothing being processed; Stop only while
+	/// something is.
+	/// </summary>
+	public static unsafe void ProcessingMenuPopup(XMenuController* menu)
+	{
+		bool imageOpen = ControllerHasImageOpen(applicationController);
+		bool processing = IsProcessing(applicationController->processingManager);
+		rzy(menu->mainInterfaceController, (int)XMainInterfaceMenuItem.kProcessThisImage, imageOpen && !processing);
+		rzy(menu->mainInterfaceController, (int)XMainInterfaceMenuItem.kStopProcessing, processing);
+		rzy(menu->mainInterfaceController, (int)XMainInterfaceMenuItem.kProcessAllSeenImages, imageOpen && !processing);
+		rzy(menu->mainInterfaceController, (int)XMainInterfaceMenuItem.kProcessAllImages, imageOpen && !processing);
+	}
+
+	/// <summary>
+	/// The item names the layout it switches to.
+	/// </summary>
+	public static unsafe void SettingsMenuPopup(XMenuController* menu)
+	{
+		std.z text;
+		StlStringFromDotNetString(sad(menu->mainInterfaceController) ? "&Use large fonts" : "&Use small fonts", &text);
+		saa(menu->mainInterfaceController, (int)XMainInterfaceMenuItem.kToggleFontSize, &text);
+	}
+
+	/// <summary>
+	/// Switches the font-size setting and rebuilds the panels in the other layout.
+	/// </summary>
+	public static unsafe void ToggleFontSize(XMenuController* menu)
+	{
+		bool useSmallFonts = !sad(menu->mainInterfaceController);
+		SetUseSmallFonts(tjb(thd()), useSmallFonts);
+		RemoveParameterPanels(menu->mainInterfaceController);
+		AddParameterPanels(menu->mainInterfaceController, useSmallFonts);
+	}
+}

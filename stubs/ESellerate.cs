@@ -1,0 +1,51 @@
+// Stand-in for the eSellerate licence and billing engine. It is not rebuilt: activation and
+// validation are always refused, and a purchase answers "unpaid" unless a test's own call sets
+// purchaseAnswer. No server is reached.
+internal partial class Module
+{
+	/// <summary>The refusal that activation and validation always give.</summary>
+	public const int eSellerateRefused = -25;
+
+	/// <summary>The purchase answer when nothing was bought.</summary>
+	public const int eSellerateUnpaid = -1;
+
+	/// <summary>What eSellerate_Purchase answers; only tests change it.</summary>
+	internal static int purchaseAnswer = eSellerateUnpaid;
+
+	/// <summary>
+	/// Must succeed before the other eSellerate calls are made. A nonzero result is returned as a
+	/// status code, not thrown.
+	/// </summary>
+	public static int eSellerate_InstallEngine()
+	{
+		return 0;
+	}
+
+	public static unsafe int eSellerate_ActivateSerialNumber(sbyte* p0, sbyte* p1, sbyte* p2, short p3)
+	{
+		return eSellerateRefused;
+	}
+
+	public static unsafe int eSellerate_ValidateActivation(sbyte* p0, sbyte* p1, sbyte* p2)
+	{
+		return eSellerateRefused;
+	}
+
+	public static unsafe short eSellerate_ValidateSerialNumber(sbyte* p0, sbyte* p1, sbyte* p2, sbyte* p3)
+	{
+		return 0;
+	}
+
+	/// <summary>
+	/// The result data handed back through p12 is the kind eSellerate_IndexSerialNumberData reads
+	/// and eSellerate_DeleteResultData frees.
+	/// </summary>
+	public static unsafe int eSellerate_Purchase(sbyte* p0, sbyte* p1, sbyte* p2, sbyte* p3, sbyte* p4, sbyte* p5, short p6, sbyte* p7, sbyte* p8, sbyte* p9, sbyte* p10, sbyte* p11, void** p12)
+	{
+		if (p12 != null)
+		{
+			*p12 = null;
+		}
+		return purchaseAnswer;
+	}
+}
