@@ -21,6 +21,18 @@ internal partial class Module
 		return (string)GCHandle.FromIntPtr(new IntPtr(image->filenameRoot)).Target;
 	}
 
+	/// <summary>
+	/// The area to be resized: the crop chosen for the image, or the whole image.
+	/// </summary>
+	public static unsafe RectangleF GetAreaToResize(XBatchedImageImplementation* image)
+	{
+		if (image->cropWidth > 0f)
+		{
+			return new RectangleF(image->cropX, image->cropY, image->cropWidth, image->cropHeight);
+		}
+		return new RectangleF(0f, 0f, image->width, image->height);
+	}
+
 	public static unsafe XBatchedImageImplementation* GetCurrentImageOfController(XApplicationController* controller)
 	{
 		return controller->currentImage;

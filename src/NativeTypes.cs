@@ -118,7 +118,8 @@ public unsafe struct XApplicationController
 	public int recentDocumentCount;
 }
 /// <summary>
-/// An open image: its pixel size, gcroots to its Bitmap and file name, and the next open image.
+/// An open image: its pixel size, gcroots to its Bitmap and file name, the area chosen in the
+/// crop dialog (in image pixels; a zero width means the whole image), and the next open image.
 /// </summary>
 public unsafe struct XBatchedImageImplementation
 {
@@ -128,6 +129,10 @@ public unsafe struct XBatchedImageImplementation
 	public int bitmapRoot;
 	public int filenameRoot;
 	public bool seen;
+	public float cropX;
+	public float cropY;
+	public float cropWidth;
+	public float cropHeight;
 	public XBatchedImageImplementation* next;
 }
 public unsafe struct XColourModel { }
