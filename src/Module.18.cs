@@ -60,6 +60,47 @@ internal partial class Module
 		applicationController->mainInterfaceController = (XMainInterfaceController*)controller;
 		applicationController->menuController->mainInterfaceController = controller;
 		AddParameterPanels(controller, sad(controller));
+		WmSizeFixerApplicationForm form = sbc((ApplicationFormRoot*)&controller->formRoot);
+		controller->parameterPresets = (XParameterPresetListController*)CreatePresetList(form.GetParameterPresetComboBox(), true);
+		ryx(controller->parameterPresets);
+		controller->outputSizePresets = (XOutputSizePresetListController*)CreatePresetList(form.GetOutputSizePresetComboBox(), false);
+		rys(controller->outputSizePresets);
+	}
+
+	public static unsafe WListControllerForComboBoxSupportBase* CreatePresetList(ComboBox comboBox, [MarshalAs(UnmanagedType.U1)] bool listsParameterPresets)
+	{
+		WListControllerForComboBoxSupportBase* list = (WListControllerForComboBoxSupportBase*)@new((uint)sizeof(WListControllerForComboBoxSupportBase));
+		sbi((ComboBoxRoot*)&list->comboBoxRoot, comboBox);
+		list->listsParameterPresets = listsParameterPresets;
+		return list;
+	}
+
+	/// <summary>
+	/// Fills the list's combo box with its presets, "-Default" first.
+	/// </summary>
+	public static unsafe void ryk(WListControllerForComboBoxSupportBase* list)
+	{
+		ComboBox comboBox = (ComboBox)GCHandle.FromIntPtr(new System.IntPtr(list->comboBoxRoot)).Target;
+		comboBox.Items.Clear();
+		comboBox.Items.AddRange(list->listsParameterPresets ? GetParameterPresetNames() : GetOutputSizePresetNames());
+	}
+
+	public static unsafe void ParameterPresetChanged(XMainInterfaceController* controller)
+	{
+		string name = sbc((ApplicationFormRoot*)&((WMainInterfaceController*)controller)->formRoot).GetParameterPresetComboBox().SelectedItem as string;
+		if (name != null)
+		{
+			ApplyParameterPreset(applicationController, name);
+		}
+	}
+
+	public static unsafe void OutputSizePresetChanged(XMainInterfaceController* controller)
+	{
+		string name = sbc((ApplicationFormRoot*)&((WMainInterfaceController*)controller)->formRoot).GetOutputSizePresetComboBox().SelectedItem as string;
+		if (name != null)
+		{
+			ApplyOutputSizePreset(applicationController, name);
+		}
 	}
 
 	/// <summary>

@@ -28,7 +28,14 @@ public unsafe struct WImageOnBitmap
 	public unsafe struct WRasterDataOnBitmap { }
 }
 public unsafe struct WImageWindowViewController { }
-public unsafe struct WListControllerForComboBoxSupportBase { }
+/// <summary>
+/// A preset list: the gcroot of its combo box, and which presets it lists.
+/// </summary>
+public unsafe struct WListControllerForComboBoxSupportBase
+{
+	public int comboBoxRoot;
+	public bool listsParameterPresets;
+}
 /// <summary>
 /// The main window's controller: the X part from offset 0, the panels' gcroots, and the form's
 /// GCHandle at +0x3c.
@@ -36,6 +43,8 @@ public unsafe struct WListControllerForComboBoxSupportBase { }
 [StructLayout(LayoutKind.Explicit, Size = 0x40)]
 public unsafe struct WMainInterfaceController
 {
+	[FieldOffset(0)] public XParameterPresetListController* parameterPresets;
+	[FieldOffset(4)] public XOutputSizePresetListController* outputSizePresets;
 	[FieldOffset(0x20)] public fixed int panelRoots[5];
 	[FieldOffset(0x34)] public int superResolutionPanelRoot;
 	[FieldOffset(0x3c)] public int formRoot;
