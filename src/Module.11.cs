@@ -1233,11 +1233,12 @@ internal unsafe partial class Module
     }
 
     /// <summary>
-    /// Both calls act on the subobject at offset 16, not on self, and rxu runs before rxm.
+    /// Both calls act on the handler, which starts at self (offset 16 holds the form's handle),
+    /// and rxu runs before rxm.
     /// </summary>
     public static void anqi(XOriginalImageInformationController* self)
     {
-        XOriginalImageInformationController* handler = (XOriginalImageInformationController*)((byte*)self + 16);
+        XOriginalImageInformationController* handler = self;
         rxu(handler);
         rxm((XSpecificMessagesHandler*)(handler));
     }

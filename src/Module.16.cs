@@ -191,8 +191,9 @@ internal partial class Module
 	}
 
 	/// <summary>
-	/// The output size in pixels. A stored width of 0 stands for the current image's own size, and
-	/// while an image is open the height follows the width at the image's aspect.
+	/// The output size in pixels. A stored width of 0 stands for the size of the current image's
+	/// area to resize (its crop or the whole image), and while an image is open the height follows
+	/// the width at that area's aspect.
 	/// </summary>
 	private static unsafe void GetOutputPixelSize(XUISpecificParameterModel* model, out float width, out float height)
 	{
@@ -201,24 +202,27 @@ internal partial class Module
 		height = model->outputHeight;
 		if (image != null && image->width > 0 && image->height > 0)
 		{
+			System.Drawing.RectangleF area = GetAreaToResize(image);
 			if (width <= 0f)
 			{
-				width = image->width;
+				width = area.Width;
 			}
-			height = width * image->height / image->width;
+			height = width * area.Height / area.Width;
 		}
 	}
 
 	/// <summary>
-	/// What a percentage is of: the current image's size, or the output size when no image is open.
+	/// What a percentage is of: the size of the current image's area to resize, or the output size
+	/// when no image is open.
 	/// </summary>
 	private static unsafe void GetPercentageReference(XUISpecificParameterModel* model, out float width, out float height)
 	{
 		XBatchedImageImplementation* image = GetApplicationController()->currentImage;
 		if (image != null && image->width > 0 && image->height > 0)
 		{
-			width = image->width;
-			height = image->height;
+			System.Drawing.RectangleF area = GetAreaToResize(image);
+			width = area.Width;
+			height = area.Height;
 		}
 		else
 		{

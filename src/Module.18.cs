@@ -38,6 +38,7 @@ internal partial class Module
 		applicationController = (XApplicationController*)@new((uint)sizeof(XApplicationController));
 		InitialiseParameterModels(applicationController);
 		applicationController->menuController = (XMenuController*)@new((uint)sizeof(XMenuController));
+		CreateProcessingManagerAndServices(applicationController);
 		return applicationController;
 	}
 
@@ -121,7 +122,6 @@ internal partial class Module
 			form.AddPanelToTabPage(panels[page], page);
 		}
 		sbn((InitialDeconvolutionPanelRoot*)&controller->superResolutionPanelRoot, superResolutionPanel);
-		form.ChangeEnableStateOfParameterTabPanels(ControllerHasImageOpen(applicationController));
 	}
 
 	public static unsafe void RemoveParameterPanels(WMainInterfaceController* controller)

@@ -105,6 +105,7 @@ internal partial class Module
 		WMainInterfaceController* mainInterface = (WMainInterfaceController*)applicationController->mainInterfaceController;
 		applicationController->currentImage = image;
 		WmSizeFixerApplicationForm form = GetMainForm();
+		form.CloseCropWindow();
 		PictureBox navigator = form.GetNavigatorPictureBox();
 		if (navigator.Image != null)
 		{
@@ -117,6 +118,7 @@ internal partial class Module
 			Size thumbnailSize = GetThumbnailSize(image, navigator.Size);
 			navigator.Image = GetImageBitmap(image).GetThumbnailImage(thumbnailSize.Width, thumbnailSize.Height, null, IntPtr.Zero);
 		}
+		OnCurrentImageChanged(image);
 		rzn(mainInterface, image != null);
 		sen(null);
 		int imageCount = 0;
@@ -133,6 +135,7 @@ internal partial class Module
 			filenames[imageCount++] = GetImageFilename(listed);
 		}
 		form.ShowBatchedImages(filenames, currentIndex);
+		MakeViewsOfCurrentImage(image);
 	}
 
 	/// <summary>

@@ -576,14 +576,6 @@ internal partial class Module
 	public static extern void RegexHelper6();
 
 	/// <summary>
-	/// Flushes pending directory and strip data, then frees the handle. A TIFF file is incomplete
-	/// until this runs, and the handle is invalid afterwards.
-	/// </summary>
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe void TIFFClose(tiff* p0);
-
-	/// <summary>
 	/// Nonzero when both type_info objects describe the same type. Compare through this, not by
 	/// pointer, because one type can have more than one type_info object across modules.
 	/// </summary>
@@ -591,25 +583,9 @@ internal partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int TypeInfoEquals(type_info* p0, type_info* p1);
 
-	/// <summary>
-	/// p0 is the file name and p1 the mode string, for example "w" to write. It returns null on
-	/// failure and logs through the library's error handler rather than throwing.
-	/// </summary>
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe tiff* TIFFOpen(sbyte* p0, sbyte* p1);
-
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void TiffHelper1();
-
-	/// <summary>
-	/// Writes one strip's worth of data. A size of -1 means a full strip computed from the tags,
-	/// and -1 is returned on error, so the tags must be set before the first write.
-	/// </summary>
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe int TIFFWriteEncodedStrip(tiff* p0, uint p1, void* p2, int p3);
 
 	/// <summary>
 	/// Gives the strip index holding row p1 for sample p2. With 16 rows per strip and contiguous
@@ -1655,21 +1631,9 @@ internal partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void ComplexSpecCacheDestroy(std.bic* p0);
 
-	/// <summary>
-	/// The overloads here differ by the XFFT array types they accept. Each Forward pairs with the
-	/// Inverse taking the same two types in reverse order.
-	/// </summary>
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe void FourierTransform2DForward(XFFT2D.WFourierTransform* p0, XFFT.ast p1, XFFT.asw p2);
-
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe XFFT.asw* FourierTransform2DForwardCopy(XFFT2D.WFourierTransform* p0, XFFT.asw* p1, XFFT.ast p2);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe void FourierTransform2DInverse(XFFT2D.WFourierTransform* p0, XFFT.asw p1, XFFT.ast p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]

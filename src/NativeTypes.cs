@@ -4,7 +4,16 @@ using System.Runtime.InteropServices;
 
 public unsafe struct ApplicationFormRoot { }
 public unsafe struct ComboBoxRoot { }
-public unsafe struct CropDimensions { }
+/// <summary>
+/// The crop rectangle in the crop dialog's picture-box pixels, as the form draws it.
+/// </summary>
+public unsafe struct CropDimensions
+{
+	public int x;
+	public int y;
+	public int width;
+	public int height;
+}
 public unsafe struct FloatPointPair { }
 public unsafe struct InitialDeconvolutionPanelRoot { }
 public unsafe struct IntPointPair { }
@@ -19,9 +28,15 @@ public unsafe struct OriginalImageInformationFormRoot { }
 public unsafe struct ParameterPanelRoot { }
 public unsafe struct PictureBoxRoot { }
 public unsafe struct WBatchedImageImplementation { }
+/// <summary>
+/// The crop dialog's controller: the X part from offset 0, then gcroots to its form and to the
+/// picture of the current image that the form shows.
+/// </summary>
 public unsafe partial struct WCroppingDialogController
 {
+	public XCroppingDialogController controller;
 	public int formRoot;
+	public int pictureRoot;
 }
 public unsafe struct WImageOnBitmap
 {
@@ -45,17 +60,31 @@ public unsafe struct WMainInterfaceController
 {
 	[FieldOffset(0)] public XParameterPresetListController* parameterPresets;
 	[FieldOffset(4)] public XOutputSizePresetListController* outputSizePresets;
+	[FieldOffset(8)] public SizeFixer.WNavigatorController* navigator;
 	[FieldOffset(0x20)] public fixed int panelRoots[5];
 	[FieldOffset(0x34)] public int superResolutionPanelRoot;
 	[FieldOffset(0x3c)] public int formRoot;
 }
 public unsafe struct WMainInterfaceMessageHandler { }
-[StructLayout(LayoutKind.Sequential, Size = 20)]
-public unsafe struct WOriginalImageInformationController { }
+/// <summary>
+/// The original image information window's controller: the X part from offset 0, and the form's
+/// GCHandle at +16 (Module.11.cs anpl..anpy).
+/// </summary>
+[StructLayout(LayoutKind.Explicit, Size = 20)]
+public unsafe struct WOriginalImageInformationController
+{
+	[FieldOffset(0)] public XOriginalImageInformationController controller;
+	[FieldOffset(16)] public int formRoot;
+}
 public unsafe struct WParameterPanelSuperResolutionMessageHandler { }
+/// <summary>
+/// The processing queue window's controller: the form's GCHandle, and the window's two options.
+/// </summary>
 public unsafe struct WProcessingListController
 {
 	public int formRoot;
+	public bool keepOnTop;
+	public bool onlyShowingProgress;
 }
 public unsafe struct WUIParameterPanelImageChangeMessageHandler { }
 /// <summary>
@@ -80,9 +109,35 @@ public unsafe struct XSaveOptions
 	public std.z schemeFilenamePrefix;
 	public std.z schemeFilenameSuffix;
 }
+/// <summary>
+/// The processing queue, worked one job at a time by its service's thread. processing is true
+/// while anything is being processed or waits in the queue; the job being processed is
+/// currentJob, the waiting ones run from firstJob in order. The lock is a gcroot.
+/// </summary>
 public unsafe struct XProcessingManager
 {
+	public XServiceWithItsOwnThread service;
 	public bool processing;
+	public bool paused;
+	public int lockRoot;
+	public int lastJobIdentifier;
+	public XProcessingJob* currentJob;
+	public XProcessingJob* firstJob;
+	public WProcessingListController* listController;
+}
+/// <summary>
+/// One image in the processing queue, with copies of the parameters, output size and save options
+/// as they were when it was queued, and its progress.
+/// </summary>
+public unsafe struct XProcessingJob
+{
+	public int identifier;
+	public XBatchedImageImplementation* image;
+	public XParameterModel parameters;
+	public XUISpecificParameterModel size;
+	public XSaveOptions save;
+	public XProgressBar progress;
+	public XProcessingJob* next;
 }
 public unsafe struct XMenuController
 {
@@ -145,11 +200,30 @@ public unsafe struct XBatchedImageImplementation
 	public XBatchedImageImplementation* next;
 }
 public unsafe struct XColourModel { }
-public unsafe struct XCroppingDialogController { }
+/// <summary>
+/// The crop dialog's state: the mode (photographer: any rectangle; designer: the output's
+/// proportions), the drag under way (0 none, 1 drawing a new rectangle, 2 moving the crop), the
+/// image point where it started, the crop's corner then in image pixels, and its height per width.
+/// </summary>
+public unsafe struct XCroppingDialogController
+{
+	public bool photographerMode;
+	public int dragMode;
+	public float anchorX;
+	public float anchorY;
+	public float startCropX;
+	public float startCropY;
+	public float proportion;
+}
 public unsafe struct XDataHolder { }
 public unsafe struct XESellerateModule { }
 public unsafe struct XExtremaKernelFilter
 {
+	/// <summary>
+	/// A neighbourhood's statistics: minimum, maximum, sum, sum of squares (floats at 0..12) and
+	/// count (int at 16).
+	/// </summary>
+	[StructLayout(LayoutKind.Sequential, Size = 20)]
 	public unsafe struct ans { }
 }
 public unsafe struct XFFT1D
@@ -165,13 +239,37 @@ public unsafe struct XImageThatGivesVeryOwnCopy { }
 public unsafe struct XImageThatWritesToRasterData { }
 public unsafe struct XImageViewCollectionController { }
 public unsafe struct XImageViewParentPaneMessageHandler { }
-public unsafe partial struct XImageWindowViewController { }
+/// <summary>
+/// An image view: its region (the ROI with roiId in the navigator's model), the drag that pans it,
+/// the window's place and state, and the preview computations: generation counts the requests,
+/// workers those not yet finished; a closed view is freed by the last of them.
+/// </summary>
+public unsafe partial struct XImageWindowViewController
+{
+	public SizeFixer.WNavigatorController* navigator;
+	public int roiId;
+	public SizeFixer.XNavigatorController.XMouseMovementCapturerThatRemembersAnInitiatingROI capturer;
+	public XProgressBar* progress;
+	public int generation;
+	public int workers;
+	public int windowX;
+	public int windowY;
+	public bool minimized;
+	public bool closed;
+}
 public unsafe struct XListControllerForComboBoxSupport { }
 public unsafe struct XListControllerForComboBoxSupportBase { }
 public unsafe struct XMainInterfaceController { }
 public unsafe struct XMainInterfaceMessageHandler { }
+/// <summary>
+/// The deferred-deletion service: the jobs handed to it for deletion, and at +8 the service whose
+/// thread deletes them.
+/// </summary>
+[StructLayout(LayoutKind.Explicit, Size = 20)]
 public unsafe struct XMakeSureIDontDeleteThisInMyThread
 {
+	[FieldOffset(0)] public XProcessingJob* jobs;
+	[FieldOffset(8)] public XServiceWithItsOwnThread service;
 	public unsafe struct XThingHolder { }
 }
 public unsafe struct XMemoryLock { }
@@ -182,9 +280,23 @@ public unsafe struct XMessageBroadcaster
 public unsafe struct XMessageHandler { }
 public unsafe struct XMessageQueue { }
 public unsafe struct XMouseCapturerForMovement { }
-public unsafe struct XMouseStatus { }
+/// <summary>
+/// Where the mouse button went down, and whether it is still down.
+/// </summary>
+public unsafe struct XMouseStatus
+{
+	public int x;
+	public int y;
+	public bool pressed;
+}
 public unsafe struct XNavigatorController { }
-public unsafe struct XOriginalImageInformationController { }
+/// <summary>
+/// Starts with the handler through which the window follows the current image.
+/// </summary>
+public unsafe struct XOriginalImageInformationController
+{
+	public XSpecificMessagesHandler handler;
+}
 public unsafe struct XOutputDocumentSpecification { }
 public unsafe struct XOutputSizePresetListController { }
 public unsafe struct XParameterInterval
@@ -198,22 +310,72 @@ public unsafe struct XParameterLimits { }
 public unsafe struct XParameterPresetListController { }
 public unsafe struct XPathRepresentation { }
 public unsafe struct XPermissionTicket { }
+/// <summary>
+/// The camera read from the image's EXIF (32 bytes at +288 of the parameter model): valid when
+/// the make and model name a camera of cameras.txt, which gives its sensor pixel size
+/// (micrometres), and the f-number is one of that camera's. The camera is counted from 1 in list
+/// order, 0 for none.
+/// </summary>
+[StructLayout(LayoutKind.Sequential, Size = 32)]
 public unsafe struct XPixelSizeAndFStopFromEXIF
 {
 	public int bValidSizeAndAperture;
+	public float fNumber;
+	public float pixelSize;
+	public int camera;
 }
 public unsafe struct XPixelSizeFromUserCameraSelection { }
-public unsafe struct XProgressBar { }
+/// <summary>
+/// How far a piece of work has gone: progress out of steps.
+/// </summary>
+[StructLayout(LayoutKind.Explicit, Size = 12)]
+public unsafe struct XProgressBar
+{
+	[FieldOffset(4)] public uint steps;
+	[FieldOffset(8)] public float progress;
+}
 public unsafe struct XPurgeable { }
-public unsafe struct XPurgeableManager { }
+public unsafe struct XPurgeableManager
+{
+	public XServiceWithItsOwnThread service;
+}
+/// <summary>
+/// The regions of interest of the current image, one per image view: a map from ROI id to ROI,
+/// and the id of the active one (0 for none).
+/// </summary>
+[StructLayout(LayoutKind.Explicit, Size = 24)]
 public unsafe struct XROIsModel
 {
-	public unsafe struct XROI { }
+	[FieldOffset(0)] public std.ta rois;
+	[FieldOffset(20)] public int activeRoiId;
+
+	/// <summary>
+	/// A region: its top-left corner in image pixels, its size in output pixels, the output pixels
+	/// per image pixel, and whether its view is shown.
+	/// </summary>
+	public unsafe struct XROI
+	{
+		public float x;
+		public float y;
+		public int width;
+		public int height;
+		public float scale;
+		public bool shown;
+	}
 }
 public unsafe struct XReactiveExtremaFilter { }
 public unsafe struct XReadingInterfaceFactory { }
 public unsafe struct XRealOfComplex { }
-public unsafe struct XServiceWithItsOwnThread { }
+/// <summary>
+/// A service that runs on a WmThread of its own: the starting point the thread runs, and at +8
+/// the thread's gcroot.
+/// </summary>
+[StructLayout(LayoutKind.Explicit, Size = 12)]
+public unsafe struct XServiceWithItsOwnThread
+{
+	[FieldOffset(0)] public XThreadStartingPoint startingPoint;
+	[FieldOffset(8)] public int threadRoot;
+}
 public unsafe struct XSharedLockableMemory { }
 public unsafe struct XShutDownTask { }
 public unsafe struct XShutDownTaskRegistry { }
@@ -230,11 +392,24 @@ public unsafe struct XSizeFixerRegModule { }
 public unsafe struct XSizeFixerSLRPaperLimitPolicy { }
 public unsafe struct XSizeFixerTrialRegModule { }
 public unsafe struct XSizeFixerXLPaperLimitPolicy { }
-public unsafe struct XSpecificMessagesHandler { }
+/// <summary>
+/// A handler told when the current image changes, linked to the next one in the order they joined
+/// (Module.20.cs).
+/// </summary>
+public unsafe struct XSpecificMessagesHandler
+{
+	public XSpecificMessagesHandler* next;
+}
 public unsafe struct XSpecificReadingInterface { }
 public unsafe struct XStartUpTask { }
 public unsafe struct XStartUpTaskRegistry { }
-public unsafe struct XThreadStartingPoint { }
+/// <summary>
+/// What a WmThread runs: function is an XThreadFunction (Module.23.cs).
+/// </summary>
+public unsafe struct XThreadStartingPoint
+{
+	public int function;
+}
 public unsafe struct XTypeNameMap { }
 /// <summary>
 /// The Size panel's settings and the font-size choice. The output size is in pixels, 0 standing
@@ -368,17 +543,65 @@ namespace CorAMan
 
 namespace ImagesTemp
 {
-	public unsafe struct WImageWindowViewController { }
+	/// <summary>
+	/// The view's gcroots: its form, the processed preview, and the region of the image it is made
+	/// from (at the image's own pixels, before resampling to the view's width and height).
+	/// </summary>
+	public unsafe struct WImageWindowViewController
+	{
+		public XImageWindowViewController view;
+		public int formRoot;
+		public int resultRoot;
+		public int rawRoot;
+	}
 }
 
 namespace SizeFixer
 {
-	public unsafe struct WImageViewCollectionController { }
-	public unsafe struct WNavigatorController { }
-	public unsafe struct XImageViewCollectionController { }
+	/// <summary>
+	/// The image views and the gcroot of their WmROIToImageViewDictionary (ROI id to view form).
+	/// </summary>
+	public unsafe struct WImageViewCollectionController
+	{
+		public XImageViewCollectionController collection;
+		public int viewsRoot;
+	}
+	/// <summary>
+	/// The navigator with the gcroot of its PictureBox at +24.
+	/// </summary>
+	public unsafe struct WNavigatorController
+	{
+		public XNavigatorController navigator;
+		public int pictureBoxRoot;
+	}
+	/// <summary>
+	/// The image whose views these are.
+	/// </summary>
+	public unsafe struct XImageViewCollectionController
+	{
+		public XBatchedImageImplementation* image;
+	}
+	/// <summary>
+	/// The navigator: the ROI model it draws, the views of the ROIs, and the drag of a rectangle.
+	/// </summary>
+	[StructLayout(LayoutKind.Sequential, Size = 24)]
 	public unsafe struct XNavigatorController
 	{
-		public unsafe struct XMouseMovementCapturerThatRemembersAnInitiatingROI { }
+		public XROIsModel* rois;
+		public WImageViewCollectionController* imageViews;
+		public XMouseMovementCapturerThatRemembersAnInitiatingROI* capturer;
+
+		/// <summary>
+		/// A drag of a ROI: the mouse status of the press, the ROI's position then, and its id.
+		/// </summary>
+		[StructLayout(LayoutKind.Explicit, Size = 28)]
+		public unsafe struct XMouseMovementCapturerThatRemembersAnInitiatingROI
+		{
+			[FieldOffset(0)] public XMouseStatus mouseStatus;
+			[FieldOffset(12)] public float startX;
+			[FieldOffset(16)] public float startY;
+			[FieldOffset(24)] public int initiatingRoiId;
+		}
 	}
 }
 
@@ -415,9 +638,21 @@ namespace XFFT
 	{
 		public float* current;
 	}
-	public unsafe struct ast { }
+	/// <summary>
+	/// A real array held in a ring.
+	/// </summary>
+	public unsafe struct ast
+	{
+		public XRealRingStorage* storage;
+	}
 	public unsafe struct asu { }
-	public unsafe struct asw { }
+	/// <summary>
+	/// A complex array held in a ring.
+	/// </summary>
+	public unsafe struct asw
+	{
+		public XComplexRingStorage* storage;
+	}
 	public unsafe struct asz { }
 	public unsafe struct atm { }
 	public unsafe struct atn { }

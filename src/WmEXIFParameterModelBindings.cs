@@ -22,15 +22,14 @@ class WmEXIFParameterModelBindings {
     }
 
     /// <summary>
-    /// Choosing is offered only with an open image whose metadata gives a valid size and aperture,
-    /// and only when the model or pixel size is already known.
+    /// Choosing is offered only with an open image whose metadata does not give the camera's pixel
+    /// size and aperture.
     /// </summary>
     public unsafe bool AllowChooseCamera
     {
         get {
             if (HasImageCurrentlyOpen()) {
-                XPixelSizeAndFStopFromEXIF* pPixelSizeAndFStop = GetPixelSizeAndFStopFromEXIF();
-                return (pPixelSizeAndFStop->bValidSizeAndAperture != 0) && DoIneedChangeModelCamera();
+                return DoIneedChangeModelCamera();
             }
             return false;
         }
@@ -49,8 +48,14 @@ class WmEXIFParameterModelBindings {
             return !NS_WMEXIFParameterModel.cpp_StringToNumberModelAndFStop();
         }
     }
+    /// <summary>
+    /// The camera read from the image's EXIF becomes the choice, and its f-number the one the panel
+    /// selects.
+    /// </summary>
     public unsafe void SetDefaultModel() {
-        NS_WMEXIFParameterModel.cpp_SelectFromExif(GetPixelSizeFromUserCameraSelection());
+        XPixelSizeAndFStopFromEXIF* exif = GetPixelSizeAndFStopFromEXIF();
+        NS_WMEXIFParameterModel.cpp_SelectFromExif(GetPixelSizeFromUserCameraSelection(), exif);
+        m_sFlansFromExif = NS_WMEXIFParameterModel.cpp_FNumberText(exif->fNumber);
     }
     public string getFlansFromExif() {
         return m_sFlansFromExif;
@@ -84,6 +89,12 @@ class WmEXIFParameterModelBindings {
     public unsafe void SelectedFLans(string fLans) {
         NS_WMEXIFParameterModel.cpp_SelectFNumber(GetPixelSizeFromUserCameraSelection(), fLans);
     }
+    /// <summary>
+    /// The chosen f-number as GetAllFLans writes it, "-" while none is chosen.
+    /// </summary>
+    public unsafe string GetSelectedFLans() {
+        return NS_WMEXIFParameterModel.cpp_GetSelectedFNumber(GetPixelSizeFromUserCameraSelection());
+    }
     public IEnumerable<string> GetAllManufacturers() {
         return NS_WMEXIFParameterModel.cpp_GetManufacturers();
     }
@@ -110,7 +121,7 @@ class WmEXIFParameterModelBindings {
         return (XPixelSizeAndFStopFromEXIF*)((int)((void*)NS_WMEXIFParameterModel.cpp_GetOpams(NS_WMEXIFParameterInterface.cpp_GetParameterInterface())) + (int)288);
     }
     public unsafe bool DoIneedChangeModelCamera() {
-        return !NS_WMEXIFParameterModel.cpp_DoIDontKnowMyCameraModelOrPixelSize(GetPixelSizeAndFStopFromEXIF());
+        return NS_WMEXIFParameterModel.cpp_DoIDontKnowMyCameraModelOrPixelSize(GetPixelSizeAndFStopFromEXIF());
     }
 
     static unsafe bool HasImageCurrentlyOpen() {
@@ -205,13 +216,27 @@ static class NS_WMEXIFParameterModel {
         return *(int*)((byte*)selection + 4) == 0;
     }
     /// <summary>
-    /// Drops the user's choice, so that the camera read from the image's EXIF applies.
+    /// Fills the EXIF block for the camera that an image's EXIF make and model name, at its
+    /// f-number: valid when the camera is in the list and the f-number is one of its own; otherwise
+    /// the block is cleared.
     /// </summary>
-    public static unsafe void cpp_SelectFromExif(XPixelSizeFromUserCameraSelection* selection) {
-        *(int*)selection = 0;
-        *(int*)((byte*)selection + 4) = 0;
-        *(float*)((byte*)selection + 8) = 0f;
-        *(float*)((byte*)selection + 12) = 0f;
+    public static unsafe void cpp_SetFromExif(XPixelSizeAndFStopFromEXIF* exif, string manufacturer, string model, float fNumber) {
+        int index = FindCamera(manufacturer, model);
+        bool valid = index >= 0 && cameras[index].fNumbers.Contains(cpp_FNumberText(fNumber));
+        exif->bValidSizeAndAperture = valid ? 1 : 0;
+        exif->camera = valid ? index + 1 : 0;
+        exif->fNumber = valid ? fNumber : 0f;
+        exif->pixelSize = valid ? cameras[index].pixelSize : 0f;
+    }
+    /// <summary>
+    /// Replaces the user's choice with the camera read from the image's EXIF, or with no choice when
+    /// the EXIF block is not valid.
+    /// </summary>
+    public static unsafe void cpp_SelectFromExif(XPixelSizeFromUserCameraSelection* selection, XPixelSizeAndFStopFromEXIF* exif) {
+        *(int*)selection = exif->camera > 0 ? cpp_GetManufacturers().IndexOf(cameras[exif->camera - 1].manufacturer) + 1 : 0;
+        *(int*)((byte*)selection + 4) = exif->camera;
+        *(float*)((byte*)selection + 8) = exif->fNumber;
+        *(float*)((byte*)selection + 12) = exif->pixelSize;
     }
 
     public static List<string> cpp_GetManufacturers() {
@@ -223,8 +248,9 @@ static class NS_WMEXIFParameterModel {
         return number > 0 ? cpp_GetManufacturers()[number - 1] : null;
     }
     public static unsafe void cpp_SelectManufacturer(XPixelSizeFromUserCameraSelection* selection, string manufacturer) {
-        cpp_SelectFromExif(selection);
         *(int*)selection = cpp_GetManufacturers().IndexOf(manufacturer) + 1;
+        cpp_SelectModel(selection, null);
+        cpp_SelectFNumber(selection, null);
     }
     public static List<string> cpp_GetModels(string manufacturer) {
         List<string> models = new List<string>();
@@ -265,6 +291,16 @@ static class NS_WMEXIFParameterModel {
             number = 0f;
         }
         *(float*)((byte*)selection + 8) = number;
+    }
+    public static unsafe string cpp_GetSelectedFNumber(XPixelSizeFromUserCameraSelection* selection) {
+        float number = *(float*)((byte*)selection + 8);
+        return number > 0f ? cpp_FNumberText(number) : "-";
+    }
+    /// <summary>
+    /// An f-number as the lists write it ("f/2.8").
+    /// </summary>
+    public static string cpp_FNumberText(float fNumber) {
+        return "f/" + fNumber.ToString("0.#", CultureInfo.InvariantCulture);
     }
 
     static int FindCamera(string manufacturer, string model) {

@@ -626,9 +626,6 @@ private static readonly float kMaxValueforSuperResThreshold = 1f;
 
 		// change location and size for advanced
 		bool useSmallFonts = IsUsingSmallerFonts();
-		// The label is hidden here whatever the check above decided, so the expanded branch below
-		// never runs and the group always takes the compact height.
-		superResolution_CameraInformationMustChooseCameraLabel.Visible = false;
 		if (superResolution_CameraInformationMustChooseCameraLabel.Visible)
 		{
 			int heightOfDropdownWhenExpanded;
@@ -805,8 +802,11 @@ private static readonly float kMaxValueforSuperResThreshold = 1f;
 
 		bool successful = Module.WasSuccessful(WmEXIFParameterModelBindings.GetPixelSizeAndFStopFromEXIF());
 
-		// The f-number is taken from the image metadata only while no camera model is chosen and
-		// the metadata was read; otherwise the current f-number is kept.
+		// The list is the model's f-numbers, none chosen. The f-number is taken from the image
+		// metadata only while no camera model is chosen and the metadata was read; otherwise none is
+		// chosen until the user picks one.
+		RepopulateFLansList();
+		ResetFLans();
 		if(WmEXIFParameterModelBindings.Instance.NoCameraModelSelected && successful)
 		{	
 			String flans = WmEXIFParameterModelBindings.Instance.getFlansFromExif();
@@ -818,14 +818,13 @@ private static readonly float kMaxValueforSuperResThreshold = 1f;
 	
 		//if there is exif data only we follow this
 		bool successful = Module.WasSuccessful(WmEXIFParameterModelBindings.GetPixelSizeAndFStopFromEXIF());
-		// Without readable metadata the first entry is selected, which every check here treats as
-		// "nothing chosen". This needs at least one item in the list.
+		// Without readable metadata the f-number chosen before is selected, or while there is none
+		// the first entry, which every check here treats as "nothing chosen".
 		if(successful){
 			String flans = WmEXIFParameterModelBindings.Instance.getFlansFromExif(); 
 			superResolution_FLansComboBox.SelectedItem = flans;
 		} else {
-			// Throws if the f-number list is empty.
-			superResolution_FLansComboBox.SelectedItem = superResolution_FLansComboBox.Items[0].ToString();
+			superResolution_FLansComboBox.SelectedItem = WmEXIFParameterModelBindings.Instance.GetSelectedFLans();
 		}
 	}
 
@@ -913,12 +912,12 @@ private static readonly float kMaxValueforSuperResThreshold = 1f;
 				superResolution_CameraInformatedAutomatedLabel.Text = "Choose a camera from the list.";
 			}
 
-		superResolution_CameraManufacturerCombobox.Visible =
 		superResolution_CameraModelComboBox.Visible =
 		superResolution_FLansComboBox.Visible = 
 		superResolution_UseSuperResolutionCheckbox.Checked;
-		// The status label is always hidden after its text is set.
-		superResolution_CameraInformatedAutomatedLabel.Visible = false;
+		// The status label takes the manufacturer combo's place while there is no camera to choose.
+		superResolution_CameraInformatedAutomatedLabel.Visible = collapsed && !showMustChooseCamera;
+		superResolution_CameraManufacturerCombobox.Visible = collapsed && showMustChooseCamera;
 
 		if (collapsed && showMustChooseCamera)
 		{
@@ -1101,16 +1100,7 @@ private static readonly float kMaxValueforSuperResThreshold = 1f;
 		String selectedFLans = (superResolution_FLansComboBox.SelectedItem) as string;
 		WmEXIFParameterModelBindings.Instance.SelectedFLans(selectedFLans);
 		
-		// The same rule as CheckCameraModel and CheckCameraFNumber, but here a model choice is
-		// always required.
-		if(superResolution_FLansComboBox.SelectedIndex > 0 &&
-			superResolution_CameraModelComboBox.SelectedIndex > 0 &&
-			WmParameterModelDataBindings.Instance.UseSuperResolution){
-			superResolution_AdvancedControlsDropdown.Enabled = true;
-		} else {
-			superResolution_AdvancedControlsDropdown.Enabled = false;
-		}
-		
+		EnableControlsBasedOnCameraSelection();
 	}
 	
 
@@ -1195,15 +1185,14 @@ private static readonly float kMaxValueforSuperResThreshold = 1f;
 	}
 	
 	/// <summary>
-	/// The f-number list is filled from the model selected before the update, so it may lag one
-	/// step behind the new model.
+	/// Shows the chosen camera: the f-number list is filled from the model once it is selected.
 	/// </summary>
 	public void ForceCameraAndSpeedUpdates(){
-		InitFLansList();
 		// The manufacturer is set before the model so the model list matches it; the f-number is
 		// set last.
 		SetManufacturerFromSelected();
 		SetModelFromSelected();
+		InitFLansList();
 		SetupFlans();
 		SetAppropriateQualityButton();
 	}

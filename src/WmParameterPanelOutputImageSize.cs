@@ -42,7 +42,8 @@ class WmParameterPanelOutputImageSize : WmParameterPanel
 
     /// <summary>
     /// Same order as the other panels: controls first, then handlers and unit lists, then the
-    /// first enable pass; initialSize holds the built layout. cropForm is not set here.
+    /// first enable pass; initialSize holds the built layout. cropForm is set from the main window
+    /// by the crop handlers.
     /// </summary>
     public WmParameterPanelOutputImageSize(bool useSmallFonts)
         : base(useSmallFonts)
@@ -831,8 +832,8 @@ class WmParameterPanelOutputImageSize : WmParameterPanel
             {
                 // The crop dialog gets its mode only when one of the choose-area buttons is
                 // clicked. An open dialog is hidden here, before the mode changes, so it cannot
-                // carry on in the old mode. cropForm must be assigned before this handler can
-                // fire.
+                // carry on in the old mode.
+                cropForm = ((SizeFixer.WmSizeFixerApplicationForm)FindForm()).GetCropForm();
                 if (cropForm.Visible)
                     cropForm.ToggleVisible();
                 // A reference comparison with the photo-mode radio button: true means photographer
@@ -882,6 +883,8 @@ class WmParameterPanelOutputImageSize : WmParameterPanel
 
     unsafe void CropSelectionButton_Clicked(Object sender, System.EventArgs e)
     {
+        // The main window drops its crop form when the image changes, so it is asked each time.
+        cropForm = ((SizeFixer.WmSizeFixerApplicationForm)FindForm()).GetCropForm();
         if ((Object)sender == (Object)outputImage_PhotoModeChooseAreaButton)
         {
             // The mode is pushed to the crop dialog's controller before ToggleVisible, so the

@@ -1,3 +1,5 @@
+using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using SizeFixer;
 class WmPreviewPanel
@@ -24,4 +26,20 @@ class WmPreviewPanel
     {
         // do nothing
     }
+
+	/// <summary>
+	/// The view's processed preview over the whole panel (stretched while a preview for a new size
+	/// is computed), or the background colour before the first one.
+	/// </summary>
+	protected override unsafe void OnPaint(PaintEventArgs e)
+	{
+		Bitmap preview = Module.aknu((abi*)((XImageWindowViewController*)controllerWrapperForPaint.Get())->RetreiveResultantImage().Get());
+		if (preview == null)
+		{
+			e.Graphics.Clear(BackColor);
+			return;
+		}
+		e.Graphics.InterpolationMode = InterpolationMode.NearestNeighbor;
+		e.Graphics.DrawImage(preview, ClientRectangle);
+	}
 }

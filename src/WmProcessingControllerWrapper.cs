@@ -20,6 +20,7 @@ internal partial class WmProcessingControllerWrapper : IDisposable
 	{
 		if (processingListController != null)
 		{
+			Module.DetachProcessingListController(processingListController);
 			System.Runtime.InteropServices.GCHandle.FromIntPtr(new IntPtr(processingListController->formRoot)).Free();
 			Module.delete(processingListController);
 		}

@@ -78,7 +78,13 @@ partial class WmThread
 			myThread.Name = name;
 		}
 
-		// A foreground thread keeps the process alive until it finishes.
-		myThread.IsBackground = false;
+		// A background thread does not keep the process alive once the main window has closed.
+		myThread.IsBackground = true;
+	}
+
+	/// <summary>Runs the function the starting point names.</summary>
+	private unsafe void MyThreadFunction()
+	{
+		Module.RunThreadStartingPoint(threadStartingPoint);
 	}
 }

@@ -42,7 +42,16 @@ namespace boost
 	public unsafe struct NavigatorControllerPtr { }
 	public unsafe struct OutputSizePresetListControllerPtr { }
 	public unsafe struct ParameterPresetListControllerPtr { }
-	public unsafe partial struct SharedPtrA { }
+	public unsafe partial struct SharedPtrA
+	{
+		public void* pointer;
+		public boost.detail.sp_counted_base* counter;
+
+		public void* Get()
+		{
+			return pointer;
+		}
+	}
 	public unsafe struct SharedPtrB { }
 	public unsafe struct SharedPtrC { }
 	public unsafe struct SharedPtrD { }
@@ -539,8 +548,14 @@ namespace std
 	public unsafe struct rf { }
 	public unsafe struct rg { }
 	public unsafe struct sy { }
+	/// <summary>
+	/// A map (a tree with a head node): the head at +4, the element count at +8.
+	/// </summary>
+	[StructLayout(LayoutKind.Explicit, Size = 12)]
 	public unsafe struct ta
 	{
+		[FieldOffset(4)] public tl._Node* head;
+		[FieldOffset(8)] public uint size;
 		public unsafe struct const_iterator { }
 		public unsafe struct iterator { }
 	}

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.ComponentModel;
 using System.Windows.Forms;
 using stdcli.native;
@@ -45,6 +46,10 @@ namespace SizeFixer
 
         WmLostCaptureNativeWindow lostCaptureNativeWindow;
 		unsafe WmCroppingDialogControllerWrapper		myController;
+		/// <summary>
+		/// The crop rectangle as drawn, in picture-box pixels (SetWidthAndHeights).
+		/// </summary>
+		Rectangle cropRectangle;
 
 		public WmCropForm()
 		{
@@ -271,6 +276,50 @@ namespace SizeFixer
 			ToggleVisible();
 		}
 
+		/// <summary>
+		/// The picture is made again for the new size of the box; before the first one is stored
+		/// (also while InitializeComponent lays the form out) there is nothing to fit.
+		/// </summary>
+		unsafe private void cropPicturePanel_Resize(object sender, System.EventArgs e)
+		{
+			if (HasStoredImage())
+				Module.ShowCropPicture(myController.Get());
+		}
+
+		/// <summary>
+		/// The box has stretched its picture over itself; the picture is drawn again at its own
+		/// size where GetCropImageLocation puts it, so it keeps its proportions, with the crop
+		/// rectangle on it.
+		/// </summary>
+		private void cropPictureBox_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
+		{
+			if (HasStoredImage())
+			{
+				e.Graphics.Clear(cropPictureBox.BackColor);
+				e.Graphics.DrawImage(cropPictureBox.Image, new Rectangle(GetCropImageLocation(), GetImageSize()));
+				e.Graphics.DrawRectangle(Pens.White, cropRectangle);
+				using (Pen dashedPen = new Pen(Color.Black))
+				{
+					dashedPen.DashStyle = DashStyle.Dash;
+					e.Graphics.DrawRectangle(dashedPen, cropRectangle);
+				}
+			}
+		}
+
+		/// <summary>
+		/// Without an image there is nothing to crop.
+		/// </summary>
+		unsafe private void cropPicturePanel_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+		{
+			if (HasStoredImage())
+				Module.BeginCropInteraction((XCroppingDialogController*)myController.Get(), e.X, e.Y);
+		}
+
+		unsafe private void cropPicturePanel_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
+		{
+			Module.ContinueCropInteraction((XCroppingDialogController*)myController.Get(), e.X, e.Y);
+		}
+
 		unsafe public void OnLostCapture()
 		{
 			Module.FinishCropInteraction((XCroppingDialogController*)myController.Get());
@@ -292,8 +341,14 @@ namespace SizeFixer
 			e.Cancel = true;
 		}
 
-		public unsafe void SetWidthAndHeights(CropDimensions* __unnamed000)
-		{}
+		/// <summary>
+		/// Keeps the crop rectangle to draw; its right and bottom edges are drawn inside it.
+		/// </summary>
+		public unsafe void SetWidthAndHeights(CropDimensions* dimensions)
+		{
+			cropRectangle = new Rectangle(dimensions->x, dimensions->y, dimensions->width - 1, dimensions->height - 1);
+			InvalidateCropPanel();
+		}
 
 		public WmCroppingDialogControllerWrapper GetController()
 		{

@@ -60,6 +60,7 @@ namespace SizeFixer
 		protected override void Dispose( bool disposing )
 		{
 			processInvokedCalls = false;
+			FollowParameterChanges(false);
 
 			// Clean up our C++ item.
 			if (myController != null)

@@ -10,6 +10,28 @@ namespace SizeFixer
     /// <summary>The wrapped controller.</summary>
     private ImagesTemp.WImageWindowViewController* imageWindowViewController;
 
+    /// <summary>Takes over the controller, with a gcroot to its form.</summary>
+    public WmImageWindowViewControllerWrapper(WmImageViewForm form, WImageWindowViewController* controller)
+    {
+      imageWindowViewController = controller;
+      Module.akrm((bxc*)&controller->formRoot, form);
+    }
+
+    /// <summary>Lets the controller go once; the view frees it when no preview is being computed on it.</summary>
+    protected void Dispose(bool disposing)
+    {
+      if (imageWindowViewController != null)
+      {
+        Module.ReleaseImageWindowView(imageWindowViewController);
+      }
+      imageWindowViewController = null;
+    }
+
+    ~WmImageWindowViewControllerWrapper()
+    {
+      Dispose(false);
+    }
+
     /// <summary>Disposes of wrapper stuff.</summary>
     public virtual void Dispose()
     {

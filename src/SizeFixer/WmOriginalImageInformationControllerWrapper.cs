@@ -17,6 +17,7 @@ namespace SizeFixer
 		{
 			if (originalInfoController != null)
 			{
+				Module.anqi((XOriginalImageInformationController*)originalInfoController);
 				Module.sbf((OriginalImageInformationFormRoot*)((byte*)originalInfoController + 16));
 				Module.delete(originalInfoController);
 			}

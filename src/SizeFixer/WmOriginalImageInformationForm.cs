@@ -58,6 +58,7 @@ namespace SizeFixer
 				{
 					components.Dispose();
 				}
+				myController.Dispose();
 			}
 			base.Dispose(disposing);
 		}
@@ -285,9 +286,17 @@ namespace SizeFixer
 			return size;
 		}
 
+		/// <summary>
+		/// The previous thumbnail is disposed.
+		/// </summary>
 		public void SetThumbnailImage(Image im)
 		{
+			Image previous = thumbnailPictureBox.Image;
 			thumbnailPictureBox.Image = im;
+			if(previous != null)
+			{
+				previous.Dispose();
+			}
 		}
 
 		public void SetFilenameText(string s)
@@ -351,13 +360,15 @@ namespace SizeFixer
 		
 		public void ClearAllTextFields()
 		{
-			// Clearing the thumbnail does not dispose the previous image.
 			SetThumbnailImage(null);
 			SetFilenameText("No image active");
+			SetCameraInformationText("");
+			SetCameraINformationFNumber("");
 			SetPixelWidthText("");
 			SetPixelHeightText("");
 			SetInchesSizeText("");
 			SetCmSizeText("");
+			SetResolutionText("");
 			SetMegaPixelSizeText("");
 			SetColourSpaceText("");
 			SetICCProfileText("");

@@ -56,6 +56,7 @@ namespace SizeFixer
         int updatesReceived;
         TimeSpan timeElapsedAtLastUpdate;
         string outputFilename;
+        ListViewItem[] itemStyles;
 
 
         public unsafe WmProcessingListForm()
@@ -73,6 +74,11 @@ namespace SizeFixer
             // Required for Windows Form Designer support
             //
             InitializeComponent();
+
+            // The three design-time items show the styles of a job being processed, a queued job
+            // and a job ready for processing; the list is filled with copies of them.
+            itemStyles = new ListViewItem[processingListView.Items.Count];
+            processingListView.Items.CopyTo(itemStyles, 0);
 
             // The controller wraps this form and is handed to the native module before the lists
             // are filled, since every later query goes through it.
@@ -417,6 +423,180 @@ bool disposing )
         public void SetToggleOnlyShowProgressIndicatorText(string s)
         {
             viewMenuToggleShowOnlyProgressItem.Text = s;
+        }
+        public void ShowOnlyProgress([MarshalAs(UnmanagedType.U1)] bool onlyProgress)
+        {
+            onlyShowingProgress = onlyProgress;
+            queuedForProcessingGroupBox.Visible = !onlyProgress;
+            SetToggleOnlyShowProgressIndicatorText(onlyProgress ? "&Show the queue" : "&Only show progress");
+        }
+        private unsafe void RepopulateCurrentlyProcessingLabel()
+        {
+            string filename = "";
+            foreach(int identifier in Module.GetProcessingJobs(myController.Get()))
+            {
+                if(Module.ajqe(myController.Get(), identifier))
+                    filename = Module.GetProcessingJobFilename(myController.Get(), identifier);
+            }
+            currentlyProcessingLabel.Text = filename;
+        }
+        private unsafe void RepopulateProcessingQueueList()
+        {
+            // The selection is kept across the rebuild, and the buttons are set once at the end.
+            listenForChangedEvents = false;
+            GetLockOnProcessingListView();
+            List<int> selected = new List<int>(GetIdentifiersOfSelectedItems());
+            processingListView.BeginUpdate();
+            processingListView.Items.Clear();
+            foreach(int identifier in Module.GetProcessingJobs(myController.Get()))
+            {
+                ListViewItem style = itemStyles[1];
+                if(Module.ajqe(myController.Get(), identifier))
+                    style = itemStyles[0];
+                else if(Module.ajqb(myController.Get(), identifier))
+                    style = itemStyles[2];
+                ListViewItem item = (ListViewItem) style.Clone();
+                item.Text = Module.GetProcessingJobFilename(myController.Get(), identifier);
+                item.SubItems[1].Text = identifier.ToString();
+                processingListView.Items.Add(item).Selected = selected.Contains(identifier);
+            }
+            processingListView.EndUpdate();
+            ReleaseLockOnProcessingListView();
+            listenForChangedEvents = true;
+            EnableOrDisableButtons();
+        }
+        /// <summary>
+        /// The identifiers of the selected items, in list order; the caller holds the list lock.
+        /// </summary>
+        private int[] GetIdentifiersOfSelectedItems()
+        {
+            int[] indices = new int[processingListView.SelectedIndices.Count];
+            processingListView.SelectedIndices.CopyTo(indices, 0);
+            Array.Sort(indices);
+            int[] identifiers = new int[indices.Length];
+            for(int i = 0; i < indices.Length; i++)
+                identifiers[i] = GetIdentifierFrom(processingListView.Items[indices[i]]);
+            return identifiers;
+        }
+        private unsafe void CancelCurrentlyProcessing()
+        {
+            if(currentlyProcessingID != -1)
+                Module.CancelProcessingJob(myController.Get(), currentlyProcessingID);
+        }
+        private unsafe void CancelAllSelectedInListView()
+        {
+            GetLockOnProcessingListView();
+            int[] identifiers = GetIdentifiersOfSelectedItems();
+            ReleaseLockOnProcessingListView();
+            foreach(int identifier in identifiers)
+                Module.CancelProcessingJob(myController.Get(), identifier);
+        }
+        private unsafe void moveUpButton_Click(object sender, System.EventArgs e)
+        {
+            GetLockOnProcessingListView();
+            int[] indices = new int[processingListView.SelectedIndices.Count];
+            processingListView.SelectedIndices.CopyTo(indices, 0);
+            Array.Sort(indices);
+            int[] identifiers = GetIdentifiersOfSelectedItems();
+            ReleaseLockOnProcessingListView();
+            // A selected job that does not move holds back a selected one right below it, so a
+            // selected block at the top of the queue keeps its order.
+            int heldIndex = -1;
+            for(int i = 0; i < identifiers.Length; i++)
+            {
+                if(indices[i] - 1 == heldIndex || !Module.MoveProcessingJobUp(myController.Get(), identifiers[i]))
+                    heldIndex = indices[i];
+            }
+        }
+        private unsafe void progressPauseResumeButton_Click(object sender, System.EventArgs e)
+        {
+            progressPauseResumeButton.Text = Module.TogglePauseProcessing(myController.Get()) ? "R" : "P";
+        }
+        public void ProcessingStartedThreadSafely(int id)
+        {
+            if(InvokeRequired)
+                BeginInvoke(new DelegateTakingAnId(ProcessingStartedThreadSafely), new object[] { id });
+            else
+            {
+                currentlyProcessingID = id;
+                currentlyProcessingProgressBar.Value = 0;
+                ClearContentionToolTip();
+                StartTimer();
+            }
+        }
+        public void ProcessingEndedThreadSafely(int id)
+        {
+            if(InvokeRequired)
+                BeginInvoke(new DelegateTakingAnId(ProcessingEndedThreadSafely), new object[] { id });
+            else if(id == currentlyProcessingID)
+            {
+                StopTimer();
+                currentlyProcessingID = -1;
+                currentlyProcessingProgressBar.Value = 0;
+                ClearContentionToolTip();
+                SetTimeElapsedTextThreadSafely("");
+                SetTimeRemainingTextThreadSafely("");
+            }
+        }
+        /// <summary>
+        /// Shows how far the job being processed has gone; a change counts as an update for the
+        /// contention check.
+        /// </summary>
+        public void UpdateProgressBarThreadSafely(float progress)
+        {
+            if(InvokeRequired)
+                BeginInvoke(new UpdateProgressBarDelegate(UpdateProgressBarThreadSafely), new object[] { progress });
+            else
+            {
+                int value = (int) (progress * currentlyProcessingProgressBar.Maximum);
+                if(value != currentlyProcessingProgressBar.Value)
+                {
+                    currentlyProcessingProgressBar.Value = value;
+                    UpdateReceived();
+                }
+            }
+        }
+        public void SetTimeElapsedTextThreadSafely(string t)
+        {
+            if(InvokeRequired)
+                BeginInvoke(new UpdateProgressTimesDelegate(SetTimeElapsedTextThreadSafely), new object[] { t });
+            else
+                currentProgressTimeElapsedLabel.Text = t;
+        }
+        public void SetTimeRemainingTextThreadSafely(string t)
+        {
+            if(InvokeRequired)
+                BeginInvoke(new UpdateProgressTimesDelegate(SetTimeRemainingTextThreadSafely), new object[] { t });
+            else
+                currentProgressTimeRemainingLabel.Text = t;
+        }
+        private static string FormatTime(TimeSpan t)
+        {
+            return String.Format("{0}:{1:00}:{2:00}", (int) t.TotalHours, t.Minutes, t.Seconds);
+        }
+        /// <summary>
+        /// Once a second while a job is processed: its progress, the time since it started, and
+        /// the time left at the rate so far.
+        /// </summary>
+        private unsafe void TimerTicked(object sender, System.EventArgs e)
+        {
+            Module.UpdateProcessingProgress(myController.Get());
+            TimeSpan elapsed = DateTime.Now.Subtract(timeStarted);
+            float fraction = (float) currentlyProcessingProgressBar.Value / currentlyProcessingProgressBar.Maximum;
+            SetTimeElapsedTextThreadSafely("Time elapsed: " + FormatTime(elapsed));
+            if(ThreadContentionProblemMayHaveOccurred())
+            {
+                if(!contentionTooltipAssigned)
+                {
+                    contentionToolTip.SetToolTip(currentProgressTimeRemainingLabel, "Processing has not moved on for much longer than usual; another program may be keeping it from the processor.");
+                    contentionTooltipAssigned = true;
+                }
+                SetTimeRemainingTextThreadSafely("Time remaining: unknown, processing seems to have stalled");
+            }
+            else if(fraction > 0f)
+                SetTimeRemainingTextThreadSafely("Time remaining: about " + FormatTime(TimeSpan.FromSeconds(elapsed.TotalSeconds * (1f - fraction) / fraction)));
+            else
+                SetTimeRemainingTextThreadSafely("Time remaining: unknown");
         }
         private int GetIdentifierFromCurrentlySelectedSingleItem()
         {

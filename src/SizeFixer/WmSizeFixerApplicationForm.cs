@@ -1184,6 +1184,48 @@ namespace SizeFixer
 			Module.RemoveView((XMainInterfaceController*) this.mainInterfaceControllerWrapper.Get());
 		}
 
+		/// <summary>
+		/// Add view needs an image; Remove view a view's rectangle under the click, which becomes
+		/// the active view.
+		/// </summary>
+		private void navigatorContextMenu_Popup(object sender, EventArgs e)
+		{
+			contextMenuInitialClickPoint = wNavigatorControlPictureBox.PointToClient(Control.MousePosition);
+			navContextAddViewItem.Enabled = Module.ControllerHasImageOpen(Module.GetApplicationController());
+			navContextRemoveViewItem.Enabled = Module.SelectNavigatorRoiAt((XMainInterfaceController*) mainInterfaceControllerWrapper.Get(), contextMenuInitialClickPoint.X, contextMenuInitialClickPoint.Y);
+		}
+
+		/// <summary>
+		/// Where a view added from the navigator's context menu goes.
+		/// </summary>
+		public Point GetContextMenuInitialClickPoint()
+		{
+			return contextMenuInitialClickPoint;
+		}
+
+		private void navigatorWindow_Paint(object sender, PaintEventArgs e)
+		{
+			Module.PaintNavigator((XMainInterfaceController*) mainInterfaceControllerWrapper.Get(), e.Graphics);
+		}
+
+		private void navigatorWindow_MouseDown(object sender, MouseEventArgs e)
+		{
+			if (e.Button == MouseButtons.Left)
+			{
+				Module.NavigatorMouseDown((XMainInterfaceController*) mainInterfaceControllerWrapper.Get(), e.X, e.Y);
+			}
+		}
+
+		private void navigatorWindow_MouseMove(object sender, MouseEventArgs e)
+		{
+			Module.NavigatorMouseMove((XMainInterfaceController*) mainInterfaceControllerWrapper.Get(), e.X, e.Y);
+		}
+
+		private void navigatorWindow_MouseUp(object sender, MouseEventArgs e)
+		{
+			Module.NavigatorMouseUp((XMainInterfaceController*) mainInterfaceControllerWrapper.Get());
+		}
+
 		private void WmSizeFixerApplicationForm_DragOver(object sender, System.Windows.Forms.DragEventArgs e)
 		{
 			// Only file drops and bitmaps are accepted, and only when the source permits Move.
@@ -1216,13 +1258,24 @@ namespace SizeFixer
 			}
 		}
 
+		/// <summary>
+		/// Enabling sets the panels up for the current image; disabling keeps their values while an
+		/// image is open and goes back to the defaults when none is.
+		/// </summary>
 		public void ChangeEnableStateOfParameterTabPanels(bool enabled)
 		{
 			foreach(TabPage page in parametersTab.TabPages)
 			{
-				foreach(Control panel in page.Controls)
+				foreach(WmParameterPanel panel in page.Controls)
 				{
-					panel.Enabled = enabled;
+					if(enabled || !Module.ControllerHasImageOpen(Module.GetApplicationController()))
+					{
+						panel.InitiallyEnableOrDisableControls();
+					}
+					else
+					{
+						panel.EitherEnableAllControlsDynamicallyOrDisableAll(false);
+					}
 				}
 			}
 		}

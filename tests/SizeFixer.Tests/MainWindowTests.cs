@@ -38,7 +38,7 @@ public unsafe class MainWindowTests
 		TabControl tabs = FormDriver.Field<TabControl>(form, "parametersTab");
 		Assert.Equal(new[] { "WmParameterPanelOutputImageSize", "WmParameterPanelInitialDeconvolution", "WmParameterPanelUSM", "WmParameterPanelEdgeEnhance", "WmParameterPanelSaveOptions" },
 			tabs.TabPages.Cast<TabPage>().OrderBy(page => page.TabIndex).Select(page => page.Controls[0].GetType().Name));
-		Assert.False(tabs.TabPages[0].Controls[0].Enabled);
+		Assert.False(tabs.TabPages[2].Controls[0].Controls[0].Enabled);
 		Assert.Equal("-Default", form.GetParameterPresetComboBox().SelectedItem);
 		Assert.Equal("-Default", form.GetOutputSizePresetComboBox().SelectedItem);
 		Assert.NotNull(form.GetNavigatorPictureBox());

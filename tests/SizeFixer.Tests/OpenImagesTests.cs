@@ -21,7 +21,7 @@ public unsafe class OpenImagesTests
 		Assert.Equal(second, Module.GetImageFilename(current));
 		Assert.Equal(new[] { first, second }, BatchedImages(form));
 		Assert.NotNull(form.GetNavigatorPictureBox().Image);
-		Assert.True(FormDriver.Field<TabControl>(form, "parametersTab").TabPages[0].Controls[0].Enabled);
+		Assert.True(FormDriver.Field<TabControl>(form, "parametersTab").TabPages[2].Controls[0].Controls[0].Enabled);
 		FormDriver.Popup(FormDriver.Field<MenuItem>(form, "fileMenuTopLevel"));
 		Assert.True(FormDriver.Field<MenuItem>(form, "menuFileCloseItem").Enabled);
 
@@ -31,7 +31,7 @@ public unsafe class OpenImagesTests
 		Assert.False(Module.ControllerHasImageOpen(Module.GetApplicationController()));
 		Assert.Empty(BatchedImages(form));
 		Assert.Null(form.GetNavigatorPictureBox().Image);
-		Assert.False(FormDriver.Field<TabControl>(form, "parametersTab").TabPages[0].Controls[0].Enabled);
+		Assert.False(FormDriver.Field<TabControl>(form, "parametersTab").TabPages[2].Controls[0].Controls[0].Enabled);
 		form.Close();
 	}
 

@@ -1,0 +1,34 @@
+using SizeFixer;
+using Xunit;
+
+public class OutputSizeTests
+{
+	[Fact]
+	public void TheOutputSizeKeepsTheImagesAspectAndFollowsUnitsAndResolution()
+	{
+		WmSizeFixerApplicationForm form = MainWindowTests.ShowMainWindow();
+		Module.OpenImages(new[] { MainWindowTests.MakeJpeg(640, 480) });
+		WmUISpecificParameterModelDataBindings size = WmUISpecificParameterModelDataBindings.Instance;
+		size.OutputWidth = "1280";
+		Assert.Equal("960", size.OutputHeight);
+		size.OutputSizeUnit = 1;
+		size.OutputHeight = "50";
+		Assert.Equal("50", size.OutputWidth);
+		size.OutputSizeUnit = 0;
+		Assert.Equal("320", size.OutputWidth);
+
+		size.ResampleRatherThanAdjustResolution = true;
+		size.OutputResolution = "100";
+		size.DocumentOutputWidth = "8";
+		Assert.Equal("800", size.OutputWidth);
+		Assert.Equal("600", size.OutputHeight);
+		size.ResampleRatherThanAdjustResolution = false;
+		size.DocumentOutputWidth = "4";
+		Assert.Equal("800", size.OutputWidth);
+		Assert.Equal("200", size.OutputResolution);
+
+		size.OutputWidth = "4";
+		Assert.Equal("16", size.OutputHeight);
+		form.Close();
+	}
+}

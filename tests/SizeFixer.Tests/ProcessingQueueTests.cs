@@ -1,0 +1,114 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using SizeFixer;
+using Xunit;
+
+public unsafe class ProcessingQueueTests
+{
+	private static string OpenThreeImagesSavingTo(string directory)
+	{
+		Directory.CreateDirectory(directory);
+		Module.OpenImages(new[] { MainWindowTests.MakeJpeg(64, 48), MainWindowTests.MakeJpeg(64, 48), MainWindowTests.MakeJpeg(64, 48) });
+		XSaveOptions* save = Module.GetSaveOptions(Module.GetSettings());
+		Module.SetUseUniqueFilename(save, false);
+		Module.SetUseNumberedFilenameScheme(save, false);
+		Module.SetSchemeDirectory(save, directory);
+		return directory;
+	}
+
+	/// <summary>
+	/// The queue window's controller, the window shown as Processing > Show processing queue does.
+	/// </summary>
+	private static WProcessingListController* ShowQueueWindow(WmSizeFixerApplicationForm form)
+	{
+		FormDriver.Click(form, "menuProcessingToggleShowWindow_Click");
+		return FormDriver.Field<WmProcessingListForm>(form, "myProcessingListForm").myController.Get();
+	}
+
+	private static int Status(int image)
+	{
+		return Module.GetProcessingStatusOfImage(Module.GetProcessingManager(Module.GetApplicationController()), Module.GetImageIdentifier(Module.GetBatchedImage(image)));
+	}
+
+	private static string[] Queued(WProcessingListController* queue)
+	{
+		return Module.GetProcessingJobs(queue).Select(job => Module.GetProcessingJobFilename(queue, job)).ToArray();
+	}
+
+	/// <summary>
+	/// Runs the window's messages, which the processing thread waits on, until done holds.
+	/// </summary>
+	private static void PumpUntil(Func<bool> done)
+	{
+		DateTime end = DateTime.Now.AddSeconds(60);
+		while (!done() && DateTime.Now < end)
+		{
+			Application.DoEvents();
+			Thread.Sleep(10);
+		}
+		Assert.True(done());
+	}
+
+	[Fact]
+	public void ProcessAllImagesWritesEveryOpenImageInTurn()
+	{
+		WmSizeFixerApplicationForm form = MainWindowTests.ShowMainWindow();
+		string directory = OpenThreeImagesSavingTo(Path.Combine(Path.GetTempPath(), "sizefixer-" + Guid.NewGuid()));
+		FormDriver.Click(form, "menuProcessingProcessAllImagesImagesItem_Click");
+		PumpUntil(() => !Module.IsProcessing(Module.GetProcessingManager(Module.GetApplicationController())));
+		Assert.Equal(Enumerable.Range(0, 3).Select(i => Path.GetFileName(Module.GetImageFilename(Module.GetBatchedImage(i)))).OrderBy(name => name),
+			Directory.GetFiles(directory).Select(Path.GetFileName).OrderBy(name => name));
+		form.Close();
+	}
+
+	[Fact]
+	public void JobsKeepTheirOrderAndMoveOnlyWithinTheQueue()
+	{
+		WmSizeFixerApplicationForm form = MainWindowTests.ShowMainWindow();
+		OpenThreeImagesSavingTo(Path.Combine(Path.GetTempPath(), "sizefixer-" + Guid.NewGuid()));
+		WProcessingListController* queue = ShowQueueWindow(form);
+		Assert.True(Module.TogglePauseProcessing(queue));
+		FormDriver.Click(form, "menuProcessingProcessAllImagesImagesItem_Click");
+		string[] files = Enumerable.Range(0, 3).Select(i => Module.GetImageFilename(Module.GetBatchedImage(i))).ToArray();
+		int[] jobs = Module.GetProcessingJobs(queue);
+		Assert.Equal(files, Queued(queue));
+		Assert.True(Module.ajqd(queue, jobs[0]) && Module.ajqc(queue, jobs[2]));
+		Assert.False(Module.MoveProcessingJobUp(queue, jobs[0]));
+		Module.ajpj(queue, jobs[2]);
+		Assert.Equal(files, Queued(queue));
+		Assert.True(Module.MoveProcessingJobUp(queue, jobs[2]));
+		Module.ajpj(queue, jobs[0]);
+		Assert.Equal(new[] { files[2], files[0], files[1] }, Queued(queue));
+		Assert.True(Module.ajqd(queue, jobs[2]) && Module.ajqc(queue, jobs[1]));
+		form.Close();
+	}
+
+	[Fact]
+	public void OnlySeenImagesAreQueuedAndCancelledOrStoppedJobsWriteNothing()
+	{
+		WmSizeFixerApplicationForm form = MainWindowTests.ShowMainWindow();
+		string directory = OpenThreeImagesSavingTo(Path.Combine(Path.GetTempPath(), "sizefixer-" + Guid.NewGuid()));
+		Module.MakeImageCurrent(Module.GetBatchedImage(0));
+		WProcessingListController* queue = ShowQueueWindow(form);
+		Module.TogglePauseProcessing(queue);
+		FormDriver.Click(form, "menuProcessingProcessAllSeenImagesItem_Click");
+		Assert.Equal(new[] { (int)XProcessingStatus.kQueued, (int)XProcessingStatus.kNotQueued, (int)XProcessingStatus.kQueued }, new[] { Status(0), Status(1), Status(2) });
+		Assert.False(Module.ajqb(queue, Module.GetProcessingJobs(queue)[0]));
+		Module.CancelProcessingJob(queue, Module.GetProcessingJobs(queue)[1]);
+		Assert.Equal(XProcessingStatus.kNotQueued, (XProcessingStatus)Status(2));
+
+		// Until the window's messages run, the processing thread waits on the window with the
+		// first job taken.
+		Module.TogglePauseProcessing(queue);
+		SpinWait.SpinUntil(() => Status(0) == (int)XProcessingStatus.kBeingProcessed, 10000);
+		Assert.Equal(XProcessingStatus.kBeingProcessed, (XProcessingStatus)Status(0));
+		FormDriver.Click(form, "menuProcessingStopProcessingItem_Click");
+		PumpUntil(() => !Module.IsProcessing(Module.GetProcessingManager(Module.GetApplicationController())));
+		Assert.Empty(Module.GetProcessingJobs(queue));
+		Assert.Empty(Directory.GetFiles(directory));
+		form.Close();
+	}
+}
