@@ -177,6 +177,7 @@ internal partial class Module
 	/// </summary>
 	public static unsafe void CloseImage(XBatchedImageImplementation* image)
 	{
+		CancelProcessingJobsOfImage(image);
 		XBatchedImageImplementation* previous = null;
 		XBatchedImageImplementation** link = &applicationController->firstImage;
 		while (*link != image)

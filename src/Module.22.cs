@@ -44,8 +44,11 @@ internal partial class Module
 		string path = GetOutputPath(save, GetImageFilename(image));
 		int* pixels = stackalloc int[2];
 		zzq(size, (ca*)pixels);
-		Size outputSize = new Size(pixels[0], pixels[1]);
-		float[][] planes = ProcessPlanes(source, GetAreaToResize(image), outputSize, parameters, progress);
+		// The size model follows the current image; a queued image keeps the width and its own aspect.
+		RectangleF area = GetAreaToResize(image);
+		int width = size->outputWidth > 0f ? pixels[0] : (int)Math.Round(area.Width);
+		Size outputSize = new Size(width, (int)Math.Round(width * area.Height / area.Width));
+		float[][] planes = ProcessPlanes(source, area, outputSize, parameters, progress);
 		if (WmFileDialogFunctions.FilenameIsTIFF(path))
 		{
 			int bitDepth = GetOutputBitDepth(save);

@@ -588,6 +588,33 @@ internal partial class Module
 	}
 
 	/// <summary>
+	/// An image that closes takes its jobs out of the queue first.
+	/// </summary>
+	public static unsafe void CancelProcessingJobsOfImage(XBatchedImageImplementation* image)
+	{
+		XProcessingManager* manager = applicationController->processingManager;
+		System.Collections.Generic.List<int> jobs = new System.Collections.Generic.List<int>();
+		lock (GetQueueLock(manager))
+		{
+			for (XProcessingJob* job = manager->firstJob; job != null; job = job->next)
+			{
+				if (job->image == image)
+				{
+					jobs.Add(job->identifier);
+				}
+			}
+			if (manager->currentJob != null && manager->currentJob->image == image)
+			{
+				jobs.Add(manager->currentJob->identifier);
+			}
+		}
+		foreach (int job in jobs)
+		{
+			CancelProcessingJob(null, job);
+		}
+	}
+
+	/// <summary>
 	/// While the queue is paused the job being processed goes on, but no other starts. Returns
 	/// whether it is paused now.
 	/// </summary>
