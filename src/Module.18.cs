@@ -61,6 +61,7 @@ internal partial class Module
 		applicationController->mainInterfaceController = (XMainInterfaceController*)controller;
 		applicationController->menuController->mainInterfaceController = controller;
 		AddParameterPanels(controller, sad(controller));
+		rzv(controller, (int)XMainInterfaceControl.kProcessAndSaveButton, false);
 		WmSizeFixerApplicationForm form = sbc((ApplicationFormRoot*)&controller->formRoot);
 		controller->parameterPresets = (XParameterPresetListController*)CreatePresetList(form.GetParameterPresetComboBox(), true);
 		ryx(controller->parameterPresets);

@@ -120,6 +120,7 @@ internal partial class Module
 		}
 		OnCurrentImageChanged(image);
 		rzn(mainInterface, image != null);
+		rzv(mainInterface, (int)XMainInterfaceControl.kProcessAndSaveButton, image != null);
 		sen(null);
 		int imageCount = 0;
 		for (XBatchedImageImplementation* listed = applicationController->firstImage; listed != null; listed = listed->next)

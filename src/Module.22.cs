@@ -90,7 +90,7 @@ internal partial class Module
 		{
 			if (manager != null)
 			{
-				manager->processing = false;
+				manager->processing = manager->currentJob != null || manager->firstJob != null;
 			}
 		}
 	}

@@ -50,18 +50,9 @@ internal partial class Module
 	}
 
 	/// <summary>
-	/// A count block: the owned object at +0, the use count at +4 and the weak count at +8.
-	/// The block holds one weak count of its own for as long as the use count is above zero.
+	/// A count block holds the owned object at +0, the use count at +4 and the weak count at +8;
+	/// it keeps one weak count of its own while the use count is above zero.
 	/// </summary>
-	public static unsafe boost.detail.sp_counted_base* NewCountBlock(void* owned)
-	{
-		int* block = (int*)@new(12);
-		block[0] = (int)owned;
-		block[1] = 1;
-		block[2] = 1;
-		return (boost.detail.sp_counted_base*)block;
-	}
-
 	public static unsafe void apno(boost.detail.sp_counted_base* counter)
 	{
 		Interlocked.Increment(ref ((int*)counter)[1]);
