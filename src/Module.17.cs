@@ -76,19 +76,6 @@ internal partial class Module
 	}
 
 	/// <summary>
-	/// The code a serial carries: the sum of its characters.
-	/// </summary>
-	public static unsafe int aoma(std.z* serial)
-	{
-		int code = 0;
-		foreach (char c in DotNetStringFromSTLString(serial))
-		{
-			code += c;
-		}
-		return code;
-	}
-
-	/// <summary>
 	/// Asks the licence service whether serialNumber is activated on this machine for name.
 	/// </summary>
 	public static unsafe int aoeq(XESellerateModule* module, std.z* serialNumber, std.z* name)

@@ -149,7 +149,7 @@ internal partial class Module
 	[return: MarshalAs(UnmanagedType.U1)]
 	public static unsafe bool IsProcessing(XProcessingManager* manager)
 	{
-		return manager != null && manager->processing;
+		return manager->processing;
 	}
 
 	public static unsafe void FileMenuPopup(XMenuController* menu)

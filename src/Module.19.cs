@@ -116,7 +116,10 @@ internal partial class Module
 		{
 			image->seen = true;
 			Size thumbnailSize = GetThumbnailSize(image, navigator.Size);
-			navigator.Image = GetImageBitmap(image).GetThumbnailImage(thumbnailSize.Width, thumbnailSize.Height, null, IntPtr.Zero);
+			lock (GetImageBitmap(image))
+			{
+				navigator.Image = GetImageBitmap(image).GetThumbnailImage(thumbnailSize.Width, thumbnailSize.Height, null, IntPtr.Zero);
+			}
 		}
 		OnCurrentImageChanged(image);
 		rzn(mainInterface, image != null);
@@ -228,7 +231,9 @@ internal partial class Module
 		{
 			rnv(documents + i, documents + i - 1, 0u, uint.MaxValue);
 		}
-		StlStringFromDotNetString(filename, documents);
+		std.z text;
+		StlStringFromDotNetString(filename, &text);
+		rnv(documents, &text, 0u, uint.MaxValue);
 		applicationController->recentDocumentCount = found < count ? count : last + 1;
 		int* vector = stackalloc int[4];
 		vector[1] = (int)documents;

@@ -154,7 +154,10 @@ internal partial class Module
 		using (Graphics graphics = Graphics.FromImage(thumbnail))
 		{
 			graphics.Clear(form.BackColor);
-			graphics.DrawImage(GetImageBitmap(image), (box.Width - fitted.Width) / 2, (box.Height - fitted.Height) / 2, fitted.Width, fitted.Height);
+			lock (GetImageBitmap(image))
+			{
+				graphics.DrawImage(GetImageBitmap(image), (box.Width - fitted.Width) / 2, (box.Height - fitted.Height) / 2, fitted.Width, fitted.Height);
+			}
 		}
 		form.SetThumbnailImage(thumbnail);
 		anqk(controller);

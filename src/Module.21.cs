@@ -29,7 +29,11 @@ internal partial class Module
 			form.ClearEverything();
 			return;
 		}
-		Bitmap picture = new Bitmap(GetImageBitmap(image), GetThumbnailSize(image, form.GetCropPictureBoxSize()));
+		Bitmap picture;
+		lock (GetImageBitmap(image))
+		{
+			picture = new Bitmap(GetImageBitmap(image), GetThumbnailSize(image, form.GetCropPictureBoxSize()));
+		}
 		controller->pictureRoot = GCHandle.ToIntPtr(GCHandle.Alloc(picture)).ToInt32();
 		form.SetCropPictureBoxImage(picture);
 		form.SetExplanationText(controller->controller.photographerMode

@@ -74,10 +74,7 @@ internal partial class Module
 	{
 		XBatchedImageImplementation* image = applicationController->currentImage;
 		XProcessingManager* manager = applicationController->processingManager;
-		if (manager != null)
-		{
-			manager->processing = true;
-		}
+		manager->processing = true;
 		try
 		{
 			ProcessAndSaveImage(image, applicationController->parameterModel, applicationController->uiSpecificParameterModel, GetSaveOptions(applicationController->settings), null);
@@ -88,10 +85,7 @@ internal partial class Module
 		}
 		finally
 		{
-			if (manager != null)
-			{
-				manager->processing = manager->currentJob != null || manager->firstJob != null;
-			}
+			manager->processing = manager->currentJob != null || manager->firstJob != null;
 		}
 	}
 

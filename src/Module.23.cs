@@ -53,6 +53,16 @@ internal partial class Module
 		wel((XMakeSureIDontDeleteThisInMyThread*)&deferredDeletion->service);
 	}
 
+	/// <summary>
+	/// The threads of the processing manager and the services end with the main window.
+	/// </summary>
+	public static unsafe void StopProcessingManagerAndServices(XApplicationController* controller)
+	{
+		GetServiceThread(&controller->processingManager->service).Stop();
+		GetServiceThread(&purgeableManager->service).Stop();
+		GetServiceThread(&deferredDeletion->service).Stop();
+	}
+
 	private static unsafe void CreateServiceThread(XServiceWithItsOwnThread* service, XThreadFunction function, bool lowPriority)
 	{
 		service->startingPoint.function = (int)function;
@@ -284,11 +294,7 @@ internal partial class Module
 		{
 			ProcessAndSaveJob(job);
 		}
-		catch (IOException exception)
-		{
-			ReportProcessingError(job, exception);
-		}
-		catch (UnauthorizedAccessException exception)
+		catch (Exception exception) when (!(exception is ThreadAbortException))
 		{
 			ReportProcessingError(job, exception);
 		}
@@ -588,12 +594,13 @@ internal partial class Module
 	}
 
 	/// <summary>
-	/// An image that closes takes its jobs out of the queue first.
+	/// An image that closes takes its jobs out of the queue first, and waits until the processing
+	/// thread has let go of it.
 	/// </summary>
 	public static unsafe void CancelProcessingJobsOfImage(XBatchedImageImplementation* image)
 	{
 		XProcessingManager* manager = applicationController->processingManager;
-		System.Collections.Generic.List<int> jobs = new System.Collections.Generic.List<int>();
+		List<int> jobs = new List<int>();
 		lock (GetQueueLock(manager))
 		{
 			for (XProcessingJob* job = manager->firstJob; job != null; job = job->next)
@@ -611,6 +618,11 @@ internal partial class Module
 		foreach (int job in jobs)
 		{
 			CancelProcessingJob(null, job);
+		}
+		while (manager->currentJob != null && manager->currentJob->image == image)
+		{
+			Application.DoEvents();
+			Thread.Sleep(10);
 		}
 	}
 

@@ -577,7 +577,11 @@ internal partial class Module
 		GetNavigatorPictureBox(navigator).Invalidate();
 		Bitmap source = GetImageBitmap(image);
 		Rectangle bounds = Rectangle.Intersect(Rectangle.FromLTRB((int)Math.Floor(region.Left), (int)Math.Floor(region.Top), (int)Math.Ceiling(region.Right), (int)Math.Ceiling(region.Bottom)), new Rectangle(Point.Empty, source.Size));
-		Bitmap rawRegion = source.Clone(bounds, PixelFormat.Format24bppRgb);
+		Bitmap rawRegion;
+		lock (source)
+		{
+			rawRegion = source.Clone(bounds, PixelFormat.Format24bppRgb);
+		}
 		wvz((il*)raw, rawRegion);
 		RectangleF area = new RectangleF(region.X - bounds.X, region.Y - bounds.Y, region.Width, region.Height);
 		Size size = new Size(roi->width, roi->height);
@@ -607,13 +611,14 @@ internal partial class Module
 	{
 		ImagesTemp.WImageWindowViewController* view = (ImagesTemp.WImageWindowViewController*)viewAddress;
 		Bitmap preview = null;
+		bool[] finished = { false };
 		lock (previewComputation)
 		{
 			if (generation == view->view.generation)
 			{
 				using (ManualResetEvent stopped = new ManualResetEvent(false))
 				{
-					System.Threading.Timer timer = new System.Threading.Timer(delegate { ReportPreviewProgress(viewAddress, form); }, null, 0, 100);
+					System.Threading.Timer timer = new System.Threading.Timer(delegate { ReportPreviewProgress(viewAddress, form, finished); }, null, 0, 100);
 					preview = ProcessImageRegion(raw, area, size, &parameters, view->view.progress);
 					timer.Dispose(stopped);
 					stopped.WaitOne();
@@ -622,6 +627,7 @@ internal partial class Module
 		}
 		lock (previewState)
 		{
+			finished[0] = true;
 			view->view.workers--;
 			if (!view->view.closed && preview != null)
 			{
@@ -639,12 +645,15 @@ internal partial class Module
 		}
 	}
 
-	private static unsafe void ReportPreviewProgress(int viewAddress, WmImageViewForm form)
+	/// <summary>
+	/// A late tick, after its worker has finished, no longer touches the view.
+	/// </summary>
+	private static unsafe void ReportPreviewProgress(int viewAddress, WmImageViewForm form, bool[] finished)
 	{
 		ImagesTemp.WImageWindowViewController* view = (ImagesTemp.WImageWindowViewController*)viewAddress;
 		lock (previewState)
 		{
-			if (!view->view.closed)
+			if (!finished[0] && !view->view.closed)
 			{
 				form.UpdateProgressBarThreadSafely(ProgressBarFraction(view->view.progress));
 			}

@@ -78,8 +78,8 @@ partial class WmThread
 			myThread.Name = name;
 		}
 
-		// A background thread does not keep the process alive once the main window has closed.
-		myThread.IsBackground = true;
+		// A foreground thread keeps the process alive until it finishes.
+		myThread.IsBackground = false;
 	}
 
 	/// <summary>Runs the function the starting point names.</summary>

@@ -9,6 +9,8 @@ internal partial class Module
 	private static unsafe sbyte* StringReserve(std.z* target, uint count)
 	{
 		uint* fields = (uint*)target;
+		// A zeroed string is an empty one with its inline buffer.
+		fields[6] = System.Math.Max(fields[6], 15u);
 		if (count > fields[6])
 		{
 			uint capacity = count | 15u;

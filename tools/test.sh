@@ -8,7 +8,7 @@ dotnet build tests/SizeFixer.Tests/SizeFixer.Tests.csproj -c Release -nologo -v 
 OUT=tests/SizeFixer.Tests/bin/Release/net48
 LOG=$(mktemp)
 set +e
-xvfb-run -a -s "-screen 0 1280x1024x24" env MONO_CFG_DIR=/etc MONO_CONFIG=/etc/mono/config \
+timeout 1800 xvfb-run -a -s "-screen 0 1280x1024x24" env MONO_CFG_DIR=/etc MONO_CONFIG=/etc/mono/config \
   LD_LIBRARY_PATH="$PWD/.mono32/usr/lib" .mono32/usr/bin/mono-sgen "$OUT/xunit.console.x86.exe" \
   "$OUT/SizeFixer.Tests.dll" -noappdomain -parallel none | tee "$LOG"
 status=${PIPESTATUS[0]}

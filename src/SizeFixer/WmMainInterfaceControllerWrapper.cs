@@ -29,6 +29,10 @@ namespace SizeFixer
 			// Null check makes disposal idempotent, as in WmCroppingDialogControllerWrapper.
 			if (controller != (WMainInterfaceController*)0)
 			{
+				if (disposing)
+				{
+					Module.StopProcessingManagerAndServices(Module.GetApplicationController());
+				}
 				Module.sbb((ApplicationFormRoot*)&controller->formRoot);
 				Module.delete(controller);
 			}

@@ -749,9 +749,9 @@ namespace SizeFixer
 		{
 			if(myCropForm != null)
 			{
-				// A closed modeless form is disposed, so the reference is dropped and GetCropForm
-				// builds a new one next time.
-				myCropForm.Close();
+				// The crop form only hides when closed, so it is disposed here; the reference is
+				// dropped and GetCropForm builds a new one next time.
+				myCropForm.Dispose();
 				myCropForm = null;
 			}
 		}

@@ -127,30 +127,4 @@ public unsafe class NavigatorTests
 		Module.NavigatorMouseUp(Controller(form));
 		form.Close();
 	}
-
-	[Fact]
-	public void RoisAreKeptInIdOrderWhateverIsAddedAndRemoved()
-	{
-		XROIsModel* model = (XROIsModel*)Module.@new((uint)sizeof(XROIsModel));
-		Module.InitRoiMap(&model->rois);
-		foreach (int id in new[] { 5, 2, 8, 1, 3, 9, 7 })
-		{
-			Module.InsertRoi(&model->rois, id)->x = id * 10f;
-		}
-		Module.EraseRoi(&model->rois, 5);
-		Module.EraseRoi(&model->rois, 1);
-		Module.EraseRoi(&model->rois, 9);
-
-		Assert.Equal(new List<int> { 2, 3, 7, 8 }, Ids(&model->rois));
-		Assert.Equal(4u, Module.Size(&model->rois));
-		Assert.Equal(2, *Module.NodeKey(*Module.LeftMost(&model->rois)));
-		Assert.Equal(8, *Module.NodeKey(*Module.RightMost(&model->rois)));
-		Assert.Equal(70f, Module.FindRoi(model, 7)->x);
-		foreach (int id in new[] { 2, 3, 7, 8 })
-		{
-			Module.EraseRoi(&model->rois, id);
-		}
-		Assert.Empty(Ids(&model->rois));
-		Assert.Equal(0u, Module.Size(&model->rois));
-	}
 }

@@ -65,6 +65,21 @@ public unsafe class ProcessingQueueTests
 	}
 
 	[Fact]
+	public void AJobThatCannotBeSavedIsReportedAndTheQueueGoesOn()
+	{
+		WmSizeFixerApplicationForm form = MainWindowTests.ShowMainWindow();
+		Module.OpenImages(new[] { MainWindowTests.MakeJpeg(64, 48) });
+		var opened = FormDriver.ClosingModals(delegate
+		{
+			FormDriver.Click(form, "menuProcessingProcessAllImagesImagesItem_Click");
+			PumpUntil(() => !Module.IsProcessing(Module.GetProcessingManager(Module.GetApplicationController())));
+			Application.DoEvents();
+		});
+		Assert.Equal("MessageBoxForm", Assert.Single(opened));
+		form.Close();
+	}
+
+	[Fact]
 	public void JobsKeepTheirOrderAndMoveOnlyWithinTheQueue()
 	{
 		WmSizeFixerApplicationForm form = MainWindowTests.ShowMainWindow();
