@@ -53,6 +53,18 @@ public unsafe class OpenImagesTests
 	}
 
 	[Fact]
+	public void DroppedFilesOpenWhenTheirExtensionIsValid()
+	{
+		WmSizeFixerApplicationForm form = MainWindowTests.ShowMainWindow();
+		string jpeg = MainWindowTests.MakeJpeg(16, 16);
+		DataObject dropped = new DataObject(DataFormats.FileDrop, new[] { jpeg, System.IO.Path.GetTempFileName() });
+		form.GetType().GetMethod("WmSizeFixerApplicationForm_DragDrop", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+			.Invoke(form, new object[] { form, new DragEventArgs(dropped, 0, 0, 0, DragDropEffects.Move, DragDropEffects.Move) });
+		Assert.Equal(new[] { jpeg }, BatchedImages(form));
+		form.Close();
+	}
+
+	[Fact]
 	public void AFileThatIsNotAnImageIsReportedAndSkipped()
 	{
 		WmSizeFixerApplicationForm form = MainWindowTests.ShowMainWindow();
