@@ -89,7 +89,7 @@ internal partial class Module
 
 	public static unsafe void ParameterPresetChanged(XMainInterfaceController* controller)
 	{
-		string name = sbc((ApplicationFormRoot*)&((WMainInterfaceController*)controller)->formRoot).GetParameterPresetComboBox().SelectedItem as string;
+		string name = GetMainForm().GetParameterPresetComboBox().SelectedItem as string;
 		if (name != null)
 		{
 			ApplyParameterPreset(applicationController, name);
@@ -98,7 +98,7 @@ internal partial class Module
 
 	public static unsafe void OutputSizePresetChanged(XMainInterfaceController* controller)
 	{
-		string name = sbc((ApplicationFormRoot*)&((WMainInterfaceController*)controller)->formRoot).GetOutputSizePresetComboBox().SelectedItem as string;
+		string name = GetMainForm().GetOutputSizePresetComboBox().SelectedItem as string;
 		if (name != null)
 		{
 			ApplyOutputSizePreset(applicationController, name);
@@ -110,7 +110,7 @@ internal partial class Module
 	/// </summary>
 	public static unsafe void AddParameterPanels(WMainInterfaceController* controller, [MarshalAs(UnmanagedType.U1)] bool useSmallFonts)
 	{
-		WmSizeFixerApplicationForm form = sbc((ApplicationFormRoot*)((byte*)controller + 0x3c));
+		WmSizeFixerApplicationForm form = sbc((ApplicationFormRoot*)&controller->formRoot);
 		WmParameterPanelInitialDeconvolution superResolutionPanel = new WmParameterPanelInitialDeconvolution(useSmallFonts);
 		WmParameterPanel[] panels = new WmParameterPanel[]
 		{

@@ -125,20 +125,14 @@ internal partial class Module
 		rzn(mainInterface, image != null);
 		rzv(mainInterface, (int)XMainInterfaceControl.kProcessAndSaveButton, image != null);
 		sen(null);
-		int imageCount = 0;
-		for (XBatchedImageImplementation* listed = applicationController->firstImage; listed != null; listed = listed->next)
-		{
-			imageCount++;
-		}
-		string[] filenames = new string[imageCount];
+		System.Collections.Generic.List<string> filenames = new System.Collections.Generic.List<string>();
 		int currentIndex = -1;
-		imageCount = 0;
 		for (XBatchedImageImplementation* listed = applicationController->firstImage; listed != null; listed = listed->next)
 		{
-			currentIndex = listed == image ? imageCount : currentIndex;
-			filenames[imageCount++] = GetImageFilename(listed);
+			currentIndex = listed == image ? filenames.Count : currentIndex;
+			filenames.Add(GetImageFilename(listed));
 		}
-		form.ShowBatchedImages(filenames, currentIndex);
+		form.ShowBatchedImages(filenames.ToArray(), currentIndex);
 		MakeViewsOfCurrentImage(image);
 	}
 
