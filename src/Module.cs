@@ -1826,23 +1826,6 @@ internal partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int eSellerate_ManualActivateSerialNumber(sbyte* p0, sbyte* p1, sbyte* p2, sbyte* p3, sbyte* p4);
 
-	/// <summary>
-	/// Picks one entry out of the data p0 by index p4. The strings passed back through the pointer
-	/// parameters live inside p0, so they are only valid until eSellerate_DeleteResultData frees
-	/// it.
-	/// </summary>
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe short eSellerate_IndexSerialNumberData(void* p0, sbyte** p1, sbyte** p2, sbyte** p3, short p4);
-
-	/// <summary>
-	/// Frees result data returned by other eSellerate calls. Any pointers taken from that data
-	/// become invalid.
-	/// </summary>
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe void eSellerate_DeleteResultData(void* p0);
-
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void LicenseHelper1();

@@ -41,12 +41,33 @@ public unsafe class RegistrationTests
 	}
 
 	[Fact]
-	public void GetTrialSerialReportsThatNothingWasBought()
+	public void GetTrialSerialReportsThatNothingWasBoughtOrFillsInThePaidSerial()
 	{
 		SizeFixerTrialRgForm form = Fill("", "");
 		var opened = FormDriver.ClosingModals(() => FormDriver.Click(form, "getSerialButton_Click"));
 		Assert.Equal("MessageBoxForm", Assert.Single(opened));
 		Assert.Equal("", FormDriver.Field<TextBox>(form, "numberEditBox").Text);
+		Module.purchaseAnswer = 0;
+		Module.purchaseSerial = "ABCD-1234-EFGH";
+		opened = FormDriver.ClosingModals(() => FormDriver.Click(form, "getSerialButton_Click"));
+		Module.purchaseAnswer = Module.eSellerateUnpaid;
+		Assert.Empty(opened);
+		Assert.Equal("ABCD-1234-EFGH", FormDriver.Field<TextBox>(form, "numberEditBox").Text);
+		form.Close();
+	}
+
+	[Fact]
+	public void TheHelpMenuOpensTheRegistrationFormAndReportsEachUnpaidPurchase()
+	{
+		WmSizeFixerApplicationForm form = MainWindowTests.ShowMainWindow();
+		var opened = FormDriver.ClosingModals(() =>
+		{
+			foreach (string handler in new[] { "menuHelpRegister_Click", "menuHelpBuyHome_Click", "menuHelpBuySLR_Click", "menuHelpBuyXL_Click" })
+			{
+				FormDriver.Click(form, handler);
+			}
+		});
+		Assert.Equal(new[] { "SizeFixerTrialRgForm", "MessageBoxForm", "MessageBoxForm", "MessageBoxForm" }, opened);
 		form.Close();
 	}
 }
