@@ -23,13 +23,17 @@ internal partial class Module
 	private static readonly float[] resolutionUnitsPerPixelsPerInch = { 1f, 1f / 2.54f };
 
 	/// <summary>
-	/// Called once at start-up: makes the three models and gives them their defaults.
+	/// Called once at start-up: makes the three models and gives them their defaults. Super
+	/// resolution starts off at good quality; from then on its box and quality buttons own those
+	/// two settings, so no preset changes them.
 	/// </summary>
 	public static unsafe void InitialiseParameterModels(XApplicationController* controller)
 	{
 		controller->parameterModel = (XParameterModel*)@new((uint)sizeof(XParameterModel));
 		controller->uiSpecificParameterModel = (XUISpecificParameterModel*)@new((uint)sizeof(XUISpecificParameterModel));
 		controller->settings = (XSettings*)@new((uint)sizeof(XSettings));
+		controller->parameterModel->useSuperResolution = false;
+		controller->parameterModel->superResolutionQuality = 2;
 		SetDefaultParameters(controller->parameterModel);
 		SetDefaultOutputSize(controller->uiSpecificParameterModel);
 		controller->uiSpecificParameterModel->cropModeIsPhotographerMode = true;
@@ -37,19 +41,18 @@ internal partial class Module
 	}
 
 	/// <summary>
-	/// The "-Default" parameter preset: no super resolution, USM or edge enhancement, good quality.
+	/// The "-Default" parameter preset: USM and edge enhancement on, as the panels set them when no
+	/// image is open; super resolution's flag and quality are left as they are.
 	/// </summary>
 	public static unsafe void SetDefaultParameters(XParameterModel* model)
 	{
-		model->useSuperResolution = false;
 		model->superResolutionRadius = 0.5f;
 		model->superResolutionThreshold = 0.1f;
-		model->superResolutionQuality = 2;
-		model->useUSM = false;
+		model->useUSM = true;
 		model->usmAmount = 0.5f;
 		model->usmRadius = 0.3f;
 		model->usmThreshold = 0.05f;
-		model->useEdgeEnhancement = false;
+		model->useEdgeEnhancement = true;
 		model->edgeEnhancementThreshold = 0.2f;
 	}
 
@@ -682,10 +685,8 @@ internal partial class Module
 		{
 			switch (setting.Key)
 			{
-				case "UseSuperResolution": SetUseSuperResolution(model, setting.Value != 0f); break;
 				case "SuperResolutionRadius": SetSuperResolutionRadius(model, setting.Value); break;
 				case "SuperResolutionThreshold": SetSuperResolutionThreshold(model, setting.Value); break;
-				case "SuperResolutionQuality": SetSuperResolutionQuality(model, (int)setting.Value); break;
 				case "UseUSM": SetUseUSM(model, setting.Value != 0f); break;
 				case "USMAmount": SetUSMAmount(model, setting.Value); break;
 				case "USMRadius": SetUSMRadius(model, setting.Value); break;

@@ -72,14 +72,41 @@ public unsafe class MainWindowTests
 	}
 
 	[Fact]
-	public void ChoosingAPresetChangesThePanelsValues()
+	public void PresetsSetWhatThePanelsShowAndAfterTheLastImageTheyStartAgain()
 	{
 		WmSizeFixerApplicationForm form = ShowMainWindow();
-		form.GetParameterPresetComboBox().SelectedItem = "Sharpen strongly";
-		Assert.True(WmParameterModelDataBindings.Instance.UseUSM);
-		Assert.Equal(0.8f, WmParameterModelDataBindings.Instance.USMAmount, 3);
+		Module.OpenImages(new[] { MakeJpeg(640, 480) });
+		TabControl tabs = FormDriver.Field<TabControl>(form, "parametersTab");
+		System.Func<int, Control> panel = tab => tabs.TabPages.Cast<TabPage>().Single(page => page.TabIndex == tab).Controls[0];
+		WmParameterModelDataBindings model = WmParameterModelDataBindings.Instance;
+		CheckBox superResolution = FormDriver.Field<CheckBox>(panel(1), "superResolution_UseSuperResolutionCheckbox");
+		RadioButton veryGood = FormDriver.Field<RadioButton>(panel(1), "superResolution_AdvancedQualityVeryGoodCheckbox");
+		CheckBox usm = FormDriver.Field<CheckBox>(panel(2), "usm_UseUSMCheckbox");
+		CheckBox edges = FormDriver.Field<CheckBox>(panel(3), "edgeEnhance_UseEdgeEnhanceCheckbox");
+		bool[] start = { superResolution.Checked, usm.Checked, edges.Checked };
+		Assert.Equal(new[] { false, true, true }, start);
+		veryGood.Checked = true;
+		foreach (bool ticked in new[] { false, true })
+		{
+			superResolution.Checked = ticked;
+			foreach (string preset in form.GetParameterPresetComboBox().Items.Cast<string>().Reverse())
+			{
+				form.GetParameterPresetComboBox().SelectedItem = preset;
+				Assert.Equal(new[] { superResolution.Checked, veryGood.Checked, usm.Checked, edges.Checked },
+					new[] { model.UseSuperResolution, model.SuperResolutionQuality == 3, model.UseUSM, model.UseEdgeEnhancement });
+			}
+		}
+		form.GetParameterPresetComboBox().SelectedItem = "Crisp edges";
+		Assert.False(usm.Checked);
+		Assert.Equal(30, FormDriver.Field<NumericUpDown>(panel(3), "edgeEnhance_AdvancedThresholdUpDownEdit").Value);
+		form.GetOutputSizePresetComboBox().SelectedItem = "1920 pixels wide";
+		Assert.Equal("1440", FormDriver.Field<TextBox>(panel(0), "outputImage_PixelSize_HeightTextBox").Text);
+
 		form.GetParameterPresetComboBox().SelectedItem = "-Default";
-		Assert.False(WmParameterModelDataBindings.Instance.UseUSM);
+		FormDriver.Click(form, "menuFileCloseItem_Click");
+		Module.OpenImages(new[] { MakeJpeg(640, 480) });
+		Assert.Equal(start, new[] { superResolution.Checked, usm.Checked, edges.Checked });
+		Assert.Equal(start, new[] { model.UseSuperResolution, model.UseUSM, model.UseEdgeEnhancement });
 		form.Close();
 	}
 }

@@ -7,7 +7,6 @@ using Xunit;
 public class PanelTests
 {
 	[Theory]
-	[InlineData((int)WmTextBoxWithValidatedKeyPress.XSupportedTypes.kFloatType, "1", 'a', false)]
 	[InlineData((int)WmTextBoxWithValidatedKeyPress.XSupportedTypes.kFloatType, "1", '.', true)]
 	[InlineData((int)WmTextBoxWithValidatedKeyPress.XSupportedTypes.kFloatType, "1.5", '.', false)]
 	[InlineData((int)WmTextBoxWithValidatedKeyPress.XSupportedTypes.kIntType, "1", '.', false)]

@@ -34,6 +34,7 @@ public unsafe class ProcessingTests
 		WmSizeFixerApplicationForm form = MainWindowTests.ShowMainWindow();
 		Module.OpenImages(new[] { MainWindowTests.MakeJpeg(640, 480) });
 		WmUISpecificParameterModelDataBindings.Instance.OutputWidth = "1280";
+		WmParameterModelDataBindings.Instance.UseUSM = false;
 		string plain = TemporaryPath(".jpg");
 		WmSaveOptionsModelBindings.Instance.OutputFilename = plain;
 		FormDriver.Click(form, "temporaryStartButton_Click");
