@@ -124,22 +124,23 @@ internal partial class Module
 
 	/// <summary>
 	/// The blur that super resolution removes and the USM radius are in source pixels, so they
-	/// grow with the magnification; super resolution does 1, 2, 4 or 8 iterations by quality (draft
-	/// to very good).
+	/// grow with the magnification; super resolution runs only once a camera and f-number are
+	/// known, and does 1, 2, 4 or 8 iterations by quality (draft to very good).
 	/// </summary>
 	private static unsafe float[][] ProcessPlanes(Bitmap source, RectangleF area, Size outputSize, XParameterModel* parameters, XProgressBar* progress)
 	{
 		float magnification = outputSize.Width / area.Width;
+		float blurRadius = parameters->useSuperResolution ? GetBlurRadius(parameters) : 0f;
 		if (progress != null)
 		{
-			progress->steps = 1u + (parameters->useSuperResolution ? 1u : 0u) + (parameters->useUSM ? 1u : 0u) + (parameters->useEdgeEnhancement ? 1u : 0u);
+			progress->steps = 1u + (blurRadius > 0f ? 1u : 0u) + (parameters->useUSM ? 1u : 0u) + (parameters->useEdgeEnhancement ? 1u : 0u);
 			progress->progress = 0f;
 		}
 		float[][] planes = Resample(source, area, outputSize);
 		AdvanceProgress(progress);
-		if (parameters->useSuperResolution)
+		if (blurRadius > 0f)
 		{
-			Deconvolve(planes, outputSize.Width, outputSize.Height, GetBlurRadius(parameters) * magnification, parameters->superResolutionThreshold, 1 << parameters->superResolutionQuality);
+			Deconvolve(planes, outputSize.Width, outputSize.Height, blurRadius * magnification, parameters->superResolutionThreshold, 1 << parameters->superResolutionQuality);
 			AdvanceProgress(progress);
 		}
 		if (parameters->useUSM)
@@ -270,27 +271,24 @@ internal partial class Module
 	}
 
 	/// <summary>
-	/// The camera's blur in source pixels, as a Gaussian deviation: diffraction at the f-number
-	/// (the Airy disc's core, 0.42 wavelength times the f-number) with the pixel's own width
-	/// (1/sqrt(12) pixel), for the camera the user chose, or else the one the EXIF names; the
-	/// panel's radius when no camera is known.
+	/// The blur that super resolution removes, in source pixels, as a Gaussian deviation: the
+	/// camera's diffraction at the f-number (the Airy disc's core, 0.42 wavelength times the
+	/// f-number), the pixel's own width (1/sqrt(12) pixel) and a Gaussian of the panel's radius,
+	/// combined in quadrature. The camera and f-number are those the panel shows (the EXIF's
+	/// become the choice when an image becomes current); 0, for no super resolution, until both
+	/// are known.
 	/// </summary>
 	private static unsafe float GetBlurRadius(XParameterModel* parameters)
 	{
 		byte* chosen = (byte*)&parameters->pixelSizeFromUserCameraSelection;
 		float fNumber = *(float*)(chosen + 8);
 		float pixelSize = *(float*)(chosen + 12);
-		if ((fNumber <= 0f || pixelSize <= 0f) && WasSuccessful(&parameters->pixelSizeAndFStopFromEXIF))
-		{
-			fNumber = parameters->pixelSizeAndFStopFromEXIF.fNumber;
-			pixelSize = parameters->pixelSizeAndFStopFromEXIF.pixelSize;
-		}
 		if (fNumber <= 0f || pixelSize <= 0f)
 		{
-			return parameters->superResolutionRadius;
+			return 0f;
 		}
 		double diffraction = 0.42d * wavelength * fNumber / pixelSize;
-		return (float)Math.Sqrt(diffraction * diffraction + 1d / 12d);
+		return (float)Math.Sqrt(diffraction * diffraction + 1d / 12d + parameters->superResolutionRadius * parameters->superResolutionRadius);
 	}
 
 	/// <summary>

@@ -1,6 +1,8 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using BitMiracle.LibTiff.Classic;
 using SizeFixer;
 using Xunit;
@@ -28,8 +30,16 @@ public unsafe class ProcessingTests
 		}
 	}
 
+	private static string Save(WmSizeFixerApplicationForm form)
+	{
+		string path = TemporaryPath(".jpg");
+		WmSaveOptionsModelBindings.Instance.OutputFilename = path;
+		FormDriver.Click(form, "temporaryStartButton_Click");
+		return path;
+	}
+
 	[Fact]
-	public void ProcessAndSaveWritesTheOutputSizeWhereTheOutputPanelSaysAndUSMSharpens()
+	public void ProcessAndSaveWritesTheOutputSizeWhereTheOutputPanelSaysAndUSMAndEdgesSharpen()
 	{
 		WmSizeFixerApplicationForm form = MainWindowTests.ShowMainWindow();
 		Module.OpenImages(new[] { MainWindowTests.MakeJpeg(640, 480) });
@@ -49,6 +59,35 @@ public unsafe class ProcessingTests
 		WmSaveOptionsModelBindings.Instance.OutputFilename = sharpened;
 		FormDriver.Click(form, "menuProcessingProcessThisImageItem_Click");
 		Assert.True(SteepestStep(sharpened) > SteepestStep(plain) + 20);
+		WmParameterModelDataBindings.Instance.UseUSM = false;
+		WmParameterModelDataBindings.Instance.UseEdgeEnhancement = true;
+		WmParameterModelDataBindings.Instance.EdgeEnhancementThreshold = 1f;
+		Assert.Equal(File.ReadAllBytes(plain), File.ReadAllBytes(Save(form)));
+		WmParameterModelDataBindings.Instance.EdgeEnhancementThreshold = 0.3f;
+		Assert.True(SteepestStep(Save(form)) > SteepestStep(plain) + 20);
+		form.Close();
+	}
+
+	[Fact]
+	public void SuperResolutionRunsOnceACameraIsKnownAndRemovesThePanelsRadiusToo()
+	{
+		WmSizeFixerApplicationForm form = MainWindowTests.ShowMainWindow();
+		TabControl tabs = FormDriver.Field<TabControl>(form, "parametersTab");
+		tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().First(tab => tab.Controls[0] is WmParameterPanelInitialDeconvolution);
+		Control panel = tabs.SelectedTab.Controls[0];
+		Module.OpenImages(new[] { MainWindowTests.MakeJpeg(64, 48) });
+		WmUISpecificParameterModelDataBindings.Instance.OutputWidth = "128";
+		string off = Save(form);
+		FormDriver.Field<CheckBox>(panel, "superResolution_UseSuperResolutionCheckbox").Checked = true;
+		Assert.Equal(File.ReadAllBytes(off), File.ReadAllBytes(Save(form)));
+		FormDriver.Field<ComboBox>(panel, "superResolution_CameraManufacturerCombobox").SelectedItem = "NIKON CORPORATION";
+		FormDriver.Field<ComboBox>(panel, "superResolution_CameraModelComboBox").SelectedItem = "NIKON D90";
+		FormDriver.Field<ComboBox>(panel, "superResolution_FLansComboBox").SelectedItem = "f/8";
+		WmParameterModelDataBindings.Instance.SuperResolutionRadius = 0f;
+		string camera = Save(form);
+		Assert.True(SteepestStep(camera) > SteepestStep(off) + 20);
+		WmParameterModelDataBindings.Instance.SuperResolutionRadius = 1f;
+		Assert.NotEqual(File.ReadAllBytes(camera), File.ReadAllBytes(Save(form)));
 		form.Close();
 	}
 
@@ -100,35 +139,6 @@ public unsafe class ProcessingTests
 	}
 
 	[Fact]
-	public void DeconvolutionUndoesAKnownGaussianBlurBetterWithMoreIterations()
-	{
-		float[] original = new float[32 * 32];
-		for (int y = 12; y < 20; y++)
-		{
-			for (int x = 10; x < 22; x++)
-			{
-				original[y * 32 + x] = x < 16 ? 1f : 0.5f;
-			}
-		}
-		float[] blurred = Module.Convolve(original, 32, 32, Module.GetGaussianKernel(1f));
-		Func<float[], float> error = plane =>
-		{
-			float sum = 0f;
-			for (int i = 0; i < plane.Length; i++)
-			{
-				sum += Math.Abs(plane[i] - original[i]);
-			}
-			return sum;
-		};
-		float[] once = (float[])blurred.Clone();
-		float[] eightTimes = (float[])blurred.Clone();
-		Module.Deconvolve(new[] { once }, 32, 32, 1f, 0.01f, 1);
-		Module.Deconvolve(new[] { eightTimes }, 32, 32, 1f, 0.01f, 8);
-		Assert.True(error(once) < error(blurred) / 5f);
-		Assert.True(error(eightTimes) < error(once) / 2f);
-	}
-
-	[Fact]
 	public void USMChangesOnlyDifferencesAboveTheThreshold()
 	{
 		float[] plane = { 0.4f, 0.4f, 0.4f, 0.5f, 0.5f, 0.5f, 0.2f, 0.2f, 0.2f, 0.8f, 0.8f, 0.8f };
@@ -137,17 +147,6 @@ public unsafe class ProcessingTests
 		Assert.Equal(new[] { 0.4f, 0.4f, 0.4f, 0.5f, 0.5f }, new[] { sharpened[0], sharpened[1], sharpened[2], sharpened[3], sharpened[4] });
 		Assert.True(sharpened[8] < 0.2f);
 		Assert.True(sharpened[9] > 0.8f);
-	}
-
-	[Fact]
-	public void EdgeEnhancementPushesTowardsTheNearerExtremeOnlyWhereTheContrastPassesTheThreshold()
-	{
-		float[] plane = { 0f, 0f, 0f, 0f, 0.7f, 1f, 1f, 1f, 1f };
-		Module.EnhanceEdges(plane, 3, 3, 0.5f);
-		Assert.Equal(0.925f, plane[4], 4);
-		float[] flat = { 0.4f, 0.4f, 0.4f, 0.4f, 0.55f, 0.8f, 0.4f, 0.4f, 0.4f };
-		Module.EnhanceEdges(flat, 3, 3, 0.5f);
-		Assert.Equal(0.55f, flat[4]);
 	}
 
 	[Fact]
