@@ -45,6 +45,7 @@ public unsafe class ProcessingTests
 		Module.OpenImages(new[] { MainWindowTests.MakeJpeg(640, 480) });
 		WmUISpecificParameterModelDataBindings.Instance.OutputWidth = "1280";
 		WmParameterModelDataBindings.Instance.UseUSM = false;
+		WmParameterModelDataBindings.Instance.UseEdgeEnhancement = false;
 		string plain = TemporaryPath(".jpg");
 		WmSaveOptionsModelBindings.Instance.OutputFilename = plain;
 		FormDriver.Click(form, "temporaryStartButton_Click");
@@ -77,6 +78,8 @@ public unsafe class ProcessingTests
 		Control panel = tabs.SelectedTab.Controls[0];
 		Module.OpenImages(new[] { MainWindowTests.MakeJpeg(64, 48) });
 		WmUISpecificParameterModelDataBindings.Instance.OutputWidth = "128";
+		WmParameterModelDataBindings.Instance.UseUSM = false;
+		WmParameterModelDataBindings.Instance.UseEdgeEnhancement = false;
 		string off = Save(form);
 		FormDriver.Field<CheckBox>(panel, "superResolution_UseSuperResolutionCheckbox").Checked = true;
 		Assert.Equal(File.ReadAllBytes(off), File.ReadAllBytes(Save(form)));
