@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
 using SizeFixer;
@@ -29,10 +30,13 @@ internal partial class Module
 	private static unsafe XSpecificMessagesHandler* firstSpecificMessagesHandler;
 
 	/// <summary>
-	/// The current image's identifier (0 for none) and EXIF tags, read when it became current.
+	/// The current image's identifier (0 for none) and EXIF tags, read when it became current, whether
+	/// its EXIF is stored big-endian, and the ICC profile of its APP2 segment (null for none).
 	/// </summary>
 	private static int currentImageIdentifier;
 	private static PropertyItem[] currentImageEXIF = new PropertyItem[0];
+	private static bool currentImageEXIFBigEndian;
+	private static byte[] currentImageICCProfile;
 
 	/// <summary>
 	/// Called by MakeImageCurrent before the panels are refreshed. For a new current image the
@@ -62,10 +66,18 @@ internal partial class Module
 
 	/// <summary>
 	/// The image file's EXIF tags. They are read from the file by name: under Mono's System.Drawing
-	/// an image loaded from a stream, as OpenImages loads it, carries none.
+	/// an image loaded from a stream, as OpenImages loads it, carries none. A JPEG's tags keep the byte
+	/// order of its EXIF ("MM" big-endian), and a JPEG's ICC profile, in an APP2 "ICC_PROFILE" segment
+	/// after its number and count, is not among them: both are found in the file's bytes.
 	/// </summary>
 	private static unsafe PropertyItem[] ReadEXIF(XBatchedImageImplementation* image)
 	{
+		byte[] bytes = File.ReadAllBytes(GetImageFilename(image));
+		string text = Encoding.ASCII.GetString(bytes);
+		int exif = text.IndexOf("Exif\0\0", StringComparison.Ordinal);
+		currentImageEXIFBigEndian = exif >= 0 && text[exif + 6] == 'M';
+		int profile = text.IndexOf("ICC_PROFILE\0", StringComparison.Ordinal);
+		currentImageICCProfile = profile >= 0 ? bytes.Skip(profile + 14).Take((bytes[profile - 2] << 8 | bytes[profile - 1]) - 16).ToArray() : null;
 		using (Image file = Image.FromFile(GetImageFilename(image)))
 		{
 			return file.PropertyItems;
@@ -87,13 +99,26 @@ internal partial class Module
 	}
 
 	/// <summary>
-	/// A rational tag, numerator and denominator little-endian as System.Drawing gives them; 0 when
-	/// the image has none.
+	/// A rational tag, numerator and denominator; 0 when the image has none.
 	/// </summary>
 	private static float GetEXIFRational(int id)
 	{
 		PropertyItem property = GetEXIFProperty(id);
-		return property != null ? (float)BitConverter.ToUInt32(property.Value, 0) / BitConverter.ToUInt32(property.Value, 4) : 0f;
+		return property != null ? (float)GetEXIFNumber(property.Value, 0, 4) / GetEXIFNumber(property.Value, 4, 4) : 0f;
+	}
+
+	/// <summary>
+	/// An unsigned number of size bytes at offset in a tag's value, in the byte order of the image's
+	/// EXIF, as System.Drawing gives it.
+	/// </summary>
+	private static uint GetEXIFNumber(byte[] value, int offset, int size)
+	{
+		uint number = 0;
+		for (int index = 0; index < size; index++)
+		{
+			number = number << 8 | value[currentImageEXIFBigEndian ? offset + index : offset + size - 1 - index];
+		}
+		return number;
 	}
 
 	/// <summary>
@@ -260,7 +285,7 @@ internal partial class Module
 		ImageFlags flags = (ImageFlags)bitmap.Flags;
 		string colourModel = (flags & (ImageFlags.ColorSpaceCmyk | ImageFlags.ColorSpaceYcck)) != 0 ? "CMYK" : (flags & ImageFlags.ColorSpaceGray) != 0 ? "Greyscale" : "RGB";
 		PropertyItem colourSpace = GetEXIFProperty(exifColourSpace);
-		int colourSpaceNumber = colourSpace != null ? BitConverter.ToUInt16(colourSpace.Value, 0) : 0;
+		int colourSpaceNumber = colourSpace != null ? (int)GetEXIFNumber(colourSpace.Value, 0, 2) : 0;
 		SetInformationText(self, &anpw, colourModel + " at " + Image.GetPixelFormatSize(bitmap.PixelFormat) + "bpp" +
 			(colourSpaceNumber == 1 ? ", sRGB" : colourSpaceNumber == 0xFFFF ? ", uncalibrated" : ""));
 	}
@@ -268,7 +293,8 @@ internal partial class Module
 	public static unsafe void anqv(XOriginalImageInformationController* self)
 	{
 		PropertyItem profile = GetEXIFProperty(exifICCProfile);
-		SetInformationText(self, &anpx, profile != null ? "ICC profile: " + GetICCProfileDescription(profile.Value) : "No ICC profile");
+		byte[] bytes = profile != null ? profile.Value : currentImageICCProfile;
+		SetInformationText(self, &anpx, bytes != null ? "ICC profile: " + GetICCProfileDescription(bytes) : "No ICC profile");
 	}
 
 	/// <summary>

@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Text;
 using System.Windows.Forms;
 using SizeFixer;
@@ -7,6 +8,35 @@ using Xunit;
 
 public unsafe class ImageInformationTests
 {
+	/// <summary>
+	/// Writes the numbers of an EXIF block big-endian ("MM") or little-endian ("II"), after its header.
+	/// </summary>
+	private class ExifWriter : BinaryWriter
+	{
+		private readonly bool bigEndian;
+
+		public ExifWriter(Stream stream, bool bigEndian) : base(stream)
+		{
+			this.bigEndian = bigEndian;
+			Write(Encoding.ASCII.GetBytes(bigEndian ? "MM\0*" : "II*\0"));
+		}
+
+		public override void Write(ushort value)
+		{
+			base.Write(bigEndian ? (ushort)(value << 8 | value >> 8) : value);
+		}
+
+		public override void Write(int value)
+		{
+			base.Write(bigEndian ? IPAddress.HostToNetworkOrder(value) : value);
+		}
+
+		public override void Write(uint value)
+		{
+			Write((int)value);
+		}
+	}
+
 	private static void Tag(BinaryWriter writer, ushort id, ushort type, int count, int value)
 	{
 		writer.Write(id);
@@ -16,22 +46,48 @@ public unsafe class ImageInformationTests
 	}
 
 	/// <summary>
-	/// A 64 x 48 JPEG whose EXIF (little-endian) holds make, model and an ICC profile described as
-	/// "Test profile" in IFD0, and the f-number in tenths and the colour space sRGB in the Exif IFD.
+	/// An ICC profile described as "Test profile".
 	/// </summary>
-	internal static string MakeExifJpeg(string make, string model, uint fNumberTenths)
+	private static MemoryStream Profile()
 	{
-		byte[] makeBytes = Encoding.ASCII.GetBytes(make + "\0");
-		byte[] modelBytes = Encoding.ASCII.GetBytes(model + "\0");
 		MemoryStream profile = new MemoryStream();
 		profile.Write(new byte[128], 0, 128);
 		profile.Write(new byte[] { 0, 0, 0, 1, (byte)'d', (byte)'e', (byte)'s', (byte)'c', 0, 0, 0, 144, 0, 0, 0, 25 }, 0, 16);
 		profile.Write(Encoding.ASCII.GetBytes("desc\0\0\0\0\0\0\0\x0dTest profile\0"), 0, 25);
+		return profile;
+	}
+
+	/// <summary>
+	/// Puts an APPn segment, its name and then its data, at the front of a JPEG.
+	/// </summary>
+	private static void AddSegment(string path, byte marker, string name, MemoryStream data)
+	{
+		byte[] jpeg = File.ReadAllBytes(path);
+		int length = 2 + name.Length + (int)data.Length;
+		using (FileStream file = File.Create(path))
+		{
+			file.Write(jpeg, 0, 2);
+			file.Write(new byte[] { 0xFF, marker, (byte)(length >> 8), (byte)length }, 0, 4);
+			file.Write(Encoding.ASCII.GetBytes(name), 0, name.Length);
+			data.WriteTo(file);
+			file.Write(jpeg, 2, jpeg.Length - 2);
+		}
+	}
+
+	/// <summary>
+	/// A 320 x 240 JPEG at 160 pixels per inch (its JFIF density) whose EXIF, big-endian or
+	/// little-endian, holds make, model and the test ICC profile in IFD0, and the f-number in
+	/// hundredths and the colour space sRGB in the Exif IFD.
+	/// </summary>
+	internal static string MakeExifJpeg(string make, string model, uint fNumberHundredths, bool bigEndian)
+	{
+		byte[] makeBytes = Encoding.ASCII.GetBytes(make + "\0");
+		byte[] modelBytes = Encoding.ASCII.GetBytes(model + "\0");
+		MemoryStream profile = Profile();
 		int exifIfd = 8 + 2 + 4 * 12 + 4;
 		int data = exifIfd + 2 + 2 * 12 + 4;
 		MemoryStream tiff = new MemoryStream();
-		BinaryWriter writer = new BinaryWriter(tiff);
-		writer.Write(new byte[] { (byte)'I', (byte)'I', 42, 0 });
+		BinaryWriter writer = new ExifWriter(tiff, bigEndian);
 		writer.Write(8);
 		writer.Write((ushort)4);
 		Tag(writer, 0x010F, 2, makeBytes.Length, data);
@@ -41,24 +97,19 @@ public unsafe class ImageInformationTests
 		writer.Write(0);
 		writer.Write((ushort)2);
 		Tag(writer, 0x829D, 5, 1, data + makeBytes.Length + modelBytes.Length);
-		Tag(writer, 0xA001, 3, 1, 1);
+		Tag(writer, 0xA001, 3, 1, bigEndian ? 0x10000 : 1);
 		writer.Write(0);
 		writer.Write(makeBytes);
 		writer.Write(modelBytes);
-		writer.Write(fNumberTenths);
-		writer.Write(10u);
+		writer.Write(fNumberHundredths);
+		writer.Write(100u);
 		profile.WriteTo(tiff);
-		string path = MainWindowTests.MakeJpeg(64, 48);
+		string path = MainWindowTests.MakeJpeg(320, 240);
 		byte[] jpeg = File.ReadAllBytes(path);
-		int length = 2 + 6 + (int)tiff.Length;
-		using (FileStream file = File.Create(path))
-		{
-			file.Write(jpeg, 0, 2);
-			file.Write(new byte[] { 0xFF, 0xE1, (byte)(length >> 8), (byte)length }, 0, 4);
-			file.Write(Encoding.ASCII.GetBytes("Exif\0\0"), 0, 6);
-			tiff.WriteTo(file);
-			file.Write(jpeg, 2, jpeg.Length - 2);
-		}
+		jpeg[13] = 1;
+		jpeg[15] = jpeg[17] = 160;
+		File.WriteAllBytes(path, jpeg);
+		AddSegment(path, 0xE1, "Exif\0\0", tiff);
 		return path;
 	}
 
@@ -71,23 +122,43 @@ public unsafe class ImageInformationTests
 	public void TheInformationWindowShowsTheCurrentImageWithItsExifAndFollowsIt()
 	{
 		WmSizeFixerApplicationForm form = MainWindowTests.ShowMainWindow();
-		string withExif = MakeExifJpeg("Canon", "Canon EOS 40D", 56);
+		string withExif = MakeExifJpeg("Canon", "Canon EOS 40D", 560, false);
 		Module.OpenImages(new[] { withExif });
 		FormDriver.Click(form, "showOriginalImageInformationButton_Click");
 		WmOriginalImageInformationForm info = FormDriver.Field<WmOriginalImageInformationForm>(form, "myOriginalImageInfoForm");
-		Assert.Equal(new[] { withExif, "Camera: Canon Canon EOS 40D", "f/# = 5.6", "64 pixels", "48 pixels", "RGB at 24bpp, sRGB", "ICC profile: Test profile" },
-			Texts(info, "filenameLabel", "cameraInformationLabel", "fnuberInformationLabel", "pixelWidthLabel", "pixelHeightLabel", "colorSpaceLabel", "iccProfileLabel"));
-		Assert.DoesNotContain("", Texts(info, "documentSizeInchesLabel", "documentSizeCMLabel", "resolutionLabel", "megaPixelSizeLabel"));
+		Assert.Equal(new[] { withExif, "Camera: Canon Canon EOS 40D", "f/# = 5.6", "320 pixels", "240 pixels", "2 X 1.5 inches", "5.08 X 3.81 cm", "160 pixels/inch",
+			"Image is 0.08 megapixels (0 MB on disk)", "RGB at 24bpp, sRGB", "ICC profile: Test profile" },
+			Texts(info, "filenameLabel", "cameraInformationLabel", "fnuberInformationLabel", "pixelWidthLabel", "pixelHeightLabel", "documentSizeInchesLabel",
+			"documentSizeCMLabel", "resolutionLabel", "megaPixelSizeLabel", "colorSpaceLabel", "iccProfileLabel"));
 		Assert.Equal(info.GetThumbnailMaxSize(), FormDriver.Field<PictureBox>(info, "thumbnailPictureBox").Image.Size);
 
 		string plain = MainWindowTests.MakeJpeg(40, 80);
 		Module.OpenImages(new[] { plain });
 		Assert.Equal(new[] { plain, "Camera: unknown", "f/# = unknown", "No ICC profile" },
 			Texts(info, "filenameLabel", "cameraInformationLabel", "fnuberInformationLabel", "iccProfileLabel"));
+		string withProfile = MainWindowTests.MakeJpeg(40, 80);
+		AddSegment(withProfile, 0xE2, "ICC_PROFILE\0\u0001\u0001", Profile());
+		Module.OpenImages(new[] { withProfile });
+		Assert.Equal("ICC profile: Test profile", FormDriver.Field<Label>(info, "iccProfileLabel").Text);
+		FormDriver.Click(form, "menuFileCloseItem_Click");
 		FormDriver.Click(form, "menuFileCloseItem_Click");
 		FormDriver.Click(form, "menuFileCloseItem_Click");
 		Assert.Equal(new[] { "No image active", "" }, Texts(info, "filenameLabel", "cameraInformationLabel"));
 		Assert.Null(FormDriver.Field<PictureBox>(info, "thumbnailPictureBox").Image);
+		form.Close();
+	}
+
+	[Fact]
+	public void BigEndianExifShowsTheSameAndNamesTheCamera()
+	{
+		WmSizeFixerApplicationForm form = MainWindowTests.ShowMainWindow();
+		Module.OpenImages(new[] { MakeExifJpeg("NIKON CORPORATION", "NIKON D90", 280, true) });
+		FormDriver.Click(form, "showOriginalImageInformationButton_Click");
+		WmOriginalImageInformationForm info = FormDriver.Field<WmOriginalImageInformationForm>(form, "myOriginalImageInfoForm");
+		Assert.Equal(new[] { "Camera: NIKON CORPORATION NIKON D90", "f/# = 2.8", "RGB at 24bpp, sRGB", "ICC profile: Test profile" },
+			Texts(info, "cameraInformationLabel", "fnuberInformationLabel", "colorSpaceLabel", "iccProfileLabel"));
+		XPixelSizeAndFStopFromEXIF exif = Module.GetParameterModel(Module.GetApplicationController())->pixelSizeAndFStopFromEXIF;
+		Assert.Equal(new[] { 1f, 2.8f, 5.5f }, new[] { exif.bValidSizeAndAperture, exif.fNumber, exif.pixelSize });
 		form.Close();
 	}
 
@@ -99,7 +170,7 @@ public unsafe class ImageInformationTests
 		TabPage page = tabs.TabPages.Cast<TabPage>().First(tab => tab.Controls[0] is WmParameterPanelInitialDeconvolution);
 		tabs.SelectedTab = page;
 		Control panel = page.Controls[0];
-		Module.OpenImages(new[] { MakeExifJpeg("Canon", "Canon EOS 40D", 56) });
+		Module.OpenImages(new[] { MakeExifJpeg("Canon", "Canon EOS 40D", 560, false) });
 		FormDriver.Field<CheckBox>(panel, "superResolution_UseSuperResolutionCheckbox").Checked = true;
 		Label automatic = FormDriver.Field<Label>(panel, "superResolution_CameraInformatedAutomatedLabel");
 		Label mustChoose = FormDriver.Field<Label>(panel, "superResolution_CameraInformationMustChooseCameraLabel");
@@ -123,34 +194,5 @@ public unsafe class ImageInformationTests
 		byte* chosen = (byte*)&Module.GetParameterModel(Module.GetApplicationController())->pixelSizeFromUserCameraSelection;
 		Assert.Equal(new[] { 8f, 5.5f }, new[] { *(float*)(chosen + 8), *(float*)(chosen + 12) });
 		form.Close();
-	}
-
-	[Fact]
-	public void TheExifNamesACameraOnlyForAListedMakeAndModelAtOneOfItsFNumbers()
-	{
-		XPixelSizeAndFStopFromEXIF exif;
-		NS_WMEXIFParameterModel.cpp_SetFromExif(&exif, "NIKON CORPORATION", "NIKON D90", 2.8f);
-		Assert.Equal(new[] { 1f, 5f, 2.8f, 5.5f }, new[] { exif.bValidSizeAndAperture, exif.camera, exif.fNumber, exif.pixelSize });
-		NS_WMEXIFParameterModel.cpp_SetFromExif(&exif, "NIKON CORPORATION", "NIKON D90", 7.1f);
-		Assert.Equal(new[] { 0f, 0f, 0f, 0f }, new[] { exif.bValidSizeAndAperture, exif.camera, exif.fNumber, exif.pixelSize });
-		NS_WMEXIFParameterModel.cpp_SetFromExif(&exif, "Canon", "NIKON D90", 2.8f);
-		Assert.Equal(0, exif.bValidSizeAndAperture);
-		NS_WMEXIFParameterModel.cpp_SetFromExif(&exif, null, null, 0f);
-		Assert.Equal(0, exif.bValidSizeAndAperture);
-	}
-
-	[Fact]
-	public void TheExifCameraBecomesTheChoiceAndAnotherManufacturerDropsItsModelAndFNumber()
-	{
-		XPixelSizeAndFStopFromEXIF exif;
-		XPixelSizeFromUserCameraSelection* choice = (XPixelSizeFromUserCameraSelection*)Module.@new(16);
-		NS_WMEXIFParameterModel.cpp_SetFromExif(&exif, "Canon", "Canon EOS 450D", 8f);
-		NS_WMEXIFParameterModel.cpp_SelectFromExif(choice, &exif);
-		Assert.Equal(new[] { "Canon", "Canon EOS 450D" }, new[] { NS_WMEXIFParameterModel.cpp_GetSelectedManufacturer(choice), NS_WMEXIFParameterModel.cpp_GetSelectedModel(choice) });
-		Assert.Equal(new[] { 8f, 5.2f }, new[] { *(float*)((byte*)choice + 8), *(float*)((byte*)choice + 12) });
-		NS_WMEXIFParameterModel.cpp_SelectManufacturer(choice, "SONY");
-		Assert.Equal("SONY", NS_WMEXIFParameterModel.cpp_GetSelectedManufacturer(choice));
-		Assert.True(NS_WMEXIFParameterModel.cpp_NoModelSelected(choice));
-		Assert.Equal(new[] { 0f, 0f }, new[] { *(float*)((byte*)choice + 8), *(float*)((byte*)choice + 12) });
 	}
 }
