@@ -25,10 +25,10 @@ internal static class FormDriver
 	}
 
 	/// <summary>
-	/// Runs action; every modal window it opens is closed at once, and their types are returned
-	/// in the order they opened.
+	/// Runs action; every modal window it opens is closed at once, or answered by answer when it
+	/// is given, and their types are returned in the order they opened.
 	/// </summary>
-	public static List<string> ClosingModals(Action action)
+	public static List<string> ClosingModals(Action action, Action<Form> answer = null)
 	{
 		List<string> seen = new List<string>();
 		Timer timer = new Timer();
@@ -40,7 +40,14 @@ internal static class FormDriver
 				if (form.Modal)
 				{
 					seen.Add(form.GetType().Name);
-					form.Close();
+					if (answer != null)
+					{
+						answer(form);
+					}
+					else
+					{
+						form.Close();
+					}
 					return;
 				}
 			}

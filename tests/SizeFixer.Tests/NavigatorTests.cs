@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Reflection;
 using System.Runtime.InteropServices;
+using System.Threading;
 using System.Windows.Forms;
 using SizeFixer;
 using Xunit;
@@ -53,7 +54,8 @@ public unsafe class NavigatorTests
 		WmSizeFixerApplicationForm form = MainWindowTests.ShowMainWindow();
 		Module.OpenImages(new[] { MainWindowTests.MakeJpeg(1200, 900) });
 		XROIsModel* rois = Rois(form);
-		Assert.Single(form.MdiChildren);
+		XImageWindowViewController* view = (XImageWindowViewController*)FormDriver.Field<WmImageWindowViewControllerWrapper>(Assert.Single(form.MdiChildren), "myController").Get();
+		Assert.True(SpinWait.SpinUntil(() => Module.aknu((abi*)view->RetreiveResultantImage().Get()) != null, 10000));
 
 		AddViewAt(form, OnThumbnail(form, 0, 0));
 		Assert.Equal(2, form.MdiChildren.Length);
@@ -74,6 +76,25 @@ public unsafe class NavigatorTests
 		Module.RemoveView(Controller(form));
 		Assert.Single(form.MdiChildren);
 		Assert.DoesNotContain(added, Ids(&rois->rois));
+		form.Close();
+	}
+
+	[Fact]
+	public void TheViewsMenuTilesCascadesAndClosesTheViews()
+	{
+		WmSizeFixerApplicationForm form = MainWindowTests.ShowMainWindow();
+		Module.OpenImages(new[] { MainWindowTests.MakeJpeg(1200, 900) });
+		AddViewAt(form, OnThumbnail(form, 0, 0));
+		Form[] views = form.MdiChildren;
+		FormDriver.Field<MenuItem>(form, "menuViewTileVerticalItem").PerformClick();
+		Assert.True(views[0].Top == views[1].Top && views[0].Left != views[1].Left);
+		FormDriver.Field<MenuItem>(form, "menuViewTileHorizontalItem").PerformClick();
+		Assert.True(views[0].Left == views[1].Left && views[0].Top != views[1].Top);
+		FormDriver.Field<MenuItem>(form, "menuViewCascadeItem").PerformClick();
+		Assert.True(views[0].Left != views[1].Left && views[1].Left - views[0].Left == views[1].Top - views[0].Top);
+		FormDriver.Field<MenuItem>(form, "menuViewCloseAllItem").PerformClick();
+		Assert.Empty(form.MdiChildren);
+		Assert.Empty(Ids(&Rois(form)->rois));
 		form.Close();
 	}
 

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -52,15 +53,34 @@ public unsafe class ProcessingQueueTests
 		Assert.True(done());
 	}
 
+	/// <summary>
+	/// The images are queued twice at the same width: with edge enhancement into one folder, then
+	/// plainly into another.
+	/// </summary>
 	[Fact]
-	public void ProcessAllImagesWritesEveryOpenImageInTurn()
+	public void ProcessAllImagesWritesEveryOpenImageInTurnWithTheSettingsItWasQueuedWith()
 	{
 		WmSizeFixerApplicationForm form = MainWindowTests.ShowMainWindow();
 		string directory = OpenThreeImagesSavingTo(Path.Combine(Path.GetTempPath(), "sizefixer-" + Guid.NewGuid()));
+		form.GetParameterPresetComboBox().SelectedItem = "Crisp edges";
+		WmUISpecificParameterModelDataBindings.Instance.OutputWidth = "128";
+		FormDriver.Click(form, "menuProcessingProcessAllImagesImagesItem_Click");
+		form.GetParameterPresetComboBox().SelectedItem = "-Default";
+		string plain = Directory.CreateDirectory(directory + "-plain").FullName;
+		Module.SetSchemeDirectory(Module.GetSaveOptions(Module.GetSettings()), plain);
 		FormDriver.Click(form, "menuProcessingProcessAllImagesImagesItem_Click");
 		PumpUntil(() => !Module.IsProcessing(Module.GetProcessingManager(Module.GetApplicationController())));
-		Assert.Equal(Enumerable.Range(0, 3).Select(i => Path.GetFileName(Module.GetImageFilename(Module.GetBatchedImage(i)))).OrderBy(name => name),
-			Directory.GetFiles(directory).Select(Path.GetFileName).OrderBy(name => name));
+		string[] names = Enumerable.Range(0, 3).Select(i => Path.GetFileName(Module.GetImageFilename(Module.GetBatchedImage(i)))).OrderBy(name => name).ToArray();
+		Assert.Equal(names, Directory.GetFiles(directory).Select(Path.GetFileName).OrderBy(name => name));
+		Assert.Equal(names, Directory.GetFiles(plain).Select(Path.GetFileName).OrderBy(name => name));
+		foreach (string name in names)
+		{
+			using (Image image = Image.FromFile(Path.Combine(directory, name)))
+			{
+				Assert.Equal(new Size(128, 96), image.Size);
+			}
+			Assert.NotEqual(File.ReadAllBytes(Path.Combine(directory, name)), File.ReadAllBytes(Path.Combine(plain, name)));
+		}
 		form.Close();
 	}
 
@@ -109,16 +129,19 @@ public unsafe class ProcessingQueueTests
 		Module.MakeImageCurrent(Module.GetBatchedImage(0));
 		WProcessingListController* queue = ShowQueueWindow(form);
 		Module.TogglePauseProcessing(queue);
+		form.GetParameterPresetComboBox().SelectedItem = "Super resolution";
+		WmUISpecificParameterModelDataBindings.Instance.OutputWidth = "1024";
 		FormDriver.Click(form, "menuProcessingProcessAllSeenImagesItem_Click");
 		Assert.Equal(new[] { (int)XProcessingStatus.kQueued, (int)XProcessingStatus.kNotQueued, (int)XProcessingStatus.kQueued }, new[] { Status(0), Status(1), Status(2) });
 		Assert.False(Module.ajqb(queue, Module.GetProcessingJobs(queue)[0]));
 		Module.CancelProcessingJob(queue, Module.GetProcessingJobs(queue)[1]);
 		Assert.Equal(XProcessingStatus.kNotQueued, (XProcessingStatus)Status(2));
 
-		// Until the window's messages run, the processing thread waits on the window with the
-		// first job taken.
+		// Super resolution at this width takes seconds, so the queue window's bar moves once the
+		// first step is done, and the job is stopped part way.
 		Module.TogglePauseProcessing(queue);
-		SpinWait.SpinUntil(() => Status(0) == (int)XProcessingStatus.kBeingProcessed, 10000);
+		ProgressBar bar = FormDriver.Field<ProgressBar>(FormDriver.Field<WmProcessingListForm>(form, "myProcessingListForm"), "currentlyProcessingProgressBar");
+		PumpUntil(() => bar.Value > 0);
 		Assert.Equal(XProcessingStatus.kBeingProcessed, (XProcessingStatus)Status(0));
 		FormDriver.Click(form, "menuProcessingStopProcessingItem_Click");
 		PumpUntil(() => !Module.IsProcessing(Module.GetProcessingManager(Module.GetApplicationController())));
