@@ -129,15 +129,14 @@ public unsafe class ProcessingQueueTests
 		Module.MakeImageCurrent(Module.GetBatchedImage(0));
 		WProcessingListController* queue = ShowQueueWindow(form);
 		Module.TogglePauseProcessing(queue);
-		form.GetParameterPresetComboBox().SelectedItem = "Super resolution";
-		WmUISpecificParameterModelDataBindings.Instance.OutputWidth = "1024";
+		WmUISpecificParameterModelDataBindings.Instance.OutputWidth = "4096";
 		FormDriver.Click(form, "menuProcessingProcessAllSeenImagesItem_Click");
 		Assert.Equal(new[] { (int)XProcessingStatus.kQueued, (int)XProcessingStatus.kNotQueued, (int)XProcessingStatus.kQueued }, new[] { Status(0), Status(1), Status(2) });
 		Assert.False(Module.ajqb(queue, Module.GetProcessingJobs(queue)[0]));
 		Module.CancelProcessingJob(queue, Module.GetProcessingJobs(queue)[1]);
 		Assert.Equal(XProcessingStatus.kNotQueued, (XProcessingStatus)Status(2));
 
-		// Super resolution at this width takes seconds, so the queue window's bar moves once the
+		// USM and edge enhancement at this width take seconds, so the queue window's bar moves once the
 		// first step is done, and the job is stopped part way.
 		Module.TogglePauseProcessing(queue);
 		ProgressBar bar = FormDriver.Field<ProgressBar>(FormDriver.Field<WmProcessingListForm>(form, "myProcessingListForm"), "currentlyProcessingProgressBar");
