@@ -54,8 +54,8 @@ public unsafe class ProcessingQueueTests
 	}
 
 	/// <summary>
-	/// The images are queued twice at the same width: with edge enhancement into one folder, then
-	/// plainly into another.
+	/// The images are queued twice at the same width: with the "Crisp edges" preset into one folder,
+	/// then with "-Default" into another.
 	/// </summary>
 	[Fact]
 	public void ProcessAllImagesWritesEveryOpenImageInTurnWithTheSettingsItWasQueuedWith()

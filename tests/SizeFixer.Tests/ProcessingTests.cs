@@ -46,9 +46,7 @@ public unsafe class ProcessingTests
 		WmUISpecificParameterModelDataBindings.Instance.OutputWidth = "1280";
 		WmParameterModelDataBindings.Instance.UseUSM = false;
 		WmParameterModelDataBindings.Instance.UseEdgeEnhancement = false;
-		string plain = TemporaryPath(".jpg");
-		WmSaveOptionsModelBindings.Instance.OutputFilename = plain;
-		FormDriver.Click(form, "temporaryStartButton_Click");
+		string plain = Save(form);
 		using (Bitmap written = new Bitmap(plain))
 		{
 			Assert.Equal(new Size(1280, 960), written.Size);
