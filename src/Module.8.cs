@@ -143,7 +143,7 @@ internal partial class Module
 	public static bool IsPowerOf2(uint x)
 	{
 		// A power of two has exactly one set bit.
-		return GetBitCount(x) <= 1u;
+		return GetBitCount(x) == 1u;
 	}
 
 	public static unsafe float RealOf(XRealOfComplex* functor, std.complex* value)

@@ -12,9 +12,9 @@ partial class WmDropDownPanel : Panel
 		childPanel = childPanel_;
 		this.direction = direction;
 
-		// isDropped is stored inverted here because the constructor flips it back before
-		// ToggleButton, which flips it again, so the final state matches the requested initial
-		// state.
+		// The callers pass whether the controls start raised (startControlsRaised), as the timer
+		// below takes it, so the panel ends dropped when it is false: isDropped starts as the
+		// opposite of the flag, and the pre-flip and ToggleButton's flip below cancel out.
 		isDropped = !initiallyDroppedDownOrRight;
 
 		// With the default statics this is 4 + 0 + 16 + 8 = 28 pixels of header space added to the

@@ -1155,8 +1155,8 @@ private static readonly float kMaxValueforSuperResThreshold = 1f;
 
 	private void RepopulateFLansList(){		
 		superResolution_FLansComboBox.Items.Clear();
-		// SelectedItem is null when no model is chosen, so this throws; callers must make sure a
-		// model is selected first.
+		// With no model chosen the model list's "-" entry is selected (SetModelFromSelected), so
+		// SelectedItem is always set here.
 		IEnumerator it = WmEXIFParameterModelBindings.Instance.GetAllFLans(superResolution_CameraModelComboBox.SelectedItem.ToString()).GetEnumerator();
 		if(it.MoveNext()) { do {
 			superResolution_FLansComboBox.Items.Add(it.Current);

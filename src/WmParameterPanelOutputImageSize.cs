@@ -640,17 +640,19 @@ class WmParameterPanelOutputImageSize : WmParameterPanel
     }
     
     /// <summary>
-    /// Registers each numeric box as a float under a validation name. The pixel boxes share
-    /// "outputSize_PixelsOrPercent" and the document boxes share "outputSize_DocumentSize"; in each
-    /// pair the width box passes true and the height box false. This method also runs whenever the
-    /// pixel unit changes.
+    /// Registers each numeric box under a validation name, as a float except the pixel boxes while
+    /// the unit is pixels, which take integers. The pixel boxes share "outputSize_PixelsOrPercent"
+    /// and the document boxes share "outputSize_DocumentSize"; in each pair the width box passes true
+    /// and the height box false. This method also runs whenever the pixel unit changes.
     /// </summary>
     protected override void SetUpControlValidation()
         {
+            WmTextBoxWithValidatedKeyPress.XSupportedTypes pixelSizeType = PixelSizeTextBoxesOnlyAcceptIntegerInput() ?
+                WmTextBoxWithValidatedKeyPress.XSupportedTypes.kIntType : WmTextBoxWithValidatedKeyPress.XSupportedTypes.kFloatType;
             WmTextBoxWithValidatedKeyPress.SetControlToTypeAndAddValidationBinding(outputImage_PixelSize_HeightTextBox,
-                                                                                    WmTextBoxWithValidatedKeyPress.XSupportedTypes.kFloatType, "outputSize_PixelsOrPercent", false);
+                                                                                    pixelSizeType, "outputSize_PixelsOrPercent", false);
             WmTextBoxWithValidatedKeyPress.SetControlToTypeAndAddValidationBinding(outputImage_PixelSize_WidthTextBox,
-                                                                                    WmTextBoxWithValidatedKeyPress.XSupportedTypes.kFloatType, "outputSize_PixelsOrPercent", true);
+                                                                                    pixelSizeType, "outputSize_PixelsOrPercent", true);
             WmTextBoxWithValidatedKeyPress.SetControlToTypeAndAddValidationBinding(outputImage_DocumentSize_HeightTextBox,
                                                                                     WmTextBoxWithValidatedKeyPress.XSupportedTypes.kFloatType, "outputSize_DocumentSize", false);
             WmTextBoxWithValidatedKeyPress.SetControlToTypeAndAddValidationBinding(outputImage_DocumentSize_WidthTextBox,

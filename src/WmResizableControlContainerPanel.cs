@@ -95,14 +95,16 @@ class WmResizableControlContainerPanel : Panel
             Size d = this.Size;
 
             Size d_ = this.Size;
-            d_.Height = d.Height + spaceAtEdgeOfPanel;
+            d_.Height = largestExtentOfChildren + spaceAtEdgeOfPanel;
+            this.Size = d_;
         }
         else
         {
             Size d = this.Size;
 
             Size d_ = this.Size;
-            d_.Width = d.Width + spaceAtEdgeOfPanel;
+            d_.Width = largestExtentOfChildren + spaceAtEdgeOfPanel;
+            this.Size = d_;
         }
 	}
 }

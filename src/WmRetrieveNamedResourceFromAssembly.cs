@@ -42,8 +42,9 @@ class WmRetrieveNamedResourceFromAssembly
 		try
 		{
 			sr = new StreamReader(myStream);
-			// Only the first line is read, and the reader is never disposed.
-			s = sr.ReadLine();
+			// Only the first line is read; disposing the reader closes the resource stream too.
+			using (sr)
+				s = sr.ReadLine();
 		}
 		catch (Exception)
 		{

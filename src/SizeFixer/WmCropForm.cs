@@ -21,8 +21,8 @@ namespace SizeFixer
 		private System.ComponentModel.Container components;
 
 		/// <summary>
-		/// Listens on the form's own window for WM_CAPTURECHANGED, so a drag that ends without a
-		/// MouseUp on the picture box still ends in the native engine.
+		/// Listens on the picture box's window, which holds the mouse capture during a drag, for
+		/// WM_CAPTURECHANGED, so a drag that ends without a MouseUp there still ends in the native engine.
 		/// </summary>
 		private class WmLostCaptureNativeWindow : NativeWindow
 		{
@@ -38,7 +38,7 @@ namespace SizeFixer
 				// Notify the form whenever mouse capture was lost.
 				if(message.Msg == WM_CAPTURECHANGED)
 					form.OnLostCapture();
-				// Every message, including the one handled above, still goes on to the form's
+				// Every message, including the one handled above, still goes on to the picture box's
 				// normal processing.
 				base.WndProc(ref message);
 			}
@@ -67,7 +67,7 @@ namespace SizeFixer
 			lostCaptureNativeWindow.form = this;
 			// Reading Handle creates the window handle if it does not exist yet, so AssignHandle
 			// always receives a live handle.
-			IntPtr h = this.Handle;
+			IntPtr h = cropPictureBox.Handle;
 			lostCaptureNativeWindow.AssignHandle(h);
 		}
 

@@ -402,7 +402,7 @@ namespace SizeFixer
 		/// <summary>Resizes the form child controls.</summary>
 		override protected void OnSizeChanged(EventArgs e)
 		{
-			base.OnResize(e); // Enable resizing.
+			base.OnSizeChanged(e); // Enable resizing; raises Resize and SizeChanged.
 
 
 			if (myController != null)

@@ -94,8 +94,10 @@ namespace SizeFixer
             progressPauseResumeButton.Visible = false;
             viewMenuToggleShowOnlyProgressItem.Visible = false;
             viewMenuHideItem.Visible = false;
-            // The top-level View menu takes the Hide caption and handler, so clicking it hides the
+            // The top-level View menu takes the Hide caption and handler and gives up its hidden
+            // items, since a menu with items opens them and raises no Click; so clicking it hides the
             // window immediately instead of opening the submenu.
+            menuItem2.MenuItems.Clear();
             menuItem2.Text = viewMenuHideItem.Text;
             menuItem2.Click += new System.EventHandler(this.HideMenuItem_Click);
         }

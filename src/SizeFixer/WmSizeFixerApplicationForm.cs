@@ -1170,8 +1170,9 @@ namespace SizeFixer
 		
 		private void menuHelpAboutSizeFixerItem_Click(object sender, EventArgs e)
 		{
-			// Shown modally, so the main window is blocked until the about box closes.
-			new WmSizeFixerAboutForm().ShowDialog();
+			// Shown modally, so the main window is blocked until the about box closes; then it is disposed.
+			using (WmSizeFixerAboutForm about = new WmSizeFixerAboutForm())
+				about.ShowDialog();
 		}
 		
 		private void navContextAddViewItem_Click(object sender, EventArgs e)
@@ -1228,13 +1229,13 @@ namespace SizeFixer
 
 		private void WmSizeFixerApplicationForm_DragOver(object sender, System.Windows.Forms.DragEventArgs e)
 		{
-			// Only file drops and bitmaps are accepted, and only when the source permits Move.
-			// Otherwise the effect is left unchanged.
+			// Only file drops and bitmaps are accepted, and only when the source permits Copy, so the
+			// source keeps its files. Otherwise the effect is left unchanged.
 			if (e.Data.GetDataPresent(DataFormats.FileDrop) || e.Data.GetDataPresent(DataFormats.Bitmap))
 			{
-				if ((e.AllowedEffect & DragDropEffects.Move) != 0)
+				if ((e.AllowedEffect & DragDropEffects.Copy) != 0)
 				{
-					e.Effect = DragDropEffects.Move;
+					e.Effect = DragDropEffects.Copy;
 				}
 			}
 		}

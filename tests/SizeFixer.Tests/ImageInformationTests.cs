@@ -143,7 +143,7 @@ public unsafe class ImageInformationTests
 		FormDriver.Click(form, "menuFileCloseItem_Click");
 		FormDriver.Click(form, "menuFileCloseItem_Click");
 		FormDriver.Click(form, "menuFileCloseItem_Click");
-		Assert.Equal(new[] { "No image active", "" }, Texts(info, "filenameLabel", "cameraInformationLabel"));
+		Assert.Equal(new[] { "No image active", "", "", "" }, Texts(info, "filenameLabel", "cameraInformationLabel", "fnuberInformationLabel", "resolutionLabel"));
 		Assert.Null(FormDriver.Field<PictureBox>(info, "thumbnailPictureBox").Image);
 		form.Close();
 	}

@@ -104,13 +104,17 @@ public unsafe class OpenImagesTests
 	}
 
 	[Fact]
-	public void DroppedFilesOpenWhenTheirExtensionIsValid()
+	public void DroppedFilesAreCopiedAndOpenWhenTheirExtensionIsValid()
 	{
 		WmSizeFixerApplicationForm form = MainWindowTests.ShowMainWindow();
 		string jpeg = MainWindowTests.MakeJpeg(16, 16);
 		DataObject dropped = new DataObject(DataFormats.FileDrop, new[] { jpeg, System.IO.Path.GetTempFileName() });
+		DragEventArgs over = new DragEventArgs(dropped, 0, 0, 0, DragDropEffects.Copy | DragDropEffects.Move, DragDropEffects.None);
+		form.GetType().GetMethod("WmSizeFixerApplicationForm_DragOver", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+			.Invoke(form, new object[] { form, over });
+		Assert.Equal(DragDropEffects.Copy, over.Effect);
 		form.GetType().GetMethod("WmSizeFixerApplicationForm_DragDrop", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-			.Invoke(form, new object[] { form, new DragEventArgs(dropped, 0, 0, 0, DragDropEffects.Move, DragDropEffects.Move) });
+			.Invoke(form, new object[] { form, new DragEventArgs(dropped, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
 		Assert.Equal(new[] { jpeg }, BatchedImages(form));
 		form.Close();
 	}

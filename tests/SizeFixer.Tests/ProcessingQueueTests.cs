@@ -100,7 +100,7 @@ public unsafe class ProcessingQueueTests
 	}
 
 	[Fact]
-	public void JobsKeepTheirOrderAndMoveOnlyWithinTheQueue()
+	public void JobsKeepTheirOrderAndMoveOnlyWithinTheQueueAndTheViewMenuHidesTheWindow()
 	{
 		WmSizeFixerApplicationForm form = MainWindowTests.ShowMainWindow();
 		OpenThreeImagesSavingTo(Path.Combine(Path.GetTempPath(), "sizefixer-" + Guid.NewGuid()));
@@ -118,6 +118,11 @@ public unsafe class ProcessingQueueTests
 		Module.ajpj(queue, jobs[0]);
 		Assert.Equal(new[] { files[2], files[0], files[1] }, Queued(queue));
 		Assert.True(Module.ajqd(queue, jobs[2]) && Module.ajqc(queue, jobs[1]));
+		WmProcessingListForm window = FormDriver.Field<WmProcessingListForm>(form, "myProcessingListForm");
+		MenuItem view = FormDriver.Field<MenuItem>(window, "menuItem2");
+		Assert.False(view.IsParent);
+		view.PerformClick();
+		Assert.False(window.Visible);
 		form.Close();
 	}
 
