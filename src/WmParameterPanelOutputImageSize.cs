@@ -855,6 +855,16 @@ class WmParameterPanelOutputImageSize : WmParameterPanel
             ((ThereIsAnImageOpen() && (outputImage_DocumentSize_AlterResolutionWithDocumentSizeChangeCheckBox.Checked == true)) ? true : false);
     }
 
+    /// <summary>
+    /// Every control is enabled, then the pixel group follows "Resample image", whose binding may
+    /// leave it unchanged and so raise no event.
+    /// </summary>
+    protected override void EnableControlsDynamicallyGivenThatTheresAnImageOpenThatIsntBeingProcessed()
+    {
+        base.EnableControlsDynamicallyGivenThatTheresAnImageOpenThatIsntBeingProcessed();
+        EnableOrDisableControlsBasedOnAlterResolutionWithDocumentSizeCheckBox();
+    }
+
     void OutputImage_DocumentSize_AlterResolutionWithDocumentSizeChangeCheckBox_Checked(Object sender, System.EventArgs e)
     {
         // This handler does not check ListenToEvents(), so the enabled state also follows the

@@ -1242,7 +1242,10 @@ namespace SizeFixer
 		
 		private void temporaryStartButton_Click(object sender, System.EventArgs e)
 		{
-			Module.ProcessAndSaveCurrentImage((XMainInterfaceController*) mainInterfaceControllerWrapper.Get());
+			// Like Processing > Process this image, only while nothing is being processed: a queued job
+			// could otherwise take the same numbered output name, and one file would overwrite the other.
+			if(!Module.IsProcessing(Module.GetProcessingManager(Module.GetApplicationController())))
+				Module.ProcessAndSaveCurrentImage((XMainInterfaceController*) mainInterfaceControllerWrapper.Get());
 		}
 		
 		private void showOriginalImageInformationButton_Click(object sender, System.EventArgs e)

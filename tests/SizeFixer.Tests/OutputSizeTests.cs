@@ -29,6 +29,13 @@ public class OutputSizeTests
 
 		size.OutputWidth = "4";
 		Assert.Equal("16", size.OutputHeight);
+
+		// Unticking "Resample image" greys out the pixel size, for the next image too.
+		WmParameterPanelOutputImageSize panel = (WmParameterPanelOutputImageSize)FormDriver.Field<System.Windows.Forms.TabControl>(form, "parametersTab").TabPages[0].Controls[0];
+		FormDriver.Field<System.Windows.Forms.CheckBox>(panel, "outputImage_DocumentSize_AlterResolutionWithDocumentSizeChangeCheckBox").Checked = false;
+		Assert.False(FormDriver.Field<System.Windows.Forms.GroupBox>(panel, "outputImage_PixelSizeGroupBox").Enabled);
+		Module.OpenImages(new[] { MainWindowTests.MakeJpeg(64, 48) });
+		Assert.False(FormDriver.Field<System.Windows.Forms.GroupBox>(panel, "outputImage_PixelSizeGroupBox").Enabled);
 		form.Close();
 	}
 }

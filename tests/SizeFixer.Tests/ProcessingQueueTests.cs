@@ -140,6 +140,8 @@ public unsafe class ProcessingQueueTests
 		Assert.False(Module.ajqb(queue, Module.GetProcessingJobs(queue)[0]));
 		Module.CancelProcessingJob(queue, Module.GetProcessingJobs(queue)[1]);
 		Assert.Equal(XProcessingStatus.kNotQueued, (XProcessingStatus)Status(2));
+		// Like Processing > Process this image, the button saves nothing while the queue holds a job.
+		FormDriver.Click(form, "temporaryStartButton_Click");
 
 		// USM and edge enhancement at this width take seconds, so the queue window's bar moves once the
 		// first step is done, and the job is stopped part way.
