@@ -92,16 +92,12 @@ class WmResizableControlContainerPanel : Panel
 
         if (allowExpansionDownRatherThanRight)
         {
-            Size d = this.Size;
-
             Size d_ = this.Size;
             d_.Height = largestExtentOfChildren + spaceAtEdgeOfPanel;
             this.Size = d_;
         }
         else
         {
-            Size d = this.Size;
-
             Size d_ = this.Size;
             d_.Width = largestExtentOfChildren + spaceAtEdgeOfPanel;
             this.Size = d_;
