@@ -7,39 +7,39 @@ enum WmScrollDirections { kDown, kRight }
 
 partial class WmDropDownPanel : Panel
 {
-	public WmDropDownPanel( Panel childPanel_, WmScrollDirections direction, bool initiallyDroppedDownOrRight, String name, Boolean usingSmallerFonts )
+	public WmDropDownPanel( Panel childPanel_, WmScrollDirections direction, bool startControlsRaised, String name, Boolean usingSmallerFonts )
 	{
 		childPanel = childPanel_;
 		this.direction = direction;
 
-		// The callers pass whether the controls start raised (startControlsRaised), as the timer
-		// below takes it, so the panel ends dropped when it is false: isDropped starts as the
-		// opposite of the flag, and the pre-flip and ToggleButton's flip below cancel out.
-		isDropped = !initiallyDroppedDownOrRight;
+		// The panel ends dropped when startControlsRaised is false, as the timer below takes it:
+		// isDropped starts as the opposite of the flag, and the pre-flip and ToggleButton's flip
+		// below cancel out.
+		isDropped = !startControlsRaised;
 
 		// With the default statics this is 4 + 0 + 16 + 8 = 28 pixels of header space added to the
 		// child panel's height.
-		int additionalHeight = indentForButton + marginAllowedOnEitherSize + sizeAllowedForButton + hoizontonalIndent;
+		int additionalHeight = indentForButton + marginAllowedOnEitherSize + sizeAllowedForButton + horizontalIndent;
 
 		if ( this.direction == WmScrollDirections.kDown )
 		{
 			// When folding down, the width stays fixed and only the height changes, from the
 			// header alone to header plus child.
-			minimumPanelSize = new Size( childPanel.Size.Width  + hoizontonalIndent, additionalHeight );
-			maximumPanelSize = new Size( childPanel.Size.Width  + hoizontonalIndent,   childPanel.Size.Height + additionalHeight );
+			minimumPanelSize = new Size( childPanel.Size.Width  + horizontalIndent, additionalHeight );
+			maximumPanelSize = new Size( childPanel.Size.Width  + horizontalIndent,   childPanel.Size.Height + additionalHeight );
 		}
 		else
 		{
 			// When folding sideways, the height stays fixed and the collapsed panel keeps only the
 			// horizontal indent as width.
-			minimumPanelSize = new Size( hoizontonalIndent, childPanel.Size.Height + additionalHeight );
-			maximumPanelSize = new Size( childPanel.Size.Width  + hoizontonalIndent, childPanel.Size.Height + additionalHeight );
+			minimumPanelSize = new Size( horizontalIndent, childPanel.Size.Height + additionalHeight );
+			maximumPanelSize = new Size( childPanel.Size.Width  + horizontalIndent, childPanel.Size.Height + additionalHeight );
 		}
 
 		components = new System.ComponentModel.Container();
 
 		// Granularity 0.25 over 100 ms gives (int)(1 / 0.25) = 4 frames at a 25 ms interval.
-		myTimerMechanism = new WmDropDownTimingMechanism( components, new EventHandler( OnTimerTickReceived ), 0.25F, 100, initiallyDroppedDownOrRight );
+		myTimerMechanism = new WmDropDownTimingMechanism( components, new EventHandler( OnTimerTickReceived ), 0.25F, 100, startControlsRaised );
 
 		InitialiseComponents( name, usingSmallerFonts );
 
@@ -89,7 +89,7 @@ partial class WmDropDownPanel : Panel
 		// 
 		// childPanel
 		// 
-		childPanel.Location = new Point( hoizontonalIndent, indentForButton + marginAllowedOnEitherSize + sizeAllowedForButton + indentForButton );
+		childPanel.Location = new Point( horizontalIndent, indentForButton + marginAllowedOnEitherSize + sizeAllowedForButton + indentForButton );
 		// 
 		// WmDropDownPanel
 		// 
@@ -208,7 +208,7 @@ partial class WmDropDownPanel : Panel
 	}
 
 
-	void WmDropDownPanel_LayoutChange( Object __unnamed000, LayoutEventArgs e )
+	void WmDropDownPanel_LayoutChange( Object sender, LayoutEventArgs e )
 	{
 	}
 
@@ -216,8 +216,8 @@ partial class WmDropDownPanel : Panel
 	{
 		// The ratio is scaled to 0..10 radians, and 0.001 keeps the divisor nonzero on frame 0.
 		// For example, 0 frames gives about 1.0 and 2 of 4 gives sin(5.001)/5.001, about -0.19.
-		double retVal = ( double )( framesDone )/( double )( totalFrames )*10.0 + 0.001;
-		return ( float ) ( Math.Sin( retVal ) / retVal );
+		double angle = ( double )( framesDone )/( double )( totalFrames )*10.0 + 0.001;
+		return ( float ) ( Math.Sin( angle ) / angle );
 	}
 
 	public static int dropDownHeaderPanelHeight_LargeFonts = 24;
@@ -225,7 +225,7 @@ partial class WmDropDownPanel : Panel
 	public static int sizeAllowedForButton = 16;
 	public static int marginAllowedOnEitherSize = 0;
 	public static int verticalIndent = 8;
-	public static int hoizontonalIndent = 8;
+	public static int horizontalIndent = 8;
 	public static int indentForButton = 4;
 
 	protected const bool allowUpOrDownAtAll = false;
@@ -253,13 +253,13 @@ partial class WmDropDownPanel : Panel
 	/// </summary>
 	class WmDropDownTimingMechanism
 	{
-		public WmDropDownTimingMechanism( System.ComponentModel.Container container_, EventHandler __unnamed001 )
+		public WmDropDownTimingMechanism( System.ComponentModel.Container container_, EventHandler tickHandler )
 		{
 			framesDone       = 0;
 			// The default is 9 frames, while the 0.1 granularity would imply 10. The interval is
 			// 0.1 * 500 = 50 ms.
 			totalFrames      = 9;
-			myTickDelegate   = __unnamed001;
+			myTickDelegate   = tickHandler;
 			isGoingDownOrRightIfTimerIsRunning = true;
 			granularity      = 0.1F;
 			myTimer          = new System.Windows.Forms.Timer( container_ );
@@ -267,13 +267,13 @@ partial class WmDropDownPanel : Panel
 			myTimer.Tick    += myTickDelegate;
 		}
 
-		public WmDropDownTimingMechanism( System.ComponentModel.Container container_, EventHandler __unnamed001, float granularity_, int totalInMilliseconds_, bool startsRaised )
+		public WmDropDownTimingMechanism( System.ComponentModel.Container container_, EventHandler tickHandler, float granularity_, int totalInMilliseconds_, bool startsRaised )
 		{
 			framesDone       = 0;
 			// The cast truncates, so a granularity that does not divide 1 evenly loses the
 			// remainder frame. For example, 0.3 gives 3 frames.
 			totalFrames      = ( int )( ( double )( ( 1.0F / granularity_ ) ) );
-			myTickDelegate   = __unnamed001;
+			myTickDelegate   = tickHandler;
 			isGoingDownOrRightIfTimerIsRunning = startsRaised;
 			granularity      = granularity_;
 			myTimer          = new System.Windows.Forms.Timer( container_ );

@@ -118,7 +118,7 @@ class WmEXIFParameterModelBindings {
     public static unsafe XPixelSizeAndFStopFromEXIF* GetPixelSizeAndFStopFromEXIF() {
         // The pointer is cast to int before adding the byte offset, so this only works while
         // addresses fit in 32 bits, as in a 32-bit process.
-        return (XPixelSizeAndFStopFromEXIF*)((int)((void*)NS_WMEXIFParameterModel.cpp_GetOpams(NS_WMEXIFParameterInterface.cpp_GetParameterInterface())) + (int)288);
+        return (XPixelSizeAndFStopFromEXIF*)((int)NS_WMEXIFParameterModel.cpp_GetOpams(NS_WMEXIFParameterInterface.cpp_GetParameterInterface()) + 288);
     }
     public unsafe bool DoIneedChangeModelCamera() {
         return NS_WMEXIFParameterModel.cpp_DoIDontKnowMyCameraModelOrPixelSize(GetPixelSizeAndFStopFromEXIF());
@@ -132,7 +132,7 @@ class WmEXIFParameterModelBindings {
     /// that native layout changes.
     /// </summary>
     static unsafe XPixelSizeFromUserCameraSelection* GetPixelSizeFromUserCameraSelection() {
-        return (XPixelSizeFromUserCameraSelection*)((int)((void*)NS_WMEXIFParameterModel.cpp_GetOpams(NS_WMEXIFParameterInterface.cpp_GetParameterInterface())) + (int)320);
+        return (XPixelSizeFromUserCameraSelection*)((int)NS_WMEXIFParameterModel.cpp_GetOpams(NS_WMEXIFParameterInterface.cpp_GetParameterInterface()) + 320);
     }
 }
 

@@ -52,25 +52,17 @@ partial class WmFileDialogFunctions
 	/// </summary>
 	public static ArrayList GetMultipleFilenamesFromChoosingADirectory(string initialPath)
 	{
-		string directorySelected;
-		IEnumerator enumerator;
-		string currentFile;
-
-		directorySelected = GetDirectoryFromBrowserDialog(true, initialPath);
+		string directorySelected = GetDirectoryFromBrowserDialog(true, initialPath);
 
 		ArrayList files = new ArrayList();
 
 		if (directorySelected != string.Empty)
 		{
-			enumerator = Directory.GetFiles(directorySelected).GetEnumerator();
-			if (enumerator.MoveNext())
-				do
-				{
-					currentFile = enumerator.Current as string;
-
-					if (FilenameHasValidExtension(currentFile))
-						files.Add(currentFile);
-				} while (enumerator.MoveNext());
+			foreach (string currentFile in Directory.GetFiles(directorySelected))
+			{
+				if (FilenameHasValidExtension(currentFile))
+					files.Add(currentFile);
+			}
 		}
 
 		return files;

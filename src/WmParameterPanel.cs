@@ -159,7 +159,7 @@ internal abstract class WmParameterPanel : Panel {
         // Only direct children are touched. Controls inside a disabled group box are disabled
         // through their parent.
         for ( int i = 0; i < this.Controls.Count; i++ ) {
-            ( this.Controls[i] as Control ).Enabled = false;
+            this.Controls[i].Enabled = false;
         }
 
         ResumeLayout( false );
@@ -171,7 +171,7 @@ internal abstract class WmParameterPanel : Panel {
         SuspendLayout();
 
         for ( int i = 0; i < this.Controls.Count; i++ ) {
-            ( this.Controls[i] as Control ).Enabled = true;
+            this.Controls[i].Enabled = true;
         }
 
         ResumeLayout( false );
@@ -251,7 +251,7 @@ internal abstract class WmParameterPanel : Panel {
 
     private void IfMyParentIsADropDownPerformLayout() {
 
-        WmDropDownPanel dddp = Parent as WmDropDownPanel;
+        WmDropDownPanel dropDownPanel = Parent as WmDropDownPanel;
     }
     #endregion
 

@@ -24,8 +24,7 @@ partial class WmParameterPanelEdgeEnhance : WmParameterPanel
         InitializeComponent();
         DoOneTimeInitialisation();
         InitiallyEnableOrDisableControls();
-        Size s = this.Size;
-        initialSize = s;
+        initialSize = this.Size;
         RegisterPanelControlsForEntryBasedOnReturn();
     }
 

@@ -23,12 +23,12 @@ internal partial class WmParameterPanelSuperResolutionMessageHandlerWrapper
 	/// </summary>
 	protected unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
-		if (handler != (WParameterPanelSuperResolutionMessageHandler*) 0)
+		if (handler != null)
 		{
 			Module.sbo((InitialDeconvolutionPanelRoot*) handler);
 			Module.delete(handler);
 		}
-		handler = (WParameterPanelSuperResolutionMessageHandler*) 0;
+		handler = null;
 	}
 
 	~WmParameterPanelSuperResolutionMessageHandlerWrapper()
@@ -85,7 +85,7 @@ private int amountValueBeforeOverride;
 private static readonly float kMaxValueforSuperResRadius = 1f;
 private static readonly float kMaxValueforSuperResThreshold = 1f;
 
-	private ToolTip cameraInformationPromptOTip;
+	private ToolTip cameraInformationPromptToolTip;
 
 	protected override void CreateControls()
 	{
@@ -111,7 +111,7 @@ private static readonly float kMaxValueforSuperResThreshold = 1f;
 		superResolution_CameraManufacturerCombobox = new ComboBox();
 		superResolution_UseSuperResolutionCheckbox = new CheckBox();
 		superResolution_FLansComboBox = new ComboBox();
-		cameraInformationPromptOTip = new ToolTip();
+		cameraInformationPromptToolTip = new ToolTip();
 
 		superResolution_CameraManufacturerCombobox.MaxDropDownItems = 20;
 		superResolution_CameraModelComboBox.MaxDropDownItems = 20;
@@ -158,7 +158,7 @@ private static readonly float kMaxValueforSuperResThreshold = 1f;
 		superResolution_CameraInformatedAutomatedLabel.Name = "superResolution_CameraInformatedAutomatedLabel";
 		superResolution_CameraInformatedAutomatedLabel.Size = new System.Drawing.Size(232, 16);
 		superResolution_CameraInformatedAutomatedLabel.TabIndex = 3;
-		// Only ever shown by code that is switched off; kept hidden so it does not cover the combos.
+		// Hidden until an image is open: EnableControlsDynamicallyGivenThatTheresAnImageOpenThatIsntBeingProcessed shows it in the manufacturer combo's place.
 		superResolution_CameraInformatedAutomatedLabel.Visible = false;
 		// 
 		// superResolution_CameraManufacturerCombobox
@@ -383,7 +383,7 @@ private static readonly float kMaxValueforSuperResThreshold = 1f;
 		superResolution_CameraInformatedAutomatedLabel.Name = "superResolution_CameraInformatedAutomatedLabel";
 		superResolution_CameraInformatedAutomatedLabel.Size = new System.Drawing.Size(232, 14);
 		superResolution_CameraInformatedAutomatedLabel.TabIndex = 3;
-		// Only ever shown by code that is switched off; kept hidden so it does not cover the combos.
+		// Hidden until an image is open: EnableControlsDynamicallyGivenThatTheresAnImageOpenThatIsntBeingProcessed shows it in the manufacturer combo's place.
 		superResolution_CameraInformatedAutomatedLabel.Visible = false;
 		// 
 		// superResolution_CameraManufacturerCombobox
@@ -681,8 +681,7 @@ private static readonly float kMaxValueforSuperResThreshold = 1f;
 		{
 			// The array is sized from a count outside this class; only the first seven slots are
 			// filled here, and any extra slots stay null.
-			int unordered_member_count = (int) (Module.unordered_member_count);
-			Control[] orderedArrayOfControlsForTabOrdering = new Control[unordered_member_count];
+			Control[] orderedArrayOfControlsForTabOrdering = new Control[Module.unordered_member_count];
 			orderedArrayOfControlsForTabOrdering[0] = superResolution_UseSuperResolutionCheckbox;
 			orderedArrayOfControlsForTabOrdering[1] = superResolution_CameraManufacturerCombobox;
 			orderedArrayOfControlsForTabOrdering[2] = superResolution_CameraModelComboBox;
@@ -698,7 +697,6 @@ private static readonly float kMaxValueforSuperResThreshold = 1f;
 		protected override void SetAllParameterToDefaults()
 		{
 			superResolution_AdvancedThresholdSlider.Value = 0;
-			superResolution_UseSuperResolutionCheckbox.Checked = false;
 			superResolution_UseSuperResolutionCheckbox.Checked = false;
 			superResolution_AdvancedQualityGoodCheckbox.Checked = true;
 			ToggleAdvancedControlsEnabled();
@@ -793,12 +791,11 @@ private static readonly float kMaxValueforSuperResThreshold = 1f;
 	
 	
 	
-	private void DisableOrEnableFLansCombo(  [MarshalAs(UnmanagedType.U1)]bool a_bool) {
-		superResolution_FLansComboBox.Enabled = a_bool;
+	private void DisableOrEnableFLansCombo(  [MarshalAs(UnmanagedType.U1)]bool enabled) {
+		superResolution_FLansComboBox.Enabled = enabled;
 	}
 	
 	private unsafe void ChangeFlansByModel([In] String a_sModel) {
-		WmEXIFParameterModelBindings instance = WmEXIFParameterModelBindings.Instance;
 
 		bool successful = Module.WasSuccessful(WmEXIFParameterModelBindings.GetPixelSizeAndFStopFromEXIF());
 
@@ -814,7 +811,6 @@ private static readonly float kMaxValueforSuperResThreshold = 1f;
 		}
 	}
 	private unsafe void SetupFlans(){
-		WmEXIFParameterModelBindings instance = WmEXIFParameterModelBindings.Instance;
 	
 		//if there is exif data only we follow this
 		bool successful = Module.WasSuccessful(WmEXIFParameterModelBindings.GetPixelSizeAndFStopFromEXIF());
@@ -857,8 +853,7 @@ private static readonly float kMaxValueforSuperResThreshold = 1f;
 		}
 	
 		superResolution_UseSuperResolutionCheckbox.Enabled = true;
-		// Despite the name, true means super resolution is on and the camera controls are enabled.
-		bool collapsed = WmParameterModelDataBindings.Instance.UseSuperResolution;
+		bool superResolutionOn = WmParameterModelDataBindings.Instance.UseSuperResolution;
 		
 		bool showMustChooseCamera;
 		// Unlike the camera-selection method, this ignores whether a model has already been
@@ -874,14 +869,14 @@ private static readonly float kMaxValueforSuperResThreshold = 1f;
 		}
 
 		// enabled
-		superResolution_CameraInformationGroup.Enabled = collapsed;
+		superResolution_CameraInformationGroup.Enabled = superResolutionOn;
 
 			superResolution_CameraManufacturerCombobox.Enabled = WmEXIFParameterModelBindings.Instance.DoIneedChangeModelCamera();
 			superResolution_CameraModelComboBox.Enabled = WmEXIFParameterModelBindings.Instance.DoIneedChangeModelCamera();
 		
-		superResolution_FLansComboBox.Enabled = collapsed;
+		superResolution_FLansComboBox.Enabled = superResolutionOn;
 		
-		superResolution_CameraInformatedAutomatedLabel.Enabled = collapsed;
+		superResolution_CameraInformatedAutomatedLabel.Enabled = superResolutionOn;
 		
 
 
@@ -895,7 +890,7 @@ private static readonly float kMaxValueforSuperResThreshold = 1f;
 				{
 					superResolution_CameraInformatedAutomatedLabel.Text = "Not enough info present for modelling.";
 				}
-			else if (!collapsed)
+			else if (!superResolutionOn)
 			{
 				superResolution_CameraInformatedAutomatedLabel.Text = "Super resolution is not enabled.";
 			}
@@ -916,19 +911,18 @@ private static readonly float kMaxValueforSuperResThreshold = 1f;
 		superResolution_FLansComboBox.Visible = 
 		superResolution_UseSuperResolutionCheckbox.Checked;
 		// The status label takes the manufacturer combo's place while there is no camera to choose.
-		superResolution_CameraInformatedAutomatedLabel.Visible = collapsed && !showMustChooseCamera;
-		superResolution_CameraManufacturerCombobox.Visible = collapsed && showMustChooseCamera;
+		superResolution_CameraInformatedAutomatedLabel.Visible = superResolutionOn && !showMustChooseCamera;
+		superResolution_CameraManufacturerCombobox.Visible = superResolutionOn && showMustChooseCamera;
 
-		if (collapsed && showMustChooseCamera)
+		if (superResolutionOn && showMustChooseCamera)
 		{
 			SetToolTipsForCameraCombos();
 		}
 		else
 		{
-			cameraInformationPromptOTip.RemoveAll();
+			cameraInformationPromptToolTip.RemoveAll();
 		}
 		EnableControlsBasedOnCameraSelection();
-		return;
 	}
 
 	void ResetFLans()
@@ -988,7 +982,6 @@ private static readonly float kMaxValueforSuperResThreshold = 1f;
 		decimal upDownEditValue = superResolution_AdvancedRadiusUpDownEdit.Value;
 		WmParameterModelDataBindings.Instance.SuperResolutionRadius =
 			WmBindingForNumericUpDown.GetUpDownValueScaledToFloat(upDownEditValue, false);
-		return;
 	}
 
 	private void SuperResolutionQualityRadio_Checked(object sender, EventArgs e)
@@ -1047,9 +1040,9 @@ private static readonly float kMaxValueforSuperResThreshold = 1f;
 
 	void SetToolTipsForCameraCombos()
 	{
-		cameraInformationPromptOTip.SetToolTip(superResolution_CameraManufacturerCombobox, GetTextForMustChooseCamera());
-		cameraInformationPromptOTip.SetToolTip(superResolution_CameraModelComboBox, GetTextForMustChooseCamera());
-		cameraInformationPromptOTip.SetToolTip(superResolution_FLansComboBox, GetTextForMustChooseCamera());
+		cameraInformationPromptToolTip.SetToolTip(superResolution_CameraManufacturerCombobox, GetTextForMustChooseCamera());
+		cameraInformationPromptToolTip.SetToolTip(superResolution_CameraModelComboBox, GetTextForMustChooseCamera());
+		cameraInformationPromptToolTip.SetToolTip(superResolution_FLansComboBox, GetTextForMustChooseCamera());
 	}
 
 	void SetAppropriateQualityButton()
@@ -1111,8 +1104,7 @@ private static readonly float kMaxValueforSuperResThreshold = 1f;
 	public WmParameterPanelInitialDeconvolution([MarshalAs(UnmanagedType.U1)] bool useSmallFonts): base(useSmallFonts){
 		processChangesInManufacturerSelection = false;
 		InitializeComponent();
-		Size theSize = Size;
-		initialSize = theSize;
+		initialSize = Size;
 		InitializeMustChooseCameraLabel();
 
 		// Event handlers are attached here, after the controls and the label exist, and must be
@@ -1132,24 +1124,19 @@ private static readonly float kMaxValueforSuperResThreshold = 1f;
 		// Created last so that it only sees a fully built panel; it is disposed together with the
 		// components in Dispose.
 		updateHandler = new WmParameterPanelSuperResolutionMessageHandlerWrapper(this);
-		return;
 	}
 	
 	private void RepopulateManufacturerList(){
 		superResolution_CameraManufacturerCombobox.Items.Clear();
-		IEnumerator it = WmEXIFParameterModelBindings.Instance.GetAllManufacturers().GetEnumerator();
-		if(it.MoveNext()) { do {
-			superResolution_CameraManufacturerCombobox.Items.Add(it.Current);
-		} while(it.MoveNext()); };
+		foreach (object item in WmEXIFParameterModelBindings.Instance.GetAllManufacturers())
+			superResolution_CameraManufacturerCombobox.Items.Add(item);
 		SetManufacturerFromSelected();
 	}
 	
 	private void RepopulateModelList(){
 		superResolution_CameraModelComboBox.Items.Clear();
-		IEnumerator it = WmEXIFParameterModelBindings.Instance.GetAllModelsForCurrentManufacturer().GetEnumerator();
-		if(it.MoveNext()) { do {
-			superResolution_CameraModelComboBox.Items.Add(it.Current);
-		} while(it.MoveNext()); };
+		foreach (object item in WmEXIFParameterModelBindings.Instance.GetAllModelsForCurrentManufacturer())
+			superResolution_CameraModelComboBox.Items.Add(item);
 		SetModelFromSelected();
 	}
 
@@ -1157,18 +1144,14 @@ private static readonly float kMaxValueforSuperResThreshold = 1f;
 		superResolution_FLansComboBox.Items.Clear();
 		// With no model chosen the model list's "-" entry is selected (SetModelFromSelected), so
 		// SelectedItem is always set here.
-		IEnumerator it = WmEXIFParameterModelBindings.Instance.GetAllFLans(superResolution_CameraModelComboBox.SelectedItem.ToString()).GetEnumerator();
-		if(it.MoveNext()) { do {
-			superResolution_FLansComboBox.Items.Add(it.Current);
-		} while(it.MoveNext()); };
+		foreach (object item in WmEXIFParameterModelBindings.Instance.GetAllFLans(superResolution_CameraModelComboBox.SelectedItem.ToString()))
+			superResolution_FLansComboBox.Items.Add(item);
 	}
 	
 	private void InitFLansList() {	
 		superResolution_FLansComboBox.Items.Clear();
-		IEnumerator it = WmEXIFParameterModelBindings.Instance.GetAllFLans(superResolution_CameraModelComboBox.SelectedItem.ToString()).GetEnumerator();
-		if(it.MoveNext()) { do {
-			superResolution_FLansComboBox.Items.Add(it.Current);
-		} while(it.MoveNext()); };
+		foreach (object item in WmEXIFParameterModelBindings.Instance.GetAllFLans(superResolution_CameraModelComboBox.SelectedItem.ToString()))
+			superResolution_FLansComboBox.Items.Add(item);
 	}
 	
 	private void SetManufacturerFromSelected(){

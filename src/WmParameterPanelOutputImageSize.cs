@@ -51,8 +51,7 @@ class WmParameterPanelOutputImageSize : WmParameterPanel
         InitializeComponent();
         DoOneTimeInitialisation();
         InitiallyEnableOrDisableControls();
-        Size s = this.Size;
-        initialSize = s;
+        initialSize = this.Size;
         RegisterPanelControlsForEntryBasedOnReturn();
     }
 
@@ -622,21 +621,20 @@ class WmParameterPanelOutputImageSize : WmParameterPanel
     /// although only one is a child of the panel at a time.
     /// </summary>
     protected override Control[] GetOrderedArrayOfControlsForTabOrdering() {
-        Control[] ControlsInTabOrder;
-        ControlsInTabOrder = new Control[12];
-        ControlsInTabOrder[0] = outputImage_ResizingModeGroupBox;
-        ControlsInTabOrder[1] = outputImage_PhotoModeChooseAreaButton;
-        ControlsInTabOrder[2] = outputImage_PixelSize_WidthTextBox;
-        ControlsInTabOrder[3] = outputImage_PixelSize_HeightTextBox;
-        ControlsInTabOrder[4] = outputImage_PixelSize_UnitComboBox;
-        ControlsInTabOrder[5] = outputImage_DocumentSize_WidthTextBox;
-        ControlsInTabOrder[6] = outputImage_DocumentSize_HeightTextBox;
-        ControlsInTabOrder[7] = outputImage_DocumentSizeUnitComboBox;
-        ControlsInTabOrder[8] = outputImage_DocumentSize_ResolutionTextBox;
-        ControlsInTabOrder[9] = outputImage_DocumentSize_ResolutionUnitComboBox;
-        ControlsInTabOrder[10] = outputImage_DocumentSize_AlterResolutionWithDocumentSizeChangeCheckBox;
-        ControlsInTabOrder[11] = outputImage_DesignModeChooseAreaButton;
-        return (ControlsInTabOrder);
+        Control[] controlsInTabOrder = new Control[12];
+        controlsInTabOrder[0] = outputImage_ResizingModeGroupBox;
+        controlsInTabOrder[1] = outputImage_PhotoModeChooseAreaButton;
+        controlsInTabOrder[2] = outputImage_PixelSize_WidthTextBox;
+        controlsInTabOrder[3] = outputImage_PixelSize_HeightTextBox;
+        controlsInTabOrder[4] = outputImage_PixelSize_UnitComboBox;
+        controlsInTabOrder[5] = outputImage_DocumentSize_WidthTextBox;
+        controlsInTabOrder[6] = outputImage_DocumentSize_HeightTextBox;
+        controlsInTabOrder[7] = outputImage_DocumentSizeUnitComboBox;
+        controlsInTabOrder[8] = outputImage_DocumentSize_ResolutionTextBox;
+        controlsInTabOrder[9] = outputImage_DocumentSize_ResolutionUnitComboBox;
+        controlsInTabOrder[10] = outputImage_DocumentSize_AlterResolutionWithDocumentSizeChangeCheckBox;
+        controlsInTabOrder[11] = outputImage_DesignModeChooseAreaButton;
+        return controlsInTabOrder;
     }
     
     /// <summary>
@@ -827,10 +825,10 @@ class WmParameterPanelOutputImageSize : WmParameterPanel
         // change the crop mode or the layout.
         if (this.ListenToEvents())
         {
-            RadioButton TempCheckBox = (RadioButton)sender;
+            RadioButton radioButton = (RadioButton)sender;
             // CheckedChanged fires for both radio buttons on a switch, once for the button losing
             // its check. Only the newly checked button is acted on.
-            if (TempCheckBox.Checked)
+            if (radioButton.Checked)
             {
                 // The crop dialog gets its mode only when one of the choose-area buttons is
                 // clicked. An open dialog is hidden here, before the mode changes, so it cannot
@@ -840,7 +838,7 @@ class WmParameterPanelOutputImageSize : WmParameterPanel
                     cropForm.ToggleVisible();
                 // A reference comparison with the photo-mode radio button: true means photographer
                 // mode, any other sender means designer mode.
-                WmUISpecificParameterModelDataBindings.Instance.CropModeIsPhotographerMode = (Object)TempCheckBox == (Object)outputImage_ResizingModePhotoModeRadioButton;
+                WmUISpecificParameterModelDataBindings.Instance.CropModeIsPhotographerMode = radioButton == outputImage_ResizingModePhotoModeRadioButton;
                 ShowOrHideButtonsBasedOnRadioButtons();
             }
         }
@@ -852,7 +850,7 @@ class WmParameterPanelOutputImageSize : WmParameterPanel
         // checked. With resampling off it stays disabled, and only the document size and
         // resolution can be changed.
         outputImage_PixelSizeGroupBox.Enabled =
-            ((ThereIsAnImageOpen() && (outputImage_DocumentSize_AlterResolutionWithDocumentSizeChangeCheckBox.Checked == true)) ? true : false);
+            ThereIsAnImageOpen() && outputImage_DocumentSize_AlterResolutionWithDocumentSizeChangeCheckBox.Checked;
     }
 
     /// <summary>
@@ -876,7 +874,7 @@ class WmParameterPanelOutputImageSize : WmParameterPanel
     {
         // One handler serves both size-unit ComboBoxes, and the sender decides which setting is
         // written.
-        if ((Object)sender == (Object)outputImage_DocumentSizeUnitComboBox)
+        if (sender == outputImage_DocumentSizeUnitComboBox)
             WmUISpecificParameterModelDataBindings.Instance.DocumentOutputSizeUnit = outputImage_DocumentSizeUnitComboBox.SelectedIndex;
         else
         {
@@ -897,7 +895,7 @@ class WmParameterPanelOutputImageSize : WmParameterPanel
     {
         // The main window drops its crop form when the image changes, so it is asked each time.
         cropForm = ((SizeFixer.WmSizeFixerApplicationForm)FindForm()).GetCropForm();
-        if ((Object)sender == (Object)outputImage_PhotoModeChooseAreaButton)
+        if (sender == outputImage_PhotoModeChooseAreaButton)
         {
             // The mode is pushed to the crop dialog's controller before ToggleVisible, so the
             // dialog shows in the mode of the button that was clicked: the photo-mode button
@@ -906,7 +904,7 @@ class WmParameterPanelOutputImageSize : WmParameterPanel
             CroppingDialogInterop.SetPhotographerMode((XCroppingDialogController*)cropForm.GetController().Get(),
                                                       true);
         }
-        else if ((Object)sender == (Object)outputImage_DesignModeChooseAreaButton)
+        else if (sender == outputImage_DesignModeChooseAreaButton)
         {
             CroppingDialogInterop.SetPhotographerMode((XCroppingDialogController*)cropForm.GetController().Get(),
                                                       false);

@@ -1222,9 +1222,6 @@ partial class WmParameterPanelSaveOptions : WmParameterPanel
 	{
 		bool isUsingSmallerFonts = this.IsUsingSmallerFonts();
 
-		bool isUsingUniqueFilename = WmSaveOptionsModelBindings.Instance.UseUniqueFilename;
-		bool isUsingNumberedFilenameScheme = WmSaveOptionsModelBindings.Instance.UseNumberedFilenameScheme;
-
 		this.SuspendLayout();
 
 		{
@@ -1240,23 +1237,19 @@ partial class WmParameterPanelSaveOptions : WmParameterPanel
 
 		// set output colour depth control correctly
 		{
-			Point groupBoxLocation = new System.Drawing.Point();
 			// These offsets leave a 4 pixel gap under the unique-name box. With small fonts the
 			// box spans 8 + 104 = 112, plus 4 gives 116. With large fonts it spans 8 + 112 = 120,
 			// plus 4 gives 124.
-			groupBoxLocation = new System.Drawing.Point( 8, isUsingSmallerFonts ? 116 : 124 );
-			this.saveOptions_OutputColourDepthGroupBox.Location = groupBoxLocation;
+			this.saveOptions_OutputColourDepthGroupBox.Location = new System.Drawing.Point( 8, isUsingSmallerFonts ? 116 : 124 );
 		}
 
 		// actually set the size of this control to whatever is actually appropriate
 		{
-			System.Drawing.Size sizeOfSchemeGroupBoxDefaultSize;
 			// The width is kept and only the height changes. With small fonts the colour box ends
 			// at 116 + 64 = 180, leaving 12 pixels spare in 192. With large fonts it ends at 124 +
 			// 72 = 196, inside 248. These heights match what the font-size initialisers give the
 			// panel.
-			sizeOfSchemeGroupBoxDefaultSize = new System.Drawing.Size( this.Size.Width, isUsingSmallerFonts ? 192 : 248 );
-			this.Size = sizeOfSchemeGroupBoxDefaultSize;
+			this.Size = new System.Drawing.Size( this.Size.Width, isUsingSmallerFonts ? 192 : 248 );
 		}
 
 		// Passing true performs the pending layout at once, so the moved boxes are placed before
@@ -1322,10 +1315,8 @@ partial class WmParameterPanelSaveOptions : WmParameterPanel
 	/// </summary>
 	private void OutputDirectoryBrowseButton_Clicked( System.Object sender, System.EventArgs e )
 	{
-		string pathToNewOutputDirectory;
-
 		string currentOutputDirectoryAsString = WmSaveOptionsModelBindings.Instance.SchemeDirectory;
-		pathToNewOutputDirectory = WmFileDialogFunctions.GetDirectoryFromBrowserDialog( false, currentOutputDirectoryAsString );
+		string pathToNewOutputDirectory = WmFileDialogFunctions.GetDirectoryFromBrowserDialog( false, currentOutputDirectoryAsString );
 
 		// Only a non-empty result replaces SchemeDirectory. Otherwise the previous directory
 		// stays.

@@ -33,8 +33,7 @@ partial class WmParameterPanelUSM : WmParameterPanel
         InitializeComponent();
         DoOneTimeInitialisation();
         InitiallyEnableOrDisableControls();
-        Size s = this.Size;
-        initialSize = s;
+        initialSize = this.Size;
         RegisterPanelControlsForEntryBasedOnReturn();
     }
 

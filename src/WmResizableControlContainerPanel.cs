@@ -55,7 +55,7 @@ class WmResizableControlContainerPanel : Panel
 	{
 	}
 
-	private void WmResizableControlContainerPanel_LayoutChange(object __unnamed000, LayoutEventArgs e)
+	private void WmResizableControlContainerPanel_LayoutChange(object sender, LayoutEventArgs e)
 	{
 		// Stays 0 when there are no children.
 		int largestExtentOfChildren = 0;
@@ -66,41 +66,33 @@ class WmResizableControlContainerPanel : Panel
 			{
 				Control control = enumerator.Current as Control;
 
-				Point positionIncludingSize = new Point(control.Width, control.Height);
-
-				Size size = new Size(positionIncludingSize);
-
-				Point location = control.Location;
-
 				// Far edge of the child: for example, location (10, 20) plus size 100x30 gives
 				// (110, 50).
-				Point farEdgeOfControl = location + size;
-
-				Point p = farEdgeOfControl;
+				Point farEdgeOfControl = control.Location + control.Size;
 
                 if (allowExpansionDownRatherThanRight)
                 {
-                    if (p.Y > largestExtentOfChildren)
-                        largestExtentOfChildren = p.Y;
+                    if (farEdgeOfControl.Y > largestExtentOfChildren)
+                        largestExtentOfChildren = farEdgeOfControl.Y;
                 }
                 else
                 {
-                    if (p.X > largestExtentOfChildren)
-                        largestExtentOfChildren = p.X;
+                    if (farEdgeOfControl.X > largestExtentOfChildren)
+                        largestExtentOfChildren = farEdgeOfControl.X;
                 }
 			} while (enumerator.MoveNext());
 
         if (allowExpansionDownRatherThanRight)
         {
-            Size d_ = this.Size;
-            d_.Height = largestExtentOfChildren + spaceAtEdgeOfPanel;
-            this.Size = d_;
+            Size newSize = this.Size;
+            newSize.Height = largestExtentOfChildren + spaceAtEdgeOfPanel;
+            this.Size = newSize;
         }
         else
         {
-            Size d_ = this.Size;
-            d_.Width = largestExtentOfChildren + spaceAtEdgeOfPanel;
-            this.Size = d_;
+            Size newSize = this.Size;
+            newSize.Width = largestExtentOfChildren + spaceAtEdgeOfPanel;
+            this.Size = newSize;
         }
 	}
 }

@@ -14,11 +14,9 @@ class WmRetrieveNamedResourceFromAssembly
 	/// <returns>Image object.</returns>
 	public static Image WmRetrieveNamedImageTreatingCyanAsTransparentFromAssembly(string name)
 	{
-		Stream myStream;
-      
 		// Returns null for an unknown name, and Image.FromStream then throws; names are case
 		// sensitive and include the namespace prefix.
-		myStream = GetCurrentAssembly().GetManifestResourceStream(name);
+		Stream myStream = GetCurrentAssembly().GetManifestResourceStream(name);
 		Image image = Image.FromStream(myStream);
 
 		// Cast this image as a Bitmap (that's what it presumably is anyway)
@@ -33,17 +31,14 @@ class WmRetrieveNamedResourceFromAssembly
 	/// <returns>The first line, or null if it can't be read.</returns>
 	public static string GetNamedStringFromCurrentAssembly(string name)
 	{
-		Stream myStream;
-		StreamReader sr;
 		// A missing resource gives a null stream; the StreamReader constructor then throws, so
 		// this case also returns null.
-		myStream = GetCurrentAssembly().GetManifestResourceStream(name);
+		Stream myStream = GetCurrentAssembly().GetManifestResourceStream(name);
 		string s = null;
 		try
 		{
-			sr = new StreamReader(myStream);
 			// Only the first line is read; disposing the reader closes the resource stream too.
-			using (sr)
+			using (StreamReader sr = new StreamReader(myStream))
 				s = sr.ReadLine();
 		}
 		catch (Exception)

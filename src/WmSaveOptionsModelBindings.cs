@@ -222,8 +222,7 @@ partial class WmSaveOptionsModelBindings
     }
     /// <summary>
     /// The period is searched for in the full path, so the directory stays in the result.
-    /// "C:\out\img.png" gives "C:\out\img", and "a.tar.gz" gives "a.tar". extensionLength holds the
-    /// index of the last period, not a length.
+    /// "C:\out\img.png" gives "C:\out\img", and "a.tar.gz" gives "a.tar".
     /// </summary>
     public string OutputFilenameWithoutExtension
     {
@@ -232,10 +231,10 @@ partial class WmSaveOptionsModelBindings
             // get the output filename including the directory path
             string output = OutputFilename;
             // find the position of the period before the file extension
-            int extensionLength = output.LastIndexOf('.');
+            int lastPeriodIndex = output.LastIndexOf('.');
             // remove the extension
-            if(-1 != extensionLength)
-                return output.Substring(0, extensionLength);
+            if(-1 != lastPeriodIndex)
+                return output.Substring(0, lastPeriodIndex);
             else
                 // this should be an error because extension should never equal whole filename
                 // but this shouldn't happen
@@ -254,10 +253,10 @@ partial class WmSaveOptionsModelBindings
             // get the output filename including the directory path
             string output = OutputFilename;
             // find the position of the period before the file extension
-            int extensionLength = output.LastIndexOf('.');
+            int lastPeriodIndex = output.LastIndexOf('.');
             // keep only the extension (without the period)
-            if(-1 != extensionLength)
-                return output.Substring(extensionLength + 1, output.Length - extensionLength - 1);
+            if(-1 != lastPeriodIndex)
+                return output.Substring(lastPeriodIndex + 1, output.Length - lastPeriodIndex - 1);
             else
                 // this should be an error because extension should never equal whole filename
                 // but this shouldn't happen
@@ -312,69 +311,69 @@ partial class WmSaveOptionsModelBindings
     /// that waits on such a thread never returns.
     /// </summary>
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-    protected void raise_UseUniqueFilenameChanged(object i1, System.EventArgs i2)
+    protected void raise_UseUniqueFilenameChanged(object sender, System.EventArgs e)
     {
-        if(useUniqueFilenameChanged != null) useUniqueFilenameChanged(i1, i2);
+        if(useUniqueFilenameChanged != null) useUniqueFilenameChanged(sender, e);
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-    protected void raise_UseNumberedFilenameSchemeChanged(object i1, System.EventArgs i2)
+    protected void raise_UseNumberedFilenameSchemeChanged(object sender, System.EventArgs e)
     {
-        if(useNumberedFilenameSchemeChanged != null) useNumberedFilenameSchemeChanged(i1, i2);
+        if(useNumberedFilenameSchemeChanged != null) useNumberedFilenameSchemeChanged(sender, e);
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-    protected void raise_OutputBitDepthChanged(object i1, System.EventArgs i2)
+    protected void raise_OutputBitDepthChanged(object sender, System.EventArgs e)
     {
-        if(outputBitDepthChanged != null) outputBitDepthChanged(i1, i2);
+        if(outputBitDepthChanged != null) outputBitDepthChanged(sender, e);
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-    protected void raise_OutputFilenameChanged(object i1, System.EventArgs i2)
+    protected void raise_OutputFilenameChanged(object sender, System.EventArgs e)
     {
-        if(outputFilenameChanged != null) outputFilenameChanged(i1, i2);
+        if(outputFilenameChanged != null) outputFilenameChanged(sender, e);
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-    protected void raise_UniqueFilenameWithoutPathChanged(object i1, System.EventArgs i2)
+    protected void raise_UniqueFilenameWithoutPathChanged(object sender, System.EventArgs e)
     {
-        if(uniqueFilenameWithoutPathChanged != null) uniqueFilenameWithoutPathChanged(i1, i2);
+        if(uniqueFilenameWithoutPathChanged != null) uniqueFilenameWithoutPathChanged(sender, e);
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-    protected void raise_OutputPathWithoutFilenameChanged(object i1, System.EventArgs i2)
+    protected void raise_OutputPathWithoutFilenameChanged(object sender, System.EventArgs e)
     {
-        if(outputPathWithoutFilenameChanged != null) outputPathWithoutFilenameChanged(i1, i2);
+        if(outputPathWithoutFilenameChanged != null) outputPathWithoutFilenameChanged(sender, e);
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-    protected void raise_FilenameWithoutExtensionChanged(object i1, System.EventArgs i2)
+    protected void raise_FilenameWithoutExtensionChanged(object sender, System.EventArgs e)
     {
-        if(filenameWithoutExtensionChanged != null) filenameWithoutExtensionChanged(i1, i2);
+        if(filenameWithoutExtensionChanged != null) filenameWithoutExtensionChanged(sender, e);
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-    protected void raise_FilenameExtensionChanged(object i1, System.EventArgs i2)
+    protected void raise_FilenameExtensionChanged(object sender, System.EventArgs e)
     {
-        if(filenameExtensionChanged != null) filenameExtensionChanged(i1, i2);
+        if(filenameExtensionChanged != null) filenameExtensionChanged(sender, e);
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-    protected void raise_SchemeDirectoryChanged(object i1, System.EventArgs i2)
+    protected void raise_SchemeDirectoryChanged(object sender, System.EventArgs e)
     {
-        if(schemeDirectoryChanged != null) schemeDirectoryChanged(i1, i2);
+        if(schemeDirectoryChanged != null) schemeDirectoryChanged(sender, e);
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-    protected void raise_SchemeFilenamePrefixChanged(object i1, System.EventArgs i2)
+    protected void raise_SchemeFilenamePrefixChanged(object sender, System.EventArgs e)
     {
-        if(schemeFilenamePrefixChanged != null) schemeFilenamePrefixChanged(i1, i2);
+        if(schemeFilenamePrefixChanged != null) schemeFilenamePrefixChanged(sender, e);
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-    protected void raise_SchemeFilenameSuffixChanged(object i1, System.EventArgs i2)
+    protected void raise_SchemeFilenameSuffixChanged(object sender, System.EventArgs e)
     {
-        if(schemeFilenameSuffixChanged != null) schemeFilenameSuffixChanged(i1, i2);
+        if(schemeFilenameSuffixChanged != null) schemeFilenameSuffixChanged(sender, e);
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-    protected void raise_NumberedBaseFilenameChanged(object i1, System.EventArgs i2)
+    protected void raise_NumberedBaseFilenameChanged(object sender, System.EventArgs e)
     {
-        if(numberedBaseFilenameChanged != null) numberedBaseFilenameChanged(i1, i2);
+        if(numberedBaseFilenameChanged != null) numberedBaseFilenameChanged(sender, e);
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-    protected void raise_DefaultOutputDirectoryChanged(object i1, System.EventArgs i2)
+    protected void raise_DefaultOutputDirectoryChanged(object sender, System.EventArgs e)
     {
-        if(defaultOutputDirectoryChanged != null) defaultOutputDirectoryChanged(i1, i2);
+        if(defaultOutputDirectoryChanged != null) defaultOutputDirectoryChanged(sender, e);
     }
     /// <summary>
     /// The add and remove accessors take the same instance lock as the raise_ methods.

@@ -36,7 +36,7 @@ class WmTextBoxWithValidatedKeyPress : System.Windows.Forms.TextBox
 	public static void SetControlToTypeAndAddValidationBinding( TextBox textBox, XSupportedTypes type, String validationString, bool isWidth )
 	{
 		SetControlToTypeAndAddValidationBinding( textBox, type, validationString );
-		( ( WmTextBoxWithValidatedKeyPress ) textBox ).SetSsTheWidthPartOfAWidthHeightCombo( isWidth );
+		( ( WmTextBoxWithValidatedKeyPress ) textBox ).SetIsTheWidthPartOfAWidthHeightCombo( isWidth );
 	}
 
 	public void SetLostFocusValidationString( String s )
@@ -52,7 +52,7 @@ class WmTextBoxWithValidatedKeyPress : System.Windows.Forms.TextBox
 	/// <summary>
 	/// Marks this box as one half of a width/height pair. The flag records which half it is.
 	/// </summary>
-	public void SetSsTheWidthPartOfAWidthHeightCombo( bool isWidth )
+	public void SetIsTheWidthPartOfAWidthHeightCombo( bool isWidth )
 	{
 		thisControlRepresentsOnePartOfAVector          = true;
 		isTheWidthPartOfAWidthHeightCombo              = isWidth;
@@ -62,10 +62,10 @@ class WmTextBoxWithValidatedKeyPress : System.Windows.Forms.TextBox
 	/// Only the plain int, float and filename kinds count as supported. The width-flagged variants
 	/// and kUninitialised return false.
 	/// </summary>
-	bool TypeIsSupported( XSupportedTypes t/*ype*/ )
+	bool TypeIsSupported( XSupportedTypes type )
 	{
 		bool retVal = false;
-		switch ( t/*ype*/ )
+		switch ( type )
 		{
 			case XSupportedTypes.kIntType:
 			case XSupportedTypes.kFloatType:

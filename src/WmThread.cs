@@ -13,7 +13,7 @@ partial class WmThread
 
 
 		// The thread is created here but does not run until Start is called.
-		CreateThreadAndRun(createAtLowPriority);
+		CreateThread(createAtLowPriority);
 	}
 
 	/// <summary>Name-less version.</summary>
@@ -21,7 +21,7 @@ partial class WmThread
 	{
 		this.threadStartingPoint = startPoint;
 
-		CreateThreadAndRun(createAtLowPriority);
+		CreateThread(createAtLowPriority);
 	}
 
 	/// <summary>Starts the thread.</summary>
@@ -48,7 +48,7 @@ partial class WmThread
 		{
 			// The state object lets the thread's abort handler tell a soft abort from a plain
 			// Stop.
-			myThread.Abort((object)new object());
+			myThread.Abort(new object());
 		}
 	}
 
@@ -65,7 +65,7 @@ partial class WmThread
 	private String name = null;
   unsafe private XThreadStartingPoint *threadStartingPoint;
 
-	private void CreateThreadAndRun(bool isLowPriority)
+	private void CreateThread(bool isLowPriority)
 	{
           ThreadStart threadFunction = new ThreadStart(MyThreadFunction);
 

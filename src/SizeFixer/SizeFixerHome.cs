@@ -119,8 +119,8 @@ namespace SizeFixer
 		{
 			module = r;
 			InitializeComponent();
-			// Runs after InitializeComponent so the labels it sets already exist.
-			SetVersionLabels();
+			// Runs after InitializeComponent so the title it edits is already set.
+			InsertProductName();
 			invalidFormatProvider = new ErrorProvider();
 		}
 
@@ -258,7 +258,7 @@ namespace SizeFixer
 			return Module.DotNetStringFromSTLString(Module.tex(12u));
 		}
 
-		private void SetVersionLabels()
+		private void InsertProductName()
 		{
 			Text = Text.Replace("PRODUCT_NAME", Application.ProductName);
 		}
@@ -385,7 +385,7 @@ namespace SizeFixer
 		public WmImageSwitchingProgressForm(int steps)
 		{
 			InitializeComponent();
-			SetVersionLabels();
+			InsertProductName();
 			myProgressBar.Maximum = steps;
 			myProgressBar.Step = 1;
 		}
@@ -438,7 +438,7 @@ namespace SizeFixer
 			ResumeLayout(false);
 		}
 
-		private void SetVersionLabels()
+		private void InsertProductName()
 		{
 			titleLabel.Text = titleLabel.Text.Replace("PRODUCT_NAME", Application.ProductName);
 			captionLabel.Text = captionLabel.Text.Replace("PRODUCT_NAME", Application.ProductName);

@@ -28,10 +28,7 @@ namespace SizeFixer
 		{
 			public WmCropForm form;
 
-            /// <summary>
-            /// Win32 message value 0x0215.
-            /// </summary>
-            const int WM_CAPTURECHANGED = 533;
+            const int WM_CAPTURECHANGED = 0x0215;
             
             protected override void WndProc(ref Message message)
 			{
@@ -53,7 +50,6 @@ namespace SizeFixer
 
 		public WmCropForm()
 		{
-			bool mouseWheelPresent = SystemInformation.MouseWheelPresent;
 			//
 			// Required for Windows Form Designer support
 			//
@@ -67,8 +63,7 @@ namespace SizeFixer
 			lostCaptureNativeWindow.form = this;
 			// Reading Handle creates the window handle if it does not exist yet, so AssignHandle
 			// always receives a live handle.
-			IntPtr h = cropPictureBox.Handle;
-			lostCaptureNativeWindow.AssignHandle(h);
+			lostCaptureNativeWindow.AssignHandle(cropPictureBox.Handle);
 		}
 
 		/// <summary>
@@ -132,11 +127,11 @@ namespace SizeFixer
 			this.cropPictureBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
 			this.cropPictureBox.TabIndex = 0;
 			this.cropPictureBox.TabStop = false;
-			this.cropPictureBox.Resize += new System.EventHandler(this.cropPicturePanel_Resize);
+			this.cropPictureBox.Resize += new System.EventHandler(this.cropPictureBox_Resize);
 			this.cropPictureBox.Paint += new System.Windows.Forms.PaintEventHandler(this.cropPictureBox_Paint);
-			this.cropPictureBox.MouseUp += new System.Windows.Forms.MouseEventHandler(this.cropPicturePanel_MouseUp);
-			this.cropPictureBox.MouseMove += new System.Windows.Forms.MouseEventHandler(this.cropPicturePanel_MouseMove);
-			this.cropPictureBox.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cropPicturePanel_MouseDown);
+			this.cropPictureBox.MouseUp += new System.Windows.Forms.MouseEventHandler(this.cropPictureBox_MouseUp);
+			this.cropPictureBox.MouseMove += new System.Windows.Forms.MouseEventHandler(this.cropPictureBox_MouseMove);
+			this.cropPictureBox.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cropPictureBox_MouseDown);
 			// 
 			// WmCropForm
 			// 
@@ -161,18 +156,12 @@ namespace SizeFixer
 
 		public Size GetCropPanelSize()
 		{
-			Size	panelSize;
-			panelSize = cropPicturePanel.Size;
-
-			return panelSize;
+			return cropPicturePanel.Size;
 		}
 
 		public Size GetCropPictureBoxSize()
 		{			
-			Size	pictureBoxSize;
-			pictureBoxSize = cropPictureBox.Size;
-
-			return pictureBoxSize;
+			return cropPictureBox.Size;
 		}
 
 		/// <summary>
@@ -182,17 +171,11 @@ namespace SizeFixer
 		/// </summary>
 		public Point GetCropImageLocation()
 		{
-			Point	picturePosition = new Point();
 			Size	pictureBoxSize = cropPictureBox.Size;
-			picturePosition = new Point(pictureBoxSize.Width/2, pictureBoxSize.Height/2);
-
-			Point	centerPoint;
-			centerPoint = picturePosition;
+			Point	centerPoint = new Point(pictureBoxSize.Width/2, pictureBoxSize.Height/2);
 			Size	imageSize = GetImageSize();
 			
-			Point vcp = new Point(centerPoint.X - (imageSize.Width/2), centerPoint.Y - (imageSize.Height/2));
-
-			return vcp;
+			return new Point(centerPoint.X - (imageSize.Width/2), centerPoint.Y - (imageSize.Height/2));
 		}
 
 		// Get the size of the stored image
@@ -201,9 +184,7 @@ namespace SizeFixer
 			// With no image this returns 0x0, so GetCropImageLocation then yields the box centre.
 			if (HasStoredImage())
 			{	
-				Size width;
-				width = cropPictureBox.Image.Size;
-				return width;
+				return cropPictureBox.Image.Size;
 			}
 			else
 			{
@@ -241,13 +222,7 @@ namespace SizeFixer
 		// Check if an image has been assigned to the crop dialog
 		public bool HasStoredImage()
 		{
-			int a;
-			if (cropPictureBox.Image == null)
-				a = 0;
-			else
-				a = 1;
-
-			return a!=0;
+			return cropPictureBox.Image != null;
 		}
 
 		// Invalidate the panel that contains the dialog's picture
@@ -280,7 +255,7 @@ namespace SizeFixer
 		/// The picture is made again for the new size of the box; before the first one is stored
 		/// (also while InitializeComponent lays the form out) there is nothing to fit.
 		/// </summary>
-		unsafe private void cropPicturePanel_Resize(object sender, System.EventArgs e)
+		unsafe private void cropPictureBox_Resize(object sender, System.EventArgs e)
 		{
 			if (HasStoredImage())
 				Module.ShowCropPicture(myController.Get());
@@ -309,13 +284,13 @@ namespace SizeFixer
 		/// <summary>
 		/// Without an image there is nothing to crop.
 		/// </summary>
-		unsafe private void cropPicturePanel_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+		unsafe private void cropPictureBox_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			if (HasStoredImage())
 				Module.BeginCropInteraction((XCroppingDialogController*)myController.Get(), e.X, e.Y);
 		}
 
-		unsafe private void cropPicturePanel_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
+		unsafe private void cropPictureBox_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			Module.ContinueCropInteraction((XCroppingDialogController*)myController.Get(), e.X, e.Y);
 		}
@@ -325,7 +300,7 @@ namespace SizeFixer
 			Module.FinishCropInteraction((XCroppingDialogController*)myController.Get());
 		}
 		
-		unsafe private void cropPicturePanel_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
+		unsafe private void cropPictureBox_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			if(myController != null)
                 Module.FinishCropInteraction((XCroppingDialogController*)myController.Get());

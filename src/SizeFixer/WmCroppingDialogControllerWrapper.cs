@@ -18,13 +18,13 @@ namespace SizeFixer
 		{
 			// Null check makes disposal idempotent; a second Dispose or the finalizer after
 			// Dispose skips the delete.
-			if( croppingController != (WCroppingDialogController*) 0 )
+			if( croppingController != null )
 			{
 				croppingController->Unattach();
 				Module.delete( croppingController );
 			}
 			// Reset after deleting so Get returns null rather than a freed pointer.
-			croppingController = (WCroppingDialogController*) 0;
+			croppingController = null;
 		}
 
 		public virtual void Dispose()

@@ -40,11 +40,11 @@ namespace SizeFixer
 
 		/// <summary>Creates a new, wrapped, WmImageViewForm.</summary>
 		/// <remarks>You don't have to call <code>Get()</code> on the controller b/c that's a parameter to this function, which is assumed to be valid.</remarks>
-		/// <param name="h">The wrapped XImageWindowViewController.</param>
-		public static WmImageViewForm ManufactureImageViewForm(int* h)
+		/// <param name="controller">The wrapped XImageWindowViewController.</param>
+		public static WmImageViewForm ManufactureImageViewForm(int* controller)
 		{
 			WmImageViewForm imageViewForm = new WmImageViewForm();
-			imageViewForm.SetupForm(h);
+			imageViewForm.SetupForm(controller);
 			return imageViewForm;
 		}
 
@@ -281,16 +281,16 @@ namespace SizeFixer
 		/// <summary>Returns the area available for image display.</summary>
 		public Rectangle GetPreviewPanelSize()
 		{
-			int z = this.previewPanel.Width;
+			int previewWidth = this.previewPanel.Width;
 
 			int effectiveXShrinkage = this.processingPreviewUberPanel.Size.Width - this.imageViewVScrollBar.Width;
 		
-			int effectiveX = effectiveXShrinkage < z ? effectiveXShrinkage: z;
+			int effectiveX = effectiveXShrinkage < previewWidth ? effectiveXShrinkage: previewWidth;
 
-			int y = this.previewPanel.Height;
+			int previewHeight = this.previewPanel.Height;
 
 			int effectiveYShrinkage = this.processingPreviewUberPanel.Size.Height - this.imageViewHScrollBar.Height;
-			int effectiveY = effectiveYShrinkage < y ? effectiveYShrinkage: y;
+			int effectiveY = effectiveYShrinkage < previewHeight ? effectiveYShrinkage: previewHeight;
 
 			// To calculate the visible image you need to reverse the offset.
 			return new Rectangle(-previewPanel.Left, -previewPanel.Top, effectiveX, effectiveY);
@@ -312,7 +312,7 @@ namespace SizeFixer
 			this.imageViewHScrollBar.Visible = needXScroll; // So that it can be scrolled appropriately.
 			this.imageViewVScrollBar.Visible = needYScroll;
 			// Make the filler panel visible/invisible.
-			this.fillerPanel.Visible = needXScroll && needYScroll? true: false;
+			this.fillerPanel.Visible = needXScroll && needYScroll;
 
 			// Adjust as necessary for the filler panel.
 			if (needXScroll && !needYScroll)
@@ -381,7 +381,7 @@ namespace SizeFixer
 
 		/// <summary>Sets the cursor shown over the preview panel.</summary>
 		/// <param name="cursor">The cursor to use.</param>
-		public void SetPreviewPanelCursorToHand(Cursor cursor)
+		public void SetPreviewPanelCursor(Cursor cursor)
 		{
 			this.previewPanel.Cursor = cursor;
 		}

@@ -10,8 +10,8 @@ namespace SizeFixer
 		private EventHandler parameterChanged;
 
 		/// <summary>Builds the form around its controller: the preview panel in the uber panel, with the drag that pans the view and the view's context menu.</summary>
-		/// <param name="h">The WImageWindowViewController the form is the window of.</param>
-		private void SetupForm(int* h)
+		/// <param name="controller">The WImageWindowViewController the form is the window of.</param>
+		private void SetupForm(int* controller)
 		{
 			InitializeComponent();
 			WmPreviewPanel panel = new WmPreviewPanel();
@@ -19,8 +19,8 @@ namespace SizeFixer
 			this.previewPanel.ContextMenu = this.imageViewFormContextMenu;
 			this.processingPreviewUberPanel.Controls.Add(this.previewPanel);
 			AssignMouseHandlersToPreviewPanel();
-			SetPreviewPanelCursorToHand(Cursors.Hand);
-			myController = new WmImageWindowViewControllerWrapper(this, (ImagesTemp.WImageWindowViewController*)h);
+			SetPreviewPanelCursor(Cursors.Hand);
+			myController = new WmImageWindowViewControllerWrapper(this, (ImagesTemp.WImageWindowViewController*)controller);
 			panel.SetControllerWrapper(myController);
 			this.Closed += new EventHandler(WmImageViewForm_Closed);
 			parameterChanged = new EventHandler(Parameter_Changed);

@@ -27,7 +27,7 @@ namespace SizeFixer
 		protected unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 			// Null check makes disposal idempotent, as in WmCroppingDialogControllerWrapper.
-			if (controller != (WMainInterfaceController*)0)
+			if (controller != null)
 			{
 				if (disposing)
 				{
@@ -36,7 +36,7 @@ namespace SizeFixer
 				Module.sbb((ApplicationFormRoot*)&controller->formRoot);
 				Module.delete(controller);
 			}
-			controller = (WMainInterfaceController*)0;
+			controller = null;
 		}
 
 		public unsafe WMainInterfaceController* Get()

@@ -281,9 +281,7 @@ namespace SizeFixer
 		{
 			// The thumbnail box stretches its image to fill itself, so a thumbnail scaled to
 			// exactly this size shows without distortion.
-			Size size;
-			size = thumbnailPictureBox.Size;
-			return size;
+			return thumbnailPictureBox.Size;
 		}
 
 		/// <summary>

@@ -83,10 +83,7 @@ namespace SizeFixer
             // The controller wraps this form and is handed to the native module before the lists
             // are filled, since every later query goes through it.
             myController = new WmProcessingControllerWrapper(this);
-            unsafe
-            {
-                Module.ajoh(myController.Get());
-            }
+            Module.ajoh(myController.Get());
             RepopulateLists();
             EnableOrDisableButtons();
             // These controls are hidden at start-up; the View menu instead hides the window
@@ -409,12 +406,11 @@ bool disposing )
         {
             if(InvokeRequired)
             {
-                IAsyncResult aSyncResult;
                 // Marshals onto the UI thread and blocks until the repopulation has finished, so
                 // callers on other threads never see a half-built list. Calling this from a thread
                 // the UI thread is itself waiting on would deadlock.
-                aSyncResult = BeginInvoke(new RepopulateListDelegate(RepopulateLists));
-                EndInvoke(aSyncResult);
+                IAsyncResult asyncResult = BeginInvoke(new RepopulateListDelegate(RepopulateLists));
+                EndInvoke(asyncResult);
             }
             else
             {
@@ -642,13 +638,9 @@ bool disposing )
             bool currentlyReady;
             bool topOfProcessingQueue;
             bool lastInProcessingQueue;
-            // The names of these two flags are inverted: this one is true when two or more items
-            // are selected.
-            bool lessThanTwoSelected = processingListView.SelectedIndices.Count > 1;
-            // This one is true when nothing is selected; oneSelected below is true only when
-            // exactly one item is selected.
-            bool moreThanZeroSelected = processingListView.SelectedIndices.Count == 0;
-            oneSelected = !lessThanTwoSelected && !moreThanZeroSelected;
+            bool severalSelected = processingListView.SelectedIndices.Count > 1;
+            bool noneSelected = processingListView.SelectedIndices.Count == 0;
+            oneSelected = !severalSelected && !noneSelected;
             currentlyReady = AllCurrentlySelectedItemsAreReadyForProcessing();
             // The single-item queries read SelectedItems[0], so they must stay behind oneSelected;
             // with an empty selection they would throw.
@@ -662,12 +654,12 @@ bool disposing )
             }
             else lastInProcessingQueue = false;
             topOfProcessingQueue = oneSelected && CurrentlySelectedItemIsTopOfProcessingQueue();
-            processingQueueCancelButton.Enabled = !moreThanZeroSelected;
+            processingQueueCancelButton.Enabled = !noneSelected;
             moveDownButton.Enabled = (oneSelected && !currentlyProcessing && !lastInProcessingQueue);
             // Move up is also enabled for any non-empty selection whose items are all marked
             // ready, even a multiple one that the single-item checks would reject.
             moveUpButton.Enabled = (oneSelected && !currentlyProcessing && !topOfProcessingQueue
-                || !moreThanZeroSelected && currentlyReady);
+                || !noneSelected && currentlyReady);
         }
         private void ToggleButtonModeForReadyToProcess([MarshalAs(UnmanagedType.U1)] bool readyForProgressMode)
         {
@@ -678,15 +670,13 @@ bool disposing )
             // Every exit from the loop below reaches the release, but an exception from
             // GetIdentifierFrom or the native call would leave the monitor held.
             GetLockOnProcessingListView();
-            bool ret, result;
-            int index;
+            bool ret;
             IEnumerator enumer = processingListView.SelectedItems.GetEnumerator();
             ret = true;
             while(enumer.MoveNext())
             {
-                index = GetIdentifierFrom(enumer.Current as ListViewItem);
-                result = ret && Module.ajqb(myController.Get(), index);
-                ret = result;
+                int identifier = GetIdentifierFrom(enumer.Current as ListViewItem);
+                ret = ret && Module.ajqb(myController.Get(), identifier);
                 // Stops at the first item that is not ready; an empty selection returns true.
                 if(!ret)
                     break;
@@ -729,9 +719,9 @@ bool disposing )
             GetLockOnProcessingListView();
             // Only the identifier is read under the lock; the native move runs after release. The
             // button is enabled only when exactly one item is selected.
-            int index = GetIdentifierFrom(processingListView.SelectedItems[0]);
+            int identifier = GetIdentifierFrom(processingListView.SelectedItems[0]);
             ReleaseLockOnProcessingListView();
-            Module.ajpj(myController.Get(), index);
+            Module.ajpj(myController.Get(), identifier);
         }
         private int GetIndexOfItemWithIdentifier(int identifier)
         {

@@ -21,9 +21,9 @@ namespace SizeFixer
 			set{ Dictionary[key] = value; }
 		}
 		/// <value>This property returns an ICollection containing the keys.</value>
-		public ICollection Keys{ get{ return (ICollection)Dictionary.Keys; } }
+		public ICollection Keys{ get{ return Dictionary.Keys; } }
 		/// <value>This property returns an ICollection containing the values.</value>
-		public ICollection Values{ get{ return (ICollection)Dictionary.Values; } }
+		public ICollection Values{ get{ return Dictionary.Values; } }
 		
 		/// <summary>This method adds an item into the dictionary.</summary>
 		public void Add( int key, WmImageViewForm value )

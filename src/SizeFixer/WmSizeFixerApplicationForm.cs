@@ -1149,7 +1149,6 @@ namespace SizeFixer
 		
 		private void menuViewShowAllItem_Click(object sender, System.EventArgs e)
 		{
-			// Unlike the other handlers, the wrapper value is passed here without a cast.
 			Module.ShowAllViews(mainInterfaceControllerWrapper.Get());
 		}
 		

@@ -29,7 +29,7 @@ public unsafe class CropTests
 	private static void Drag(WmCropForm crop, int fromX, int fromY, int toX, int toY)
 	{
 		Point image = crop.GetCropImageLocation();
-		foreach (var step in new[] { ("cropPicturePanel_MouseDown", fromX, fromY), ("cropPicturePanel_MouseMove", toX, toY), ("cropPicturePanel_MouseUp", toX, toY) })
+		foreach (var step in new[] { ("cropPictureBox_MouseDown", fromX, fromY), ("cropPictureBox_MouseMove", toX, toY), ("cropPictureBox_MouseUp", toX, toY) })
 		{
 			typeof(WmCropForm).GetMethod(step.Item1, BindingFlags.Instance | BindingFlags.NonPublic)
 				.Invoke(crop, new object[] { crop, new MouseEventArgs(MouseButtons.Left, 1, image.X + step.Item2, image.Y + step.Item3, 0) });
