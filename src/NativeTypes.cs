@@ -68,7 +68,7 @@ public unsafe struct WMainInterfaceController
 public unsafe struct WMainInterfaceMessageHandler { }
 /// <summary>
 /// The original image information window's controller: the X part from offset 0, and the form's
-/// GCHandle at +16 (Module.11.cs anpl..anpy).
+/// GCHandle at +16 (Module.PurgeableAndTasks.cs anpl..anpy).
 /// </summary>
 [StructLayout(LayoutKind.Explicit, Size = 20)]
 public unsafe struct WOriginalImageInformationController
@@ -394,7 +394,7 @@ public unsafe struct XSizeFixerTrialRegModule { }
 public unsafe struct XSizeFixerXLPaperLimitPolicy { }
 /// <summary>
 /// A handler told when the current image changes, linked to the next one in the order they joined
-/// (Module.20.cs).
+/// (Module.ExifAndImageInformation.cs).
 /// </summary>
 public unsafe struct XSpecificMessagesHandler
 {
@@ -404,7 +404,7 @@ public unsafe struct XSpecificReadingInterface { }
 public unsafe struct XStartUpTask { }
 public unsafe struct XStartUpTaskRegistry { }
 /// <summary>
-/// What a WmThread runs: function is an XThreadFunction (Module.23.cs).
+/// What a WmThread runs: function is an XThreadFunction (Module.ProcessingQueue.cs).
 /// </summary>
 public unsafe struct XThreadStartingPoint
 {

@@ -482,7 +482,7 @@ internal partial class Module
 	}
 
 	/// <summary>
-	/// Whether the user has chosen a font size (otherwise the screen decides, Module.2.cs sad).
+	/// Whether the user has chosen a font size (otherwise the screen decides, Module.MainInterface.cs sad).
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
 	public static unsafe bool aaac(XUISpecificParameterModel* model)

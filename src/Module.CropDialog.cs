@@ -5,7 +5,7 @@ using SizeFixer;
 
 /// <summary>
 /// The crop dialog: it shows the current image and lets the user choose the area of it to be
-/// resized, which is kept on the image (Module.19.cs GetAreaToResize).
+/// resized, which is kept on the image (Module.BatchedImages.cs GetAreaToResize).
 /// </summary>
 internal partial class Module
 {
@@ -105,7 +105,7 @@ internal partial class Module
 	/// <summary>
 	/// The mouse at x, y during a drag: a moved crop keeps its size inside the image; a drawn one
 	/// spans from the press to here, in designer mode in the output's proportions (those of the
-	/// area when the drag began, Module.16.cs) and within the image.
+	/// area when the drag began, Module.ParameterModels.cs) and within the image.
 	/// </summary>
 	public static unsafe void ContinueCropInteraction(XCroppingDialogController* controller, int x, int y)
 	{

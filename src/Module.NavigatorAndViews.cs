@@ -10,7 +10,7 @@ using SizeFixer;
 /// The navigator and the image views. Each view shows a region of interest (ROI) of the current
 /// image at output scale, processed with the current parameters; the navigator shows the image's
 /// thumbnail with one rectangle per shown view, which can be dragged to move the view's region.
-/// The ROIs are a map from id to ROI (the tree layout of Module.4.cs: links at 0, 4 and 8, the id
+/// The ROIs are a map from id to ROI (the tree layout of Module.RoiMaps.cs: links at 0, 4 and 8, the id
 /// at 12, the ROI at 16, the colour at 40 and the nil flag at 41).
 /// </summary>
 internal partial class Module

@@ -7,7 +7,7 @@ internal partial class Module
 	/// <summary>The time ueb and uec measure from, on ambu's clock.</summary>
 	public static double pcr;
 
-	/// <summary>The last ROI id handed out (Module.4.cs).</summary>
+	/// <summary>The last ROI id handed out (Module.RoiMaps.cs).</summary>
 	public static int fgg;
 
 	/// <summary>
