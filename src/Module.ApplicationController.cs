@@ -47,11 +47,6 @@ internal partial class Module
 		return applicationController;
 	}
 
-	public static unsafe XApplicationController* thd()
-	{
-		return applicationController;
-	}
-
 	/// <summary>
 	/// Joins a new main interface controller (its form already held at +0x3c) to the application
 	/// controller and fills the parameter tabs.
@@ -60,9 +55,9 @@ internal partial class Module
 	{
 		applicationController->mainInterfaceController = (XMainInterfaceController*)controller;
 		applicationController->menuController->mainInterfaceController = controller;
-		AddParameterPanels(controller, sad(controller));
-		rzv(controller, (int)XMainInterfaceControl.kProcessAndSaveButton, false);
-		WmSizeFixerApplicationForm form = sbc((ApplicationFormRoot*)&controller->formRoot);
+		AddParameterPanels(controller, ShouldUseSmallFonts(controller));
+		SetEnableStateOfControl(controller, (int)XMainInterfaceControl.kProcessAndSaveButton, false);
+		WmSizeFixerApplicationForm form = GetApplicationForm((ApplicationFormRoot*)&controller->formRoot);
 		controller->parameterPresets = (XParameterPresetListController*)CreatePresetList(form.GetParameterPresetComboBox(), true);
 		ryx(controller->parameterPresets);
 		controller->outputSizePresets = (XOutputSizePresetListController*)CreatePresetList(form.GetOutputSizePresetComboBox(), false);
@@ -72,7 +67,7 @@ internal partial class Module
 	public static unsafe WListControllerForComboBoxSupportBase* CreatePresetList(ComboBox comboBox, [MarshalAs(UnmanagedType.U1)] bool listsParameterPresets)
 	{
 		WListControllerForComboBoxSupportBase* list = (WListControllerForComboBoxSupportBase*)@new((uint)sizeof(WListControllerForComboBoxSupportBase));
-		sbi((ComboBoxRoot*)&list->comboBoxRoot, comboBox);
+		AssignRoot((ComboBoxRoot*)&list->comboBoxRoot, comboBox);
 		list->listsParameterPresets = listsParameterPresets;
 		return list;
 	}
@@ -110,7 +105,7 @@ internal partial class Module
 	/// </summary>
 	public static unsafe void AddParameterPanels(WMainInterfaceController* controller, [MarshalAs(UnmanagedType.U1)] bool useSmallFonts)
 	{
-		WmSizeFixerApplicationForm form = sbc((ApplicationFormRoot*)&controller->formRoot);
+		WmSizeFixerApplicationForm form = GetApplicationForm((ApplicationFormRoot*)&controller->formRoot);
 		WmParameterPanelInitialDeconvolution superResolutionPanel = new WmParameterPanelInitialDeconvolution(useSmallFonts);
 		WmParameterPanel[] panels = new WmParameterPanel[]
 		{
@@ -119,20 +114,20 @@ internal partial class Module
 		};
 		for (int page = 0; page < panels.Length; page++)
 		{
-			sbk((ParameterPanelRoot*)&controller->panelRoots[page], panels[page]);
+			AssignRoot((ParameterPanelRoot*)&controller->panelRoots[page], panels[page]);
 			form.AddPanelToTabPage(panels[page], page);
 		}
-		sbn((InitialDeconvolutionPanelRoot*)&controller->superResolutionPanelRoot, superResolutionPanel);
+		AssignRoot((InitialDeconvolutionPanelRoot*)&controller->superResolutionPanelRoot, superResolutionPanel);
 	}
 
 	public static unsafe void RemoveParameterPanels(WMainInterfaceController* controller)
 	{
-		rzq(controller);
+		ClearAllParameterTabPanels(controller);
 		for (int page = 0; page < 5; page++)
 		{
-			sbl((ParameterPanelRoot*)&controller->panelRoots[page]);
+			FreeRoot((ParameterPanelRoot*)&controller->panelRoots[page]);
 		}
-		sbo((InitialDeconvolutionPanelRoot*)&controller->superResolutionPanelRoot);
+		FreeRoot((InitialDeconvolutionPanelRoot*)&controller->superResolutionPanelRoot);
 	}
 
 	public static unsafe XMenuController* GetMenuController(XMainInterfaceController* controller)
@@ -155,8 +150,8 @@ internal partial class Module
 	public static unsafe void FileMenuPopup(XMenuController* menu)
 	{
 		bool imageOpen = ControllerHasImageOpen(applicationController);
-		rzy(menu->mainInterfaceController, (int)XMainInterfaceMenuItem.kFileClose, imageOpen);
-		rzy(menu->mainInterfaceController, (int)XMainInterfaceMenuItem.kFileRemoveMultiple, imageOpen);
+		SetEnableStateOfMenuItem(menu->mainInterfaceController, (int)XMainInterfaceMenuItem.kFileClose, imageOpen);
+		SetEnableStateOfMenuItem(menu->mainInterfaceController, (int)XMainInterfaceMenuItem.kFileRemoveMultiple, imageOpen);
 	}
 
 	/// <summary>
@@ -167,10 +162,10 @@ internal partial class Module
 	{
 		bool imageOpen = ControllerHasImageOpen(applicationController);
 		bool processing = IsProcessing(applicationController->processingManager);
-		rzy(menu->mainInterfaceController, (int)XMainInterfaceMenuItem.kProcessThisImage, imageOpen && !processing);
-		rzy(menu->mainInterfaceController, (int)XMainInterfaceMenuItem.kStopProcessing, processing);
-		rzy(menu->mainInterfaceController, (int)XMainInterfaceMenuItem.kProcessAllSeenImages, imageOpen && !processing);
-		rzy(menu->mainInterfaceController, (int)XMainInterfaceMenuItem.kProcessAllImages, imageOpen && !processing);
+		SetEnableStateOfMenuItem(menu->mainInterfaceController, (int)XMainInterfaceMenuItem.kProcessThisImage, imageOpen && !processing);
+		SetEnableStateOfMenuItem(menu->mainInterfaceController, (int)XMainInterfaceMenuItem.kStopProcessing, processing);
+		SetEnableStateOfMenuItem(menu->mainInterfaceController, (int)XMainInterfaceMenuItem.kProcessAllSeenImages, imageOpen && !processing);
+		SetEnableStateOfMenuItem(menu->mainInterfaceController, (int)XMainInterfaceMenuItem.kProcessAllImages, imageOpen && !processing);
 	}
 
 	/// <summary>
@@ -179,8 +174,8 @@ internal partial class Module
 	public static unsafe void SettingsMenuPopup(XMenuController* menu)
 	{
 		std.z text;
-		StlStringFromDotNetString(sad(menu->mainInterfaceController) ? "&Use large fonts" : "&Use small fonts", &text);
-		saa(menu->mainInterfaceController, (int)XMainInterfaceMenuItem.kToggleFontSize, &text);
+		StlStringFromDotNetString(ShouldUseSmallFonts(menu->mainInterfaceController) ? "&Use large fonts" : "&Use small fonts", &text);
+		SetMenuItemText(menu->mainInterfaceController, (int)XMainInterfaceMenuItem.kToggleFontSize, &text);
 	}
 
 	/// <summary>
@@ -188,8 +183,8 @@ internal partial class Module
 	/// </summary>
 	public static unsafe void ToggleFontSize(XMenuController* menu)
 	{
-		bool useSmallFonts = !sad(menu->mainInterfaceController);
-		SetUseSmallFonts(tjb(thd()), useSmallFonts);
+		bool useSmallFonts = !ShouldUseSmallFonts(menu->mainInterfaceController);
+		SetUseSmallFonts(GetUISpecificParameterModel(GetApplicationController()), useSmallFonts);
 		RemoveParameterPanels(menu->mainInterfaceController);
 		AddParameterPanels(menu->mainInterfaceController, useSmallFonts);
 	}

@@ -45,7 +45,7 @@ internal partial class Module
 
 	private static unsafe WmSizeFixerApplicationForm GetMainForm()
 	{
-		return sbc((ApplicationFormRoot*)&((WMainInterfaceController*)applicationController->mainInterfaceController)->formRoot);
+		return GetApplicationForm((ApplicationFormRoot*)&((WMainInterfaceController*)applicationController->mainInterfaceController)->formRoot);
 	}
 
 	public static unsafe void FileOpen(XMenuController* menu)
@@ -122,8 +122,8 @@ internal partial class Module
 			}
 		}
 		OnCurrentImageChanged(image);
-		rzn(mainInterface, image != null);
-		rzv(mainInterface, (int)XMainInterfaceControl.kProcessAndSaveButton, image != null);
+		ChangeEnableStateOfParameterTabPanels(mainInterface, image != null);
+		SetEnableStateOfControl(mainInterface, (int)XMainInterfaceControl.kProcessAndSaveButton, image != null);
 		sen(null);
 		System.Collections.Generic.List<string> filenames = new System.Collections.Generic.List<string>();
 		int currentIndex = -1;
@@ -232,7 +232,7 @@ internal partial class Module
 		int* vector = stackalloc int[4];
 		vector[1] = (int)documents;
 		vector[2] = (int)(documents + applicationController->recentDocumentCount);
-		rzt((WMainInterfaceController*)applicationController->mainInterfaceController, (std.StringVector*)vector);
+		SetRecentlyUsedDocuments((WMainInterfaceController*)applicationController->mainInterfaceController, (std.StringVector*)vector);
 	}
 
 	public static unsafe void OpenRecentDocument(XMenuController* menu, int document)

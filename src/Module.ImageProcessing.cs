@@ -43,7 +43,7 @@ internal partial class Module
 		Bitmap source = GetImageBitmap(image);
 		string path = GetOutputPath(save, GetImageFilename(image));
 		int* pixels = stackalloc int[2];
-		zzq(size, (ca*)pixels);
+		GetRoundedOutputPixelSize(size, (ca*)pixels);
 		// The size model follows the current image; a queued image keeps the width and its own aspect.
 		RectangleF area = GetAreaToResize(image);
 		int width = size->outputWidth > 0f ? pixels[0] : (int)Math.Round(area.Width);

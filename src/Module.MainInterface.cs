@@ -115,7 +115,7 @@ internal partial class Module
         return *(byte*)((nint)ticket + 0x28) != 0;
     }
 
-    public static unsafe void rzm(WMainInterfaceController* controller)
+    public static unsafe void ShowOutputProcessListForm(WMainInterfaceController* controller)
     {
         // The main form is reached through a GCHandle stored as a 32-bit value at offset 0x3c of
         // the controller. A zero value makes the conversion throw InvalidOperationException, and a
@@ -128,7 +128,7 @@ internal partial class Module
         form.ShowOutputProcessListForm();
     }
 
-    public static unsafe void rzn(WMainInterfaceController* controller, [MarshalAs(UnmanagedType.U1)] bool enabled)
+    public static unsafe void ChangeEnableStateOfParameterTabPanels(WMainInterfaceController* controller, [MarshalAs(UnmanagedType.U1)] bool enabled)
     {
         nint handleValue = new System.IntPtr(*(int*)((nint)controller + 0x3c));
         GCHandle gch = (GCHandle)handleValue;
@@ -136,7 +136,7 @@ internal partial class Module
         form.ChangeEnableStateOfParameterTabPanels(enabled);
     }
 
-    public static unsafe void rzo(WMainInterfaceController* controller, [MarshalAs(UnmanagedType.U1)] bool visible)
+    public static unsafe void ChangeVisibleStateOfParameterTabPanels(WMainInterfaceController* controller, [MarshalAs(UnmanagedType.U1)] bool visible)
     {
         nint handleValue = new System.IntPtr(*(int*)((nint)controller + 0x3c));
         GCHandle gch = (GCHandle)handleValue;
@@ -144,7 +144,7 @@ internal partial class Module
         form.ChangeVisibleStateOfParameterTabPanels(visible);
     }
 
-    public static unsafe void rzq(WMainInterfaceController* controller)
+    public static unsafe void ClearAllParameterTabPanels(WMainInterfaceController* controller)
     {
         nint handleValue = new System.IntPtr(*(int*)((nint)controller + 0x3c));
         GCHandle gch = (GCHandle)handleValue;
@@ -153,7 +153,7 @@ internal partial class Module
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static unsafe bool rzr(WMainInterfaceController* controller)
+    public static unsafe bool ParameterTabsAreAllEmpty(WMainInterfaceController* controller)
     {
         nint handleValue = new System.IntPtr(*(int*)((nint)controller + 0x3c));
         GCHandle gch = (GCHandle)handleValue;
@@ -161,7 +161,7 @@ internal partial class Module
         return form.ParameterTabsAreAllEmpty();
     }
 
-    public static unsafe void rzs(WMainInterfaceController* controller)
+    public static unsafe void ChangeParameterDisplayToShowSaveOptionsTab(WMainInterfaceController* controller)
     {
         nint handleValue = new System.IntPtr(*(int*)((nint)controller + 0x3c));
         GCHandle gch = (GCHandle)handleValue;
@@ -169,7 +169,7 @@ internal partial class Module
         form.ChangeParameterDisplayToShowSaveOptionsTab();
     }
 
-    public static unsafe void rzt(WMainInterfaceController* controller, std.StringVector* documents)
+    public static unsafe void SetRecentlyUsedDocuments(WMainInterfaceController* controller, std.StringVector* documents)
     {
         nint handleValue = new System.IntPtr(*(int*)((nint)controller + 0x3c));
         GCHandle gch = (GCHandle)handleValue;
@@ -184,7 +184,7 @@ internal partial class Module
         form2.AddVectorElementsAsRecentlyUsedDocuments(documents);
     }
 
-    public static unsafe void rzu(WMainInterfaceController* controller)
+    public static unsafe void SetDefaultParameterSets(WMainInterfaceController* controller)
     {
         nint handleValue = new System.IntPtr(*(int*)((nint)controller + 0x3c));
         GCHandle gch = (GCHandle)handleValue;
@@ -192,7 +192,7 @@ internal partial class Module
         form.SetDefaultParameterSets();
     }
 
-    public static unsafe void rzv(WMainInterfaceController* controller, int control, [MarshalAs(UnmanagedType.U1)] bool enabled)
+    public static unsafe void SetEnableStateOfControl(WMainInterfaceController* controller, int control, [MarshalAs(UnmanagedType.U1)] bool enabled)
     {
         nint handleValue = new System.IntPtr(*(int*)((nint)controller + 0x3c));
         GCHandle gch = (GCHandle)handleValue;
@@ -200,7 +200,7 @@ internal partial class Module
         form.SetEnableStateOfControl(control, enabled);
     }
 
-    public static unsafe void rzw(WMainInterfaceController* controller, int control, [MarshalAs(UnmanagedType.U1)] bool visible)
+    public static unsafe void SetVisibilityOfControl(WMainInterfaceController* controller, int control, [MarshalAs(UnmanagedType.U1)] bool visible)
     {
         nint handleValue = new System.IntPtr(*(int*)((nint)controller + 0x3c));
         GCHandle gch = (GCHandle)handleValue;
@@ -208,7 +208,7 @@ internal partial class Module
         form.SetVisibilityOfControl(control, visible);
     }
 
-    public static unsafe void rzx(WMainInterfaceController* controller, int control, std.z* text)
+    public static unsafe void SetControlText(WMainInterfaceController* controller, int control, std.z* text)
     {
         nint handleValue = new System.IntPtr(*(int*)((nint)controller + 0x3c));
         GCHandle gch = (GCHandle)handleValue;
@@ -216,7 +216,7 @@ internal partial class Module
         form.SetControlText(control, text);
     }
 
-    public static unsafe void rzy(WMainInterfaceController* controller, int control, [MarshalAs(UnmanagedType.U1)] bool enabled)
+    public static unsafe void SetEnableStateOfMenuItem(WMainInterfaceController* controller, int control, [MarshalAs(UnmanagedType.U1)] bool enabled)
     {
         nint handleValue = new System.IntPtr(*(int*)((nint)controller + 0x3c));
         GCHandle gch = (GCHandle)handleValue;
@@ -224,7 +224,7 @@ internal partial class Module
         form.SetEnableStateOfMenuItem(control, enabled);
     }
 
-    public static unsafe void rzz(WMainInterfaceController* controller, int control, [MarshalAs(UnmanagedType.U1)] bool visible)
+    public static unsafe void SetVisibilityOfMenuItem(WMainInterfaceController* controller, int control, [MarshalAs(UnmanagedType.U1)] bool visible)
     {
         nint handleValue = new System.IntPtr(*(int*)((nint)controller + 0x3c));
         GCHandle gch = (GCHandle)handleValue;
@@ -232,7 +232,7 @@ internal partial class Module
         form.SetVisibilityOfMenuItem(control, visible);
     }
 
-    public static unsafe void saa(WMainInterfaceController* controller, int control, std.z* text)
+    public static unsafe void SetMenuItemText(WMainInterfaceController* controller, int control, std.z* text)
     {
         nint handleValue = new System.IntPtr(*(int*)((nint)controller + 0x3c));
         GCHandle gch = (GCHandle)handleValue;
@@ -240,7 +240,7 @@ internal partial class Module
         form.SetMenuItemText(control, text);
     }
 
-    public static unsafe void sab(WMainInterfaceController* controller, int control, std.z* text)
+    public static unsafe void SetToolTipForControl(WMainInterfaceController* controller, int control, std.z* text)
     {
         nint handleValue = new System.IntPtr(*(int*)((nint)controller + 0x3c));
         GCHandle gch = (GCHandle)handleValue;
@@ -248,7 +248,7 @@ internal partial class Module
         form.SetToolTipForControl(control, text);
     }
 
-    public static unsafe void sac(WMainInterfaceController* controller, std.z* s)
+    public static unsafe void SetMainWindowText(WMainInterfaceController* controller, std.z* s)
     {
         nint handleValue = new System.IntPtr(*(int*)((nint)controller + 0x3c));
         GCHandle gch = (GCHandle)handleValue;
@@ -258,15 +258,15 @@ internal partial class Module
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static unsafe bool sad(WMainInterfaceController* controller)
+    public static unsafe bool ShouldUseSmallFonts(WMainInterfaceController* controller)
     {
-        // When aaac(parameter) is true, aaad decides the answer. Otherwise the primary screen's
+        // When GetFontSizeChosen(parameter) is true, GetUseSmallFonts decides the answer. Otherwise the primary screen's
         // height decides it: 900 pixels gives true and 1080 gives false. Only the primary screen
         // is checked, whichever screen shows the window.
-        XUISpecificParameterModel* parameter = tjb(thd());
-        if (aaac(parameter))
+        XUISpecificParameterModel* parameter = GetUISpecificParameterModel(GetApplicationController());
+        if (GetFontSizeChosen(parameter))
         {
-            return aaad(parameter);
+            return GetUseSmallFonts(parameter);
         }
         else
         {
@@ -277,7 +277,7 @@ internal partial class Module
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static unsafe bool sak(WMainInterfaceController* controller)
+    public static unsafe bool OutputProcessingListFormIsVisible(WMainInterfaceController* controller)
     {
         nint handleValue = new System.IntPtr(*(int*)((nint)controller + 0x3c));
         GCHandle gch = (GCHandle)handleValue;
@@ -285,7 +285,7 @@ internal partial class Module
         return form.OutputProcessingListFormIsVisible();
     }
 
-    public static unsafe MathVector* sal(WMainInterfaceController* controller, MathVector* result)
+    public static unsafe MathVector* GetNavigatorSize(WMainInterfaceController* controller, MathVector* result)
     {
         Size navigatorSize;
 
@@ -376,7 +376,7 @@ internal partial class Module
     }
 
     [SpecialName]
-    public static unsafe ApplicationFormRoot* sba(ApplicationFormRoot* root, ApplicationFormRoot* r)
+    public static unsafe ApplicationFormRoot* AssignRoot(ApplicationFormRoot* root, ApplicationFormRoot* r)
     {
         GCHandle gch;
 
@@ -393,12 +393,12 @@ internal partial class Module
         return root;
     }
 
-    public static unsafe void sbb(ApplicationFormRoot* root)
+    public static unsafe void FreeRoot(ApplicationFormRoot* root)
     {
         GCHandle gch;
 
         // This frees the handle and zeroes the slot. A second call on the zeroed slot throws, and
-        // so does sbc on it.
+        // so does GetApplicationForm on it.
         nint handleValue = new System.IntPtr(*(int*)root);
         gch = (GCHandle)handleValue;
         gch.Free();
@@ -406,9 +406,9 @@ internal partial class Module
     }
 
     /// <summary>
-    /// This throws if the slot was already freed by sbb.
+    /// This throws if the slot was already freed by FreeRoot.
     /// </summary>
-    public static unsafe WmSizeFixerApplicationForm sbc(ApplicationFormRoot* root)
+    public static unsafe WmSizeFixerApplicationForm GetApplicationForm(ApplicationFormRoot* root)
     {
         nint handleValue = new System.IntPtr(*(int*)root);
         GCHandle gch = (GCHandle)handleValue;
@@ -416,12 +416,12 @@ internal partial class Module
     }
 
     [SpecialName]
-    public static unsafe ManagedRoot* sbd(ManagedRoot* root, ManagedRoot* r)
+    public static unsafe ManagedRoot* AssignRoot(ManagedRoot* root, ManagedRoot* r)
     {
         GCHandle gch;
 
         nint handleValue = new System.IntPtr(*(int*)r);
-        // Each copy holds its own handle to the same target, as in sba.
+        // Each copy holds its own handle to the same target, as in AssignRoot.
         GCHandle gch2 = (GCHandle)handleValue;
         gch = GCHandle.Alloc(gch2.Target);
         nint newHandleValue = (nint)gch;
@@ -431,11 +431,11 @@ internal partial class Module
     }
 
     [SpecialName]
-    public static unsafe OriginalImageInformationFormRoot* sbe(OriginalImageInformationFormRoot* root, WmOriginalImageInformationForm t)
+    public static unsafe OriginalImageInformationFormRoot* AssignRoot(OriginalImageInformationFormRoot* root, WmOriginalImageInformationForm t)
     {
         GCHandle gch;
 
-        // A Normal handle keeps t reachable until sbf frees it. The object is not pinned, so only
+        // A Normal handle keeps t reachable until FreeRoot frees it. The object is not pinned, so only
         // the handle value may be kept, never an address of the object.
         GCHandle gch2 = GCHandle.Alloc(t);
         gch = gch2;
@@ -446,11 +446,11 @@ internal partial class Module
     }
 
     [SpecialName]
-    public static unsafe OriginalImageInformationFormRoot* sbe(OriginalImageInformationFormRoot* root, OriginalImageInformationFormRoot* r)
+    public static unsafe OriginalImageInformationFormRoot* AssignRoot(OriginalImageInformationFormRoot* root, OriginalImageInformationFormRoot* r)
     {
         GCHandle gch;
 
-        // This follows the same rule as sba: a fresh handle per copy, freed separately by sbf.
+        // This follows the same rule as AssignRoot: a fresh handle per copy, freed separately by FreeRoot.
         nint handleValue = new System.IntPtr(*(int*)r);
         GCHandle gch2 = (GCHandle)handleValue;
         gch = GCHandle.Alloc(gch2.Target);
@@ -460,7 +460,7 @@ internal partial class Module
         return root;
     }
 
-    public static unsafe void sbf(OriginalImageInformationFormRoot* root)
+    public static unsafe void FreeRoot(OriginalImageInformationFormRoot* root)
     {
         GCHandle gch;
 
@@ -471,7 +471,7 @@ internal partial class Module
     }
 
     [SpecialName]
-    public static unsafe PictureBoxRoot* sbg(PictureBoxRoot* root, PictureBox t)
+    public static unsafe PictureBoxRoot* AssignRoot(PictureBoxRoot* root, PictureBox t)
     {
         GCHandle gch;
 
@@ -484,11 +484,11 @@ internal partial class Module
     }
 
     [SpecialName]
-    public static unsafe PictureBoxRoot* sbg(PictureBoxRoot* root, PictureBoxRoot* r)
+    public static unsafe PictureBoxRoot* AssignRoot(PictureBoxRoot* root, PictureBoxRoot* r)
     {
         GCHandle gch;
 
-        // This follows the same rule as sba; each copy is freed separately by sbh.
+        // This follows the same rule as AssignRoot; each copy is freed separately by FreeRoot.
         nint handleValue = new System.IntPtr(*(int*)r);
         GCHandle gch2 = (GCHandle)handleValue;
         gch = GCHandle.Alloc(gch2.Target);
@@ -498,7 +498,7 @@ internal partial class Module
         return root;
     }
 
-    public static unsafe void sbh(PictureBoxRoot* root)
+    public static unsafe void FreeRoot(PictureBoxRoot* root)
     {
         GCHandle gch;
 
@@ -509,7 +509,7 @@ internal partial class Module
     }
 
     [SpecialName]
-    public static unsafe ComboBoxRoot* sbi(ComboBoxRoot* root, ComboBox t)
+    public static unsafe ComboBoxRoot* AssignRoot(ComboBoxRoot* root, ComboBox t)
     {
         GCHandle gch;
 
@@ -522,11 +522,11 @@ internal partial class Module
     }
 
     [SpecialName]
-    public static unsafe ComboBoxRoot* sbi(ComboBoxRoot* root, ComboBoxRoot* r)
+    public static unsafe ComboBoxRoot* AssignRoot(ComboBoxRoot* root, ComboBoxRoot* r)
     {
         GCHandle gch;
 
-        // This follows the same rule as sba; each copy is freed separately by sbj.
+        // This follows the same rule as AssignRoot; each copy is freed separately by FreeRoot.
         nint handleValue = new System.IntPtr(*(int*)r);
         GCHandle gch2 = (GCHandle)handleValue;
         gch = GCHandle.Alloc(gch2.Target);
@@ -536,7 +536,7 @@ internal partial class Module
         return root;
     }
 
-    public static unsafe void sbj(ComboBoxRoot* root)
+    public static unsafe void FreeRoot(ComboBoxRoot* root)
     {
         GCHandle gch;
 
@@ -547,11 +547,11 @@ internal partial class Module
     }
 
     [SpecialName]
-    public static unsafe ParameterPanelRoot* sbk(ParameterPanelRoot* root, WmParameterPanel t)
+    public static unsafe ParameterPanelRoot* AssignRoot(ParameterPanelRoot* root, WmParameterPanel t)
     {
         GCHandle gch;
 
-        // ParameterPanelRoot has no copy overload here, and its handle is freed by sbl.
+        // ParameterPanelRoot has no copy overload here, and its handle is freed by FreeRoot.
         GCHandle gch2 = GCHandle.Alloc(t);
         gch = gch2;
         IntPtr handleValue = (nint)gch;
@@ -560,7 +560,7 @@ internal partial class Module
         return root;
     }
 
-    public static unsafe void sbl(ParameterPanelRoot* root)
+    public static unsafe void FreeRoot(ParameterPanelRoot* root)
     {
         GCHandle gch;
 
@@ -571,7 +571,7 @@ internal partial class Module
     }
 
     [SpecialName]
-    public static unsafe InitialDeconvolutionPanelRoot* sbn(InitialDeconvolutionPanelRoot* root, WmParameterPanelInitialDeconvolution t)
+    public static unsafe InitialDeconvolutionPanelRoot* AssignRoot(InitialDeconvolutionPanelRoot* root, WmParameterPanelInitialDeconvolution t)
     {
         GCHandle gch;
 
@@ -584,11 +584,11 @@ internal partial class Module
     }
 
     [SpecialName]
-    public static unsafe InitialDeconvolutionPanelRoot* sbn(InitialDeconvolutionPanelRoot* root, InitialDeconvolutionPanelRoot* r)
+    public static unsafe InitialDeconvolutionPanelRoot* AssignRoot(InitialDeconvolutionPanelRoot* root, InitialDeconvolutionPanelRoot* r)
     {
         GCHandle gch;
 
-        // This follows the same rule as sba; each copy is freed separately by sbo.
+        // This follows the same rule as AssignRoot; each copy is freed separately by FreeRoot.
         nint handleValue = new System.IntPtr(*(int*)r);
         GCHandle gch2 = (GCHandle)handleValue;
         gch = GCHandle.Alloc(gch2.Target);
@@ -598,7 +598,7 @@ internal partial class Module
         return root;
     }
 
-    public static unsafe void sbo(InitialDeconvolutionPanelRoot* root)
+    public static unsafe void FreeRoot(InitialDeconvolutionPanelRoot* root)
     {
         GCHandle gch;
 

@@ -251,7 +251,7 @@ internal partial class Module
 		if (controller->navigator == null)
 		{
 			WNavigatorController* navigator = (WNavigatorController*)@new((uint)sizeof(WNavigatorController));
-			sbg((PictureBoxRoot*)&navigator->pictureBoxRoot, sbc((ApplicationFormRoot*)&controller->formRoot).GetNavigatorPictureBox());
+			AssignRoot((PictureBoxRoot*)&navigator->pictureBoxRoot, GetApplicationForm((ApplicationFormRoot*)&controller->formRoot).GetNavigatorPictureBox());
 			navigator->navigator.rois = (XROIsModel*)@new((uint)sizeof(XROIsModel));
 			InitRoiMap(&navigator->navigator.rois->rois);
 			navigator->navigator.imageViews = (WImageViewCollectionController*)@new((uint)sizeof(WImageViewCollectionController));
@@ -272,7 +272,7 @@ internal partial class Module
 		int root;
 		GetPictureBoxRoot(navigator, (PictureBoxRoot*)&root);
 		PictureBox pictureBox = GetPictureBox((PictureBoxRoot*)&root);
-		sbh((PictureBoxRoot*)&root);
+		FreeRoot((PictureBoxRoot*)&root);
 		return pictureBox;
 	}
 
@@ -488,7 +488,7 @@ internal partial class Module
 		float* scaling = stackalloc float[2];
 		Point origin;
 		GetNavigatorScaling(navigator, scaling, &origin);
-		Point click = sbc((ApplicationFormRoot*)&mainInterface->formRoot).GetContextMenuInitialClickPoint();
+		Point click = GetApplicationForm((ApplicationFormRoot*)&mainInterface->formRoot).GetContextMenuInitialClickPoint();
 		AddRoiView(navigator, new PointF((click.X - origin.X) / scaling[0], (click.Y - origin.Y) / scaling[1]));
 	}
 

@@ -188,7 +188,7 @@ internal partial class Module
 		return exif->bValidSizeAndAperture != 0;
 	}
 
-	public static unsafe XUISpecificParameterModel* tjb(XApplicationController* controller)
+	public static unsafe XUISpecificParameterModel* GetUISpecificParameterModel(XApplicationController* controller)
 	{
 		return controller->uiSpecificParameterModel;
 	}
@@ -284,7 +284,7 @@ internal partial class Module
 	/// Sets the width in the output size unit; the height follows at the same aspect. Values that
 	/// are not positive are ignored.
 	/// </summary>
-	public static unsafe void zyl(XUISpecificParameterModel* model, float value)
+	public static unsafe void SetOutputWidth(XUISpecificParameterModel* model, float value)
 	{
 		float width, height, referenceWidth, referenceHeight;
 		GetOutputPixelSize(model, out width, out height);
@@ -296,7 +296,7 @@ internal partial class Module
 		}
 	}
 
-	public static unsafe void zyn(XUISpecificParameterModel* model, float value)
+	public static unsafe void SetOutputHeight(XUISpecificParameterModel* model, float value)
 	{
 		float width, height, referenceWidth, referenceHeight;
 		GetOutputPixelSize(model, out width, out height);
@@ -330,7 +330,7 @@ internal partial class Module
 	/// the pixels (the height follows at the same aspect); otherwise the pixels stay and the
 	/// resolution follows.
 	/// </summary>
-	public static unsafe void zyr(XUISpecificParameterModel* model, float value)
+	public static unsafe void SetDocumentOutputWidth(XUISpecificParameterModel* model, float value)
 	{
 		float width, height;
 		GetOutputPixelSize(model, out width, out height);
@@ -350,7 +350,7 @@ internal partial class Module
 		}
 	}
 
-	public static unsafe void zyt(XUISpecificParameterModel* model, float value)
+	public static unsafe void SetDocumentOutputHeight(XUISpecificParameterModel* model, float value)
 	{
 		float width, height;
 		GetOutputPixelSize(model, out width, out height);
@@ -382,7 +382,7 @@ internal partial class Module
 	/// Sets the resolution in the resolution unit. Resampling keeps the document size and changes
 	/// the pixels; otherwise the pixels stay and the document size follows.
 	/// </summary>
-	public static unsafe void zyw(XUISpecificParameterModel* model, float value)
+	public static unsafe void SetOutputResolution(XUISpecificParameterModel* model, float value)
 	{
 		float width, height;
 		float resolution = value / resolutionUnitsPerPixelsPerInch[model->outputResolutionUnit];
@@ -408,7 +408,7 @@ internal partial class Module
 	/// <summary>
 	/// The output size in whole pixels, as an int pair.
 	/// </summary>
-	public static unsafe void zzq(XUISpecificParameterModel* model, ca* result)
+	public static unsafe void GetRoundedOutputPixelSize(XUISpecificParameterModel* model, ca* result)
 	{
 		float width, height;
 		GetOutputPixelSize(model, out width, out height);
@@ -417,12 +417,12 @@ internal partial class Module
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static unsafe bool zyx(XUISpecificParameterModel* model)
+	public static unsafe bool GetResampleRatherThanAdjustResolution(XUISpecificParameterModel* model)
 	{
 		return model->resampleRatherThanAdjustResolution;
 	}
 
-	public static unsafe void zyy(XUISpecificParameterModel* model, [MarshalAs(UnmanagedType.U1)] bool resample)
+	public static unsafe void SetResampleRatherThanAdjustResolution(XUISpecificParameterModel* model, [MarshalAs(UnmanagedType.U1)] bool resample)
 	{
 		model->resampleRatherThanAdjustResolution = resample;
 	}
@@ -431,12 +431,12 @@ internal partial class Module
 	/// The unit setters ignore numbers outside their lists (a combo box with nothing selected
 	/// gives -1).
 	/// </summary>
-	public static unsafe int aaah(XUISpecificParameterModel* model)
+	public static unsafe int GetOutputSizeUnit(XUISpecificParameterModel* model)
 	{
 		return model->outputSizeUnit;
 	}
 
-	public static unsafe void aaai(XUISpecificParameterModel* model, int unit)
+	public static unsafe void SetOutputSizeUnit(XUISpecificParameterModel* model, int unit)
 	{
 		if (unit == 0 || unit == 1)
 		{
@@ -444,12 +444,12 @@ internal partial class Module
 		}
 	}
 
-	public static unsafe int aaaj(XUISpecificParameterModel* model)
+	public static unsafe int GetDocumentOutputSizeUnit(XUISpecificParameterModel* model)
 	{
 		return model->documentOutputSizeUnit;
 	}
 
-	public static unsafe void aaak(XUISpecificParameterModel* model, int unit)
+	public static unsafe void SetDocumentOutputSizeUnit(XUISpecificParameterModel* model, int unit)
 	{
 		if (unit >= 0 && unit < documentUnitsPerInch.Length)
 		{
@@ -457,12 +457,12 @@ internal partial class Module
 		}
 	}
 
-	public static unsafe int aaay(XUISpecificParameterModel* model)
+	public static unsafe int GetOutputResolutionUnit(XUISpecificParameterModel* model)
 	{
 		return model->outputResolutionUnit;
 	}
 
-	public static unsafe void aaaz(XUISpecificParameterModel* model, int unit)
+	public static unsafe void SetOutputResolutionUnit(XUISpecificParameterModel* model, int unit)
 	{
 		if (unit >= 0 && unit < resolutionUnitsPerPixelsPerInch.Length)
 		{
@@ -471,27 +471,27 @@ internal partial class Module
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static unsafe bool zzd(XUISpecificParameterModel* model)
+	public static unsafe bool GetCropModeIsPhotographerMode(XUISpecificParameterModel* model)
 	{
 		return model->cropModeIsPhotographerMode;
 	}
 
-	public static unsafe void zze(XUISpecificParameterModel* model, [MarshalAs(UnmanagedType.U1)] bool photographerMode)
+	public static unsafe void SetCropModeIsPhotographerMode(XUISpecificParameterModel* model, [MarshalAs(UnmanagedType.U1)] bool photographerMode)
 	{
 		model->cropModeIsPhotographerMode = photographerMode;
 	}
 
 	/// <summary>
-	/// Whether the user has chosen a font size (otherwise the screen decides, Module.MainInterface.cs sad).
+	/// Whether the user has chosen a font size (otherwise the screen decides, Module.MainInterface.cs ShouldUseSmallFonts).
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static unsafe bool aaac(XUISpecificParameterModel* model)
+	public static unsafe bool GetFontSizeChosen(XUISpecificParameterModel* model)
 	{
 		return model->fontSizeChosen;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static unsafe bool aaad(XUISpecificParameterModel* model)
+	public static unsafe bool GetUseSmallFonts(XUISpecificParameterModel* model)
 	{
 		return model->useSmallFonts;
 	}
@@ -710,15 +710,15 @@ internal partial class Module
 		{
 			switch (setting.Key)
 			{
-				case "OutputSizeUnit": aaai(model, (int)setting.Value); break;
-				case "DocumentOutputSizeUnit": aaak(model, (int)setting.Value); break;
-				case "OutputResolutionUnit": aaaz(model, (int)setting.Value); break;
-				case "ResampleRatherThanAdjustResolution": zyy(model, setting.Value != 0f); break;
-				case "OutputResolution": zyw(model, setting.Value); break;
-				case "OutputWidth": zyl(model, setting.Value); break;
-				case "OutputHeight": zyn(model, setting.Value); break;
-				case "DocumentOutputWidth": zyr(model, setting.Value); break;
-				case "DocumentOutputHeight": zyt(model, setting.Value); break;
+				case "OutputSizeUnit": SetOutputSizeUnit(model, (int)setting.Value); break;
+				case "DocumentOutputSizeUnit": SetDocumentOutputSizeUnit(model, (int)setting.Value); break;
+				case "OutputResolutionUnit": SetOutputResolutionUnit(model, (int)setting.Value); break;
+				case "ResampleRatherThanAdjustResolution": SetResampleRatherThanAdjustResolution(model, setting.Value != 0f); break;
+				case "OutputResolution": SetOutputResolution(model, setting.Value); break;
+				case "OutputWidth": SetOutputWidth(model, setting.Value); break;
+				case "OutputHeight": SetOutputHeight(model, setting.Value); break;
+				case "DocumentOutputWidth": SetDocumentOutputWidth(model, setting.Value); break;
+				case "DocumentOutputHeight": SetDocumentOutputHeight(model, setting.Value); break;
 			}
 		}
 		WmUISpecificParameterModelDataBindings.Instance.FireEventChangedForAll();

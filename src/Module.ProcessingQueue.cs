@@ -421,7 +421,7 @@ internal partial class Module
 	/// The queue window's controller joins the manager, which from now on tells the window of
 	/// every change of the queue.
 	/// </summary>
-	public static unsafe void ajoh(WProcessingListController* controller)
+	public static unsafe void AttachProcessingListController(WProcessingListController* controller)
 	{
 		XProcessingManager* manager = applicationController->processingManager;
 		lock (GetQueueLock(manager))
@@ -545,7 +545,7 @@ internal partial class Module
 	/// <summary>
 	/// Moves a waiting job below the one after it; the last stays where it is.
 	/// </summary>
-	public static unsafe void ajpj(WProcessingListController* controller, int job)
+	public static unsafe void MoveProcessingJobDown(WProcessingListController* controller, int job)
 	{
 		XProcessingManager* manager = applicationController->processingManager;
 		lock (GetQueueLock(manager))
@@ -665,25 +665,25 @@ internal partial class Module
 	/// <summary>
 	/// The queue window shows only the progress, or the queue as well.
 	/// </summary>
-	public static unsafe void ajpx(WProcessingListController* controller)
+	public static unsafe void ToggleShowOnlyProgress(WProcessingListController* controller)
 	{
 		controller->onlyShowingProgress = !controller->onlyShowingProgress;
 		GetQueueWindow(controller).ShowOnlyProgress(controller->onlyShowingProgress);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static unsafe bool ajpz(WProcessingListController* controller)
+	public static unsafe bool GetKeepOnTop(WProcessingListController* controller)
 	{
 		return controller->keepOnTop;
 	}
 
-	public static unsafe void ajqa(WProcessingListController* controller)
+	public static unsafe void ToggleKeepOnTop(WProcessingListController* controller)
 	{
 		controller->keepOnTop = !controller->keepOnTop;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static unsafe bool ajqb(WProcessingListController* controller, int job)
+	public static unsafe bool IsProcessingJobReady(WProcessingListController* controller, int job)
 	{
 		return GetJobStatus(applicationController->processingManager, job, false) == XProcessingStatus.kReadyForProcessing;
 	}
@@ -692,7 +692,7 @@ internal partial class Module
 	/// The job is the last in the queue (the one being processed when none waits).
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static unsafe bool ajqc(WProcessingListController* controller, int job)
+	public static unsafe bool IsLastInProcessingQueue(WProcessingListController* controller, int job)
 	{
 		XProcessingManager* manager = applicationController->processingManager;
 		lock (GetQueueLock(manager))
@@ -710,7 +710,7 @@ internal partial class Module
 	/// The job is the first of the waiting jobs.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static unsafe bool ajqd(WProcessingListController* controller, int job)
+	public static unsafe bool IsTopOfProcessingQueue(WProcessingListController* controller, int job)
 	{
 		XProcessingManager* manager = applicationController->processingManager;
 		lock (GetQueueLock(manager))
@@ -720,7 +720,7 @@ internal partial class Module
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static unsafe bool ajqe(WProcessingListController* controller, int job)
+	public static unsafe bool IsProcessingJobBeingProcessed(WProcessingListController* controller, int job)
 	{
 		return GetJobStatus(applicationController->processingManager, job, false) == XProcessingStatus.kBeingProcessed;
 	}

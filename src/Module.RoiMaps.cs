@@ -74,7 +74,7 @@ internal partial class Module
 
     public static unsafe ca* GetModelSize(XROIsModel* model, ca* result)
     {
-        zzq(tjb(thd()), result);
+        GetRoundedOutputPixelSize(GetUISpecificParameterModel(GetApplicationController()), result);
         return result;
     }
 
@@ -951,7 +951,7 @@ internal partial class Module
 
     public static unsafe PictureBoxRoot* GetPictureBoxRoot(SizeFixer.WNavigatorController* controller, PictureBoxRoot* result)
     {
-        sbg(result, (PictureBoxRoot*)((byte*)controller + 24));
+        AssignRoot(result, (PictureBoxRoot*)((byte*)controller + 24));
         return result;
     }
 

@@ -15,7 +15,7 @@ internal partial class WmParameterPanelSuperResolutionMessageHandlerWrapper
 	public unsafe WmParameterPanelSuperResolutionMessageHandlerWrapper(WmParameterPanelInitialDeconvolution panel)
 	{
 		handler = (WParameterPanelSuperResolutionMessageHandler*) Module.@new(kSizeOfHandler);
-		Module.sbn((InitialDeconvolutionPanelRoot*) handler, panel);
+		Module.AssignRoot((InitialDeconvolutionPanelRoot*) handler, panel);
 	}
 
 	/// <summary>
@@ -25,7 +25,7 @@ internal partial class WmParameterPanelSuperResolutionMessageHandlerWrapper
 	{
 		if (handler != null)
 		{
-			Module.sbo((InitialDeconvolutionPanelRoot*) handler);
+			Module.FreeRoot((InitialDeconvolutionPanelRoot*) handler);
 			Module.delete(handler);
 		}
 		handler = null;

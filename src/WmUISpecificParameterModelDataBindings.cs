@@ -76,7 +76,7 @@ internal partial class WmUISpecificParameterModelDataBindings
 	{
 		get
 		{
-			return FormatValue(Module.GetOutputWidth(Module.tjb(Module.thd())), OutputSizeUnitIsPixels());
+			return FormatValue(Module.GetOutputWidth(Module.GetUISpecificParameterModel(Module.GetApplicationController())), OutputSizeUnitIsPixels());
 		}
 		set
 		{
@@ -84,7 +84,7 @@ internal partial class WmUISpecificParameterModelDataBindings
 			// before the model is written, so no event fires.
 			if (!ReferenceEquals(value, OutputWidth))
 			{
-				Module.zyl(Module.tjb(Module.thd()), float.Parse(value));
+				Module.SetOutputWidth(Module.GetUISpecificParameterModel(Module.GetApplicationController()), float.Parse(value));
 				// Both the pixel and the document size bindings are refreshed, and only after the
 				// model holds the new value, so handlers read back the new value.
 				FirePixelAndDocumentChangedEvents();
@@ -106,7 +106,7 @@ internal partial class WmUISpecificParameterModelDataBindings
 	{
 		get
 		{
-			return FormatValue(Module.GetOutputHeight(Module.tjb(Module.thd())), OutputSizeUnitIsPixels());
+			return FormatValue(Module.GetOutputHeight(Module.GetUISpecificParameterModel(Module.GetApplicationController())), OutputSizeUnitIsPixels());
 		}
 		set
 		{
@@ -114,7 +114,7 @@ internal partial class WmUISpecificParameterModelDataBindings
 			{
 				// As with OutputWidth, a parse failure leaves both the model and the bindings
 				// untouched.
-				Module.zyn(Module.tjb(Module.thd()), float.Parse(value));
+				Module.SetOutputHeight(Module.GetUISpecificParameterModel(Module.GetApplicationController()), float.Parse(value));
 				FirePixelAndDocumentChangedEvents();
 			}
 		}
@@ -132,13 +132,13 @@ internal partial class WmUISpecificParameterModelDataBindings
 	{
 		get
 		{
-			return FormatValue(Module.GetDocumentOutputWidth(Module.tjb(Module.thd())), false);
+			return FormatValue(Module.GetDocumentOutputWidth(Module.GetUISpecificParameterModel(Module.GetApplicationController())), false);
 		}
 		set
 		{
 			if (!ReferenceEquals(value, DocumentOutputWidth))
 			{
-				Module.zyr(Module.tjb(Module.thd()), float.Parse(value));
+				Module.SetDocumentOutputWidth(Module.GetUISpecificParameterModel(Module.GetApplicationController()), float.Parse(value));
 				// The document size is always refreshed. The resample flag decides what is
 				// announced next: with it on, pixel width and height follow; with it off, the
 				// resolution event fires instead.
@@ -167,13 +167,13 @@ internal partial class WmUISpecificParameterModelDataBindings
 	{
 		get
 		{
-			return FormatValue(Module.GetDocumentOutputHeight(Module.tjb(Module.thd())), false);
+			return FormatValue(Module.GetDocumentOutputHeight(Module.GetUISpecificParameterModel(Module.GetApplicationController())), false);
 		}
 		set
 		{
 			if (!ReferenceEquals(value, DocumentOutputHeight))
 			{
-				Module.zyt(Module.tjb(Module.thd()), float.Parse(value));
+				Module.SetDocumentOutputHeight(Module.GetUISpecificParameterModel(Module.GetApplicationController()), float.Parse(value));
 				FireDocumentChangedEvents();
 				if (ResampleRatherThanAdjustResolution)
 				{
@@ -203,15 +203,15 @@ internal partial class WmUISpecificParameterModelDataBindings
 	{
 		get
 		{
-			return Module.zyx(Module.tjb(Module.thd()));
+			return Module.GetResampleRatherThanAdjustResolution(Module.GetUISpecificParameterModel(Module.GetApplicationController()));
 		}
 		set
 		{
-			XUISpecificParameterModel* model = Module.tjb(Module.thd());
+			XUISpecificParameterModel* model = Module.GetUISpecificParameterModel(Module.GetApplicationController());
 			// The model is written only when the flag actually differs from its current value.
 			if (value != ResampleRatherThanAdjustResolution)
 			{
-				Module.zyy(model, value);
+				Module.SetResampleRatherThanAdjustResolution(model, value);
 			}
 		}
 	}
@@ -220,13 +220,13 @@ internal partial class WmUISpecificParameterModelDataBindings
 	{
 		get
 		{
-			return FormatValue(Module.GetOutputResolution(Module.tjb(Module.thd())), false);
+			return FormatValue(Module.GetOutputResolution(Module.GetUISpecificParameterModel(Module.GetApplicationController())), false);
 		}
 		set
 		{
 			if (!ReferenceEquals(value, OutputResolution))
 			{
-				Module.zyw(Module.tjb(Module.thd()), float.Parse(value));
+				Module.SetOutputResolution(Module.GetUISpecificParameterModel(Module.GetApplicationController()), float.Parse(value));
 				OnOutputResolutionChanged();
 				// Resampling keeps the document size and changes the pixels; otherwise the pixels
 				// stay and the document size follows the new resolution.
@@ -249,7 +249,7 @@ internal partial class WmUISpecificParameterModelDataBindings
 	{
 		get
 		{
-			return Module.GetOutputMegaPixelSize(Module.tjb(Module.thd())).ToString("0.0") + " megapixels";
+			return Module.GetOutputMegaPixelSize(Module.GetUISpecificParameterModel(Module.GetApplicationController())).ToString("0.0") + " megapixels";
 		}
 	}
 
@@ -279,7 +279,7 @@ internal partial class WmUISpecificParameterModelDataBindings
 	{
 		get
 		{
-			return Module.aaah(Module.tjb(Module.thd()));
+			return Module.GetOutputSizeUnit(Module.GetUISpecificParameterModel(Module.GetApplicationController()));
 		}
 		set
 		{
@@ -287,7 +287,7 @@ internal partial class WmUISpecificParameterModelDataBindings
 			// displayed values are expressed in this unit.
 			if (value != OutputSizeUnit)
 			{
-				Module.aaai(Module.tjb(Module.thd()), value);
+				Module.SetOutputSizeUnit(Module.GetUISpecificParameterModel(Module.GetApplicationController()), value);
 				OnOutputSizeUnitChanged();
 			}
 		}
@@ -319,13 +319,13 @@ internal partial class WmUISpecificParameterModelDataBindings
 	{
 		get
 		{
-			return Module.aaaj(Module.tjb(Module.thd()));
+			return Module.GetDocumentOutputSizeUnit(Module.GetUISpecificParameterModel(Module.GetApplicationController()));
 		}
 		set
 		{
 			if (value != DocumentOutputSizeUnit)
 			{
-				Module.aaak(Module.tjb(Module.thd()), value);
+				Module.SetDocumentOutputSizeUnit(Module.GetUISpecificParameterModel(Module.GetApplicationController()), value);
 				OnDocumentOutputSizeUnitChanged();
 			}
 		}
@@ -349,13 +349,13 @@ internal partial class WmUISpecificParameterModelDataBindings
 	{
 		get
 		{
-			return Module.aaay(Module.tjb(Module.thd()));
+			return Module.GetOutputResolutionUnit(Module.GetUISpecificParameterModel(Module.GetApplicationController()));
 		}
 		set
 		{
 			if (value != OutputResolutionUnit)
 			{
-				Module.aaaz(Module.tjb(Module.thd()), value);
+				Module.SetOutputResolutionUnit(Module.GetUISpecificParameterModel(Module.GetApplicationController()), value);
 				OnOutputResolutionUnitChanged();
 			}
 		}
@@ -379,13 +379,13 @@ internal partial class WmUISpecificParameterModelDataBindings
 	{
 		get
 		{
-			return Module.zzd(Module.tjb(Module.thd()));
+			return Module.GetCropModeIsPhotographerMode(Module.GetUISpecificParameterModel(Module.GetApplicationController()));
 		}
 		set
 		{
 			if (value != CropModeIsPhotographerMode)
 			{
-				Module.zze(Module.tjb(Module.thd()), value);
+				Module.SetCropModeIsPhotographerMode(Module.GetUISpecificParameterModel(Module.GetApplicationController()), value);
 				OnCropModeIsPhotographerModeChanged();
 			}
 		}

@@ -33,7 +33,7 @@ namespace SizeFixer
 				{
 					Module.StopProcessingManagerAndServices(Module.GetApplicationController());
 				}
-				Module.sbb((ApplicationFormRoot*)&controller->formRoot);
+				Module.FreeRoot((ApplicationFormRoot*)&controller->formRoot);
 				Module.delete(controller);
 			}
 			controller = null;

@@ -83,7 +83,7 @@ namespace SizeFixer
             // The controller wraps this form and is handed to the native module before the lists
             // are filled, since every later query goes through it.
             myController = new WmProcessingControllerWrapper(this);
-            Module.ajoh(myController.Get());
+            Module.AttachProcessingListController(myController.Get());
             RepopulateLists();
             EnableOrDisableButtons();
             // These controls are hidden at start-up; the View menu instead hides the window
@@ -433,7 +433,7 @@ bool disposing )
             string filename = "";
             foreach(int identifier in Module.GetProcessingJobs(myController.Get()))
             {
-                if(Module.ajqe(myController.Get(), identifier))
+                if(Module.IsProcessingJobBeingProcessed(myController.Get(), identifier))
                     filename = Module.GetProcessingJobFilename(myController.Get(), identifier);
             }
             currentlyProcessingLabel.Text = filename;
@@ -449,9 +449,9 @@ bool disposing )
             foreach(int identifier in Module.GetProcessingJobs(myController.Get()))
             {
                 ListViewItem style = itemStyles[1];
-                if(Module.ajqe(myController.Get(), identifier))
+                if(Module.IsProcessingJobBeingProcessed(myController.Get(), identifier))
                     style = itemStyles[0];
-                else if(Module.ajqb(myController.Get(), identifier))
+                else if(Module.IsProcessingJobReady(myController.Get(), identifier))
                     style = itemStyles[2];
                 ListViewItem item = (ListViewItem) style.Clone();
                 item.Text = Module.GetProcessingJobFilename(myController.Get(), identifier);
@@ -608,7 +608,7 @@ bool disposing )
         }
         private unsafe void DecideWhetherOnTopOfEverything()
         {
-            if(Module.ajpz(myController.Get()))
+            if(Module.GetKeepOnTop(myController.Get()))
             {
                 // A form with an Owner stays tied to that owner's z-order, so the owner is
                 // detached and remembered before TopMost is set, then restored when on-top mode is
@@ -676,7 +676,7 @@ bool disposing )
             while(enumer.MoveNext())
             {
                 int identifier = GetIdentifierFrom(enumer.Current as ListViewItem);
-                ret = ret && Module.ajqb(myController.Get(), identifier);
+                ret = ret && Module.IsProcessingJobReady(myController.Get(), identifier);
                 // Stops at the first item that is not ready; an empty selection returns true.
                 if(!ret)
                     break;
@@ -687,22 +687,22 @@ bool disposing )
         [return: MarshalAs(UnmanagedType.U1)]
         private unsafe bool CurrentlySelectedItemIsTopOfProcessingQueue()
         {
-            return Module.ajqd(myController.Get(), GetIdentifierFromCurrentlySelectedSingleItem());
+            return Module.IsTopOfProcessingQueue(myController.Get(), GetIdentifierFromCurrentlySelectedSingleItem());
         }
         [return: MarshalAs(UnmanagedType.U1)]
         private unsafe bool CurrentlySelectedItemIsLastInProcessingQueue()
         {
-            return Module.ajqc(myController.Get(), GetIdentifierFromCurrentlySelectedSingleItem());
+            return Module.IsLastInProcessingQueue(myController.Get(), GetIdentifierFromCurrentlySelectedSingleItem());
         }
         [return: MarshalAs(UnmanagedType.U1)]
         private unsafe bool CurrentlySelectedItemIsReadyForProcessing()
         {
-            return Module.ajqb(myController.Get(), GetIdentifierFromCurrentlySelectedSingleItem());
+            return Module.IsProcessingJobReady(myController.Get(), GetIdentifierFromCurrentlySelectedSingleItem());
         }
         [return: MarshalAs(UnmanagedType.U1)]
         private unsafe bool CurrentlySelectedItemIsBeingProcessed()
         {
-            return Module.ajqe(myController.Get(), GetIdentifierFromCurrentlySelectedSingleItem());
+            return Module.IsProcessingJobBeingProcessed(myController.Get(), GetIdentifierFromCurrentlySelectedSingleItem());
         }
         private void progressCancelButton_Click(object sender, System.EventArgs e)
         {
@@ -721,7 +721,7 @@ bool disposing )
             // button is enabled only when exactly one item is selected.
             int identifier = GetIdentifierFrom(processingListView.SelectedItems[0]);
             ReleaseLockOnProcessingListView();
-            Module.ajpj(myController.Get(), identifier);
+            Module.MoveProcessingJobDown(myController.Get(), identifier);
         }
         private int GetIndexOfItemWithIdentifier(int identifier)
         {
@@ -748,11 +748,11 @@ bool disposing )
         }
         private unsafe void toggleShowOnlyProgressIndicator_Clicked(object sender, System.EventArgs e)
         {
-            Module.ajpx(myController.Get());
+            Module.ToggleShowOnlyProgress(myController.Get());
         }
         private unsafe void toggleKeepOnTopOfEverythingMenuItem_Clicked(object sender, System.EventArgs e)
         {
-            Module.ajqa(myController.Get());
+            Module.ToggleKeepOnTop(myController.Get());
             DecideWhetherOnTopOfEverything();
         }
         private void processingListView_SelectedIndexChanged(object sender, System.EventArgs e)

@@ -61,7 +61,7 @@ public unsafe class MainWindowTests
 		MenuItem settings = FormDriver.Field<MenuItem>(form, "settingsMenuTopLevel");
 		MenuItem toggle = FormDriver.Field<MenuItem>(form, "menuSettingsToggleFontSizeItem");
 		TabControl tabs = FormDriver.Field<TabControl>(form, "parametersTab");
-		bool small = Module.sad((WMainInterfaceController*)FormDriver.Field<WmMainInterfaceControllerWrapper>(form, "mainInterfaceControllerWrapper").Get());
+		bool small = Module.ShouldUseSmallFonts((WMainInterfaceController*)FormDriver.Field<WmMainInterfaceControllerWrapper>(form, "mainInterfaceControllerWrapper").Get());
 		float size = tabs.TabPages[2].Controls[0].Font.Size;
 		FormDriver.Click(form, "menuSettingsToggleFontSizeItem_Click");
 		FormDriver.Popup(settings);

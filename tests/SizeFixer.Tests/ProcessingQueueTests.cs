@@ -110,14 +110,14 @@ public unsafe class ProcessingQueueTests
 		string[] files = Enumerable.Range(0, 3).Select(i => Module.GetImageFilename(Module.GetBatchedImage(i))).ToArray();
 		int[] jobs = Module.GetProcessingJobs(queue);
 		Assert.Equal(files, Queued(queue));
-		Assert.True(Module.ajqd(queue, jobs[0]) && Module.ajqc(queue, jobs[2]));
+		Assert.True(Module.IsTopOfProcessingQueue(queue, jobs[0]) && Module.IsLastInProcessingQueue(queue, jobs[2]));
 		Assert.False(Module.MoveProcessingJobUp(queue, jobs[0]));
-		Module.ajpj(queue, jobs[2]);
+		Module.MoveProcessingJobDown(queue, jobs[2]);
 		Assert.Equal(files, Queued(queue));
 		Assert.True(Module.MoveProcessingJobUp(queue, jobs[2]));
-		Module.ajpj(queue, jobs[0]);
+		Module.MoveProcessingJobDown(queue, jobs[0]);
 		Assert.Equal(new[] { files[2], files[0], files[1] }, Queued(queue));
-		Assert.True(Module.ajqd(queue, jobs[2]) && Module.ajqc(queue, jobs[1]));
+		Assert.True(Module.IsTopOfProcessingQueue(queue, jobs[2]) && Module.IsLastInProcessingQueue(queue, jobs[1]));
 		WmProcessingListForm window = FormDriver.Field<WmProcessingListForm>(form, "myProcessingListForm");
 		MenuItem view = FormDriver.Field<MenuItem>(window, "menuItem2");
 		Assert.False(view.IsParent);
@@ -137,7 +137,7 @@ public unsafe class ProcessingQueueTests
 		WmUISpecificParameterModelDataBindings.Instance.OutputWidth = "4096";
 		FormDriver.Click(form, "menuProcessingProcessAllSeenImagesItem_Click");
 		Assert.Equal(new[] { (int)XProcessingStatus.kQueued, (int)XProcessingStatus.kNotQueued, (int)XProcessingStatus.kQueued }, new[] { Status(0), Status(1), Status(2) });
-		Assert.False(Module.ajqb(queue, Module.GetProcessingJobs(queue)[0]));
+		Assert.False(Module.IsProcessingJobReady(queue, Module.GetProcessingJobs(queue)[0]));
 		Module.CancelProcessingJob(queue, Module.GetProcessingJobs(queue)[1]);
 		Assert.Equal(XProcessingStatus.kNotQueued, (XProcessingStatus)Status(2));
 		// Like Processing > Process this image, the button saves nothing while the queue holds a job.
