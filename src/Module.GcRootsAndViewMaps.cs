@@ -8,37 +8,26 @@ internal partial class Module {
     /// Assigns into an existing handle, so the slot at a must already hold an allocated one;
     /// nothing is allocated or freed here. Returns a so calls can chain.
     /// </summary>
-    public static unsafe il* wvz(il* a,System.Drawing.Image t) {nint b;b=default(nint);b=new System.IntPtr(*(int*)a);System.Runtime.InteropServices.GCHandle c=(System.Runtime.InteropServices.GCHandle)b;c.Target=(object)t;
+    public static unsafe il* wvz(il* a,System.Drawing.Image t) {
+        System.Runtime.InteropServices.GCHandle c = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)a);
+        c.Target = t;
         return a;
     }
     public static unsafe void* akle(bwk* a) {
         return (void*)*(int*)((nint)a + 8);
     }
     public static unsafe il* akli(bwl* a,il* b) {
-        uint c = 0u;
         sso(b,(il*)((nint)a + 8));
-        c = 1u;
         return b;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     public static unsafe bool aklp(bwk* a) {
-        int b;
         // Tests only whether the word at offset 8 is non-zero, without resolving it as a handle.
-        if (*(int*)((nint)a + 8) == 0) {
-            b = 0;
-        }else {
-            b = 1;
-        }
-        return b != 0;
+        return *(int*)((nint)a + 8) != 0;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    public static unsafe bool aklr(bwl* a) {nint b;b=default(nint);b=new System.IntPtr(*(int*)((nint)a + 8));System.Runtime.InteropServices.GCHandle c=(System.Runtime.InteropServices.GCHandle)b;int d;
-        if (c.Target == null) {
-            d = 0;
-        }else {
-            d = 1;
-        }
-        return d != 0;
+    public static unsafe bool aklr(bwl* a) {
+        return ((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)((nint)a + 8))).Target != null;
     }
     public static unsafe void* aklx(boost.detail.bwm* a,type_info* __unnamed000) {
         return null;
@@ -55,13 +44,12 @@ internal partial class Module {
         // 2 are meaningful; the arithmetic is unsigned, so 3 gives 4294967295.
         return 2u - channel;
     }
-    public static unsafe void akmo(std.bwo* a) {nint b;b=default(nint);b=new System.IntPtr(*(int*)a);System.Runtime.InteropServices.GCHandle c=(System.Runtime.InteropServices.GCHandle)b;System.Runtime.InteropServices.GCHandle d=c;d.Free();
+    public static unsafe void akmo(std.bwo* a) {
+        ((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)a)).Free();
         *(int*)a = 0;
     }
     public static unsafe abi* akms(WImageOnBitmap* a,abi* b) {
-        uint c = 0u;
         wwa(b,(abi*)((nint)a + 28));
-        c = 1u;
         return b;
     }
     public static unsafe XColourModel* akmw(WImageOnBitmap* a) {
@@ -70,16 +58,20 @@ internal partial class Module {
         return akmy((WImageOnBitmap*)((nint)a - 4));
     }
     /// <summary>
-    /// Reads the same handle at offset 24 twice. Its target must be a WmImageInfoWrapper, or the
+    /// Reads the handle at offset 24. Its target must be a WmImageInfoWrapper, or the
     /// casts throw. Pixel format and image flags go to vyo together.
     /// </summary>
-    public static unsafe int akmx(WImageOnBitmap* a) {nint b;nint c;c=default(nint);c=new System.IntPtr(*(int*)((nint)a + 24));System.Runtime.InteropServices.GCHandle d;System.Runtime.InteropServices.GCHandle e=(System.Runtime.InteropServices.GCHandle)c;b=default(nint);b=new System.IntPtr(*(int*)((nint)a + 24));d=(System.Runtime.InteropServices.GCHandle)b;return vyo(((WmImageInfoWrapper)d.Target).initiatingPixelFormat,((WmImageInfoWrapper)e.Target).initiatingImageFlags);
+    public static unsafe int akmx(WImageOnBitmap* a) {
+        WmImageInfoWrapper info = (WmImageInfoWrapper)((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)((nint)a + 24))).Target;
+        return vyo(info.initiatingPixelFormat, info.initiatingImageFlags);
     }
     /// <summary>
     /// Uses the same slot and casts as akmx; the colour model depends on both the pixel format and
     /// the flags.
     /// </summary>
-    public static unsafe XColourModel* akmy(WImageOnBitmap* a) {nint b;nint c;c=default(nint);c=new System.IntPtr(*(int*)((nint)a + 24));System.Runtime.InteropServices.GCHandle d;System.Runtime.InteropServices.GCHandle e=(System.Runtime.InteropServices.GCHandle)c;b=default(nint);b=new System.IntPtr(*(int*)((nint)a + 24));d=(System.Runtime.InteropServices.GCHandle)b;return GetColourModelFromFormatAndFlags(((WmImageInfoWrapper)d.Target).initiatingPixelFormat,((WmImageInfoWrapper)e.Target).initiatingImageFlags);
+    public static unsafe XColourModel* akmy(WImageOnBitmap* a) {
+        WmImageInfoWrapper info = (WmImageInfoWrapper)((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)((nint)a + 24))).Target;
+        return GetColourModelFromFormatAndFlags(info.initiatingPixelFormat, info.initiatingImageFlags);
     }
     /// <summary>
     /// A zero count word at offset 4 marks an empty pointer, and only a non-zero one is passed to
@@ -95,19 +87,27 @@ internal partial class Module {
     /// The raster data keeps its WmImageInfoWrapper handle at offset 12, not at 24 as in
     /// WImageOnBitmap.
     /// </summary>
-    public static unsafe int akng(WImageOnBitmap.WRasterDataOnBitmap* a) {nint b;nint c;c=default(nint);c=new System.IntPtr(*(int*)((nint)a + 12));System.Runtime.InteropServices.GCHandle d;System.Runtime.InteropServices.GCHandle e=(System.Runtime.InteropServices.GCHandle)c;b=default(nint);b=new System.IntPtr(*(int*)((nint)a + 12));d=(System.Runtime.InteropServices.GCHandle)b;return vyo(((WmImageInfoWrapper)d.Target).initiatingPixelFormat,((WmImageInfoWrapper)e.Target).initiatingImageFlags);
+    public static unsafe int akng(WImageOnBitmap.WRasterDataOnBitmap* a) {
+        WmImageInfoWrapper info = (WmImageInfoWrapper)((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)((nint)a + 12))).Target;
+        return vyo(info.initiatingPixelFormat, info.initiatingImageFlags);
     }
-    public static unsafe XColourModel* aknh(WImageOnBitmap.WRasterDataOnBitmap* a) {nint b;nint c;c=default(nint);c=new System.IntPtr(*(int*)((nint)a + 12));System.Runtime.InteropServices.GCHandle d;System.Runtime.InteropServices.GCHandle e=(System.Runtime.InteropServices.GCHandle)c;b=default(nint);b=new System.IntPtr(*(int*)((nint)a + 12));d=(System.Runtime.InteropServices.GCHandle)b;return GetColourModelFromFormatAndFlags(((WmImageInfoWrapper)d.Target).initiatingPixelFormat,((WmImageInfoWrapper)e.Target).initiatingImageFlags);
+    public static unsafe XColourModel* aknh(WImageOnBitmap.WRasterDataOnBitmap* a) {
+        WmImageInfoWrapper info = (WmImageInfoWrapper)((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)((nint)a + 12))).Target;
+        return GetColourModelFromFormatAndFlags(info.initiatingPixelFormat, info.initiatingImageFlags);
     }
     /// <summary>
     /// Unlocks only while the BitmapData slot at offset 28 has a target, and clears that target
     /// afterwards, so a second call does nothing instead of unlocking the same bitmap twice. The
     /// bitmap comes from the handle at offset 16.
     /// </summary>
-    public static unsafe void aknk(WImageOnBitmap.WRasterDataOnBitmap* a) {nint b;nint c;nint d;nint e;e=default(nint);e=new System.IntPtr(*(int*)((nint)a + 28));System.Runtime.InteropServices.GCHandle f;System.Runtime.InteropServices.GCHandle g;System.Runtime.InteropServices.GCHandle h;System.Runtime.InteropServices.GCHandle i=(System.Runtime.InteropServices.GCHandle)e;if (i.Target!=null) {
+    public static unsafe void aknk(WImageOnBitmap.WRasterDataOnBitmap* a) {
+        System.Runtime.InteropServices.GCHandle data = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)((nint)a + 28));
+        if (data.Target != null) {
             // UnlockBits must run before the target is cleared, because it needs the BitmapData
             // the slot still holds.
-            d = default(nint);d=new System.IntPtr(*(int*)((nint)a + 28));h=(System.Runtime.InteropServices.GCHandle)d;c=default(nint);c=new System.IntPtr(*(int*)((nint)a + 16));g=(System.Runtime.InteropServices.GCHandle)c;((System.Drawing.Bitmap)g.Target).UnlockBits((System.Drawing.Imaging.BitmapData)h.Target);b=default(nint);b=new System.IntPtr(*(int*)((nint)a + 28));f=(System.Runtime.InteropServices.GCHandle)b;f.Target=(object)null;}
+            ((System.Drawing.Bitmap)((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)((nint)a + 16))).Target).UnlockBits((System.Drawing.Imaging.BitmapData)data.Target);
+            data.Target = null;
+        }
     }
     /// <summary>
     /// Constructs an empty pointer by setting both the object word and the count word to zero; the
@@ -126,8 +126,8 @@ internal partial class Module {
         }
     }
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe bwr* aknr(bwr* a,WmImageInfoWrapper t) {System.Runtime.InteropServices.GCHandle b;System.Runtime.InteropServices.GCHandle c=System.Runtime.InteropServices.GCHandle.Alloc((object)t);b=c;System.IntPtr d=(nint)b;
-        *(int*)a = d.ToInt32();
+    public static unsafe bwr* aknr(bwr* a,WmImageInfoWrapper t) {
+        *(int*)a = ((System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(t)).ToInt32();
         return a;
     }
     /// <summary>
@@ -135,49 +135,61 @@ internal partial class Module {
     /// free. Converting a zero slot back to a GCHandle throws, so the getters must not run after
     /// this.
     /// </summary>
-    public static unsafe void akns(bwr* a) {nint b;b=default(nint);b=new System.IntPtr(*(int*)a);System.Runtime.InteropServices.GCHandle c=(System.Runtime.InteropServices.GCHandle)b;System.Runtime.InteropServices.GCHandle d=c;d.Free();
+    public static unsafe void akns(bwr* a) {
+        ((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)a)).Free();
         *(int*)a = 0;
     }
-    public static unsafe WmImageInfoWrapper aknt(bwr* a) {nint b;b=default(nint);b=new System.IntPtr(*(int*)a);System.Runtime.InteropServices.GCHandle c=(System.Runtime.InteropServices.GCHandle)b;return (WmImageInfoWrapper)c.Target;
+    public static unsafe WmImageInfoWrapper aknt(bwr* a) {
+        return (WmImageInfoWrapper)((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)a)).Target;
     }
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe std.bwo* akmr(std.bwo* a) {System.Runtime.InteropServices.GCHandle b;System.Runtime.InteropServices.GCHandle c=System.Runtime.InteropServices.GCHandle.Alloc((object)null);b=c;System.IntPtr d=(nint)b;
-        *(int*)a = d.ToInt32();
+    public static unsafe std.bwo* akmr(std.bwo* a) {
+        *(int*)a = ((System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null)).ToInt32();
         return a;
     }
     /// <summary>
     /// Copy assignment. a keeps its own handle and only its target is set to r's bitmap, so the two
     /// slots share the Bitmap object but not the handle, and each still needs its own free.
     /// </summary>
-    public static unsafe abi* wwc(abi* a,abi* r) {nint b;System.Drawing.Bitmap c;nint d;d=default(nint);d=new System.IntPtr(*(int*)r);System.Runtime.InteropServices.GCHandle e;System.Runtime.InteropServices.GCHandle f=(System.Runtime.InteropServices.GCHandle)d;c=(System.Drawing.Bitmap)f.Target;b=default(nint);b=new System.IntPtr(*(int*)a);e=(System.Runtime.InteropServices.GCHandle)b;e.Target=(object)c;
+    public static unsafe abi* wwc(abi* a,abi* r) {
+        System.Runtime.InteropServices.GCHandle target = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)a);
+        target.Target = (System.Drawing.Bitmap)((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)r)).Target;
         return a;
     }
-    public static unsafe System.Drawing.Bitmap aknu(abi* a) {nint b;b=default(nint);b=new System.IntPtr(*(int*)a);System.Runtime.InteropServices.GCHandle c=(System.Runtime.InteropServices.GCHandle)b;return (System.Drawing.Bitmap)c.Target;
+    public static unsafe System.Drawing.Bitmap aknu(abi* a) {
+        return (System.Drawing.Bitmap)((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)a)).Target;
     }
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe bws* aknv(bws* a) {System.Runtime.InteropServices.GCHandle b;System.Runtime.InteropServices.GCHandle c=System.Runtime.InteropServices.GCHandle.Alloc((object)null);b=c;System.IntPtr d=(nint)b;
-        *(int*)a = d.ToInt32();
+    public static unsafe bws* aknv(bws* a) {
+        *(int*)a = ((System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null)).ToInt32();
         return a;
     }
-    public static unsafe void aknw(bws* a) {nint b;b=default(nint);b=new System.IntPtr(*(int*)a);System.Runtime.InteropServices.GCHandle c=(System.Runtime.InteropServices.GCHandle)b;System.Runtime.InteropServices.GCHandle d=c;d.Free();
+    public static unsafe void aknw(bws* a) {
+        ((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)a)).Free();
         *(int*)a = 0;
     }
-    public static unsafe bws* aknx(bws* a,System.Drawing.Imaging.BitmapData t) {nint b;b=default(nint);b=new System.IntPtr(*(int*)a);System.Runtime.InteropServices.GCHandle c=(System.Runtime.InteropServices.GCHandle)b;c.Target=(object)t;
+    public static unsafe bws* aknx(bws* a,System.Drawing.Imaging.BitmapData t) {
+        System.Runtime.InteropServices.GCHandle c = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)a);
+        c.Target = t;
         return a;
     }
-    public static unsafe System.Drawing.Imaging.BitmapData akny(bws* a) {nint b;b=default(nint);b=new System.IntPtr(*(int*)a);System.Runtime.InteropServices.GCHandle c=(System.Runtime.InteropServices.GCHandle)b;return (System.Drawing.Imaging.BitmapData)c.Target;
+    public static unsafe System.Drawing.Imaging.BitmapData akny(bws* a) {
+        return (System.Drawing.Imaging.BitmapData)((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)a)).Target;
     }
-    public static unsafe System.Drawing.Imaging.BitmapData aknz(bws* a) {nint b;b=default(nint);b=new System.IntPtr(*(int*)a);System.Runtime.InteropServices.GCHandle c=(System.Runtime.InteropServices.GCHandle)b;return (System.Drawing.Imaging.BitmapData)c.Target;
+    public static unsafe System.Drawing.Imaging.BitmapData aknz(bws* a) {
+        return (System.Drawing.Imaging.BitmapData)((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)a)).Target;
     }
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe bwq* akoa(bwq* a,System.Drawing.Graphics t) {System.Runtime.InteropServices.GCHandle b;System.Runtime.InteropServices.GCHandle c=System.Runtime.InteropServices.GCHandle.Alloc((object)t);b=c;System.IntPtr d=(nint)b;
-        *(int*)a = d.ToInt32();
+    public static unsafe bwq* akoa(bwq* a,System.Drawing.Graphics t) {
+        *(int*)a = ((System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(t)).ToInt32();
         return a;
     }
-    public static unsafe void akob(bwq* a) {nint b;b=default(nint);b=new System.IntPtr(*(int*)a);System.Runtime.InteropServices.GCHandle c=(System.Runtime.InteropServices.GCHandle)b;System.Runtime.InteropServices.GCHandle d=c;d.Free();
+    public static unsafe void akob(bwq* a) {
+        ((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)a)).Free();
         *(int*)a = 0;
     }
-    public static unsafe System.Drawing.Graphics akoc(bwq* a) {nint b;b=default(nint);b=new System.IntPtr(*(int*)a);System.Runtime.InteropServices.GCHandle c=(System.Runtime.InteropServices.GCHandle)b;return (System.Drawing.Graphics)c.Target;
+    public static unsafe System.Drawing.Graphics akoc(bwq* a) {
+        return (System.Drawing.Graphics)((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)a)).Target;
     }
     public static unsafe void akod(boost.bnn* a) {
         uint b = (uint)(*(int*)((nint)a + 4));
@@ -287,7 +299,8 @@ internal partial class Module {
         return (int)yfz(r);
     }
     public static unsafe void akqg(std.bwz* a) {
-        std.bwz* b = (std.bwz*)((nint)a + 4);nint c;c=default(nint);c=new System.IntPtr(*(int*)b);System.Runtime.InteropServices.GCHandle d=(System.Runtime.InteropServices.GCHandle)c;System.Runtime.InteropServices.GCHandle e=d;e.Free();
+        std.bwz* b = (std.bwz*)((nint)a + 4);
+        ((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)b)).Free();
         *(int*)b = 0;
     }
     /// <summary>
@@ -295,7 +308,8 @@ internal partial class Module {
     /// freed handle value.
     /// </summary>
     public static unsafe void akqh(std.bxa* a) {
-        std.bxa* b = (std.bxa*)((nint)a + 4);nint c;c=default(nint);c=new System.IntPtr(*(int*)b);System.Runtime.InteropServices.GCHandle d=(System.Runtime.InteropServices.GCHandle)c;System.Runtime.InteropServices.GCHandle e=d;e.Free();
+        std.bxa* b = (std.bxa*)((nint)a + 4);
+        ((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)b)).Free();
         *(int*)b = 0;
     }
     public static unsafe XImageViewParentPaneMessageHandler* akqr(boost.bww* a) {
@@ -312,7 +326,8 @@ internal partial class Module {
     public static unsafe uint akqw(std.bwy* a) {
         return (uint)(*(int*)((nint)a + 8));
     }
-    public static unsafe SizeFixer.WmSizeFixerApplicationForm akra(di* a) {nint b;b=default(nint);b=new System.IntPtr(*(int*)a);System.Runtime.InteropServices.GCHandle c=(System.Runtime.InteropServices.GCHandle)b;return (SizeFixer.WmSizeFixerApplicationForm)c.Target;
+    public static unsafe SizeFixer.WmSizeFixerApplicationForm akra(di* a) {
+        return (SizeFixer.WmSizeFixerApplicationForm)((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)a)).Target;
     }
     public static unsafe std.bxa* akrb(std.bwy.iterator* a) {
         // An iterator is just the node address. The value starts 12 bytes into the node with the
@@ -332,7 +347,8 @@ internal partial class Module {
         }
         return b != 0;
     }
-    public static unsafe SizeFixer.WmImageViewForm akrh(vw* a) {nint b;b=default(nint);b=new System.IntPtr(*(int*)a);System.Runtime.InteropServices.GCHandle c=(System.Runtime.InteropServices.GCHandle)b;return (SizeFixer.WmImageViewForm)c.Target;
+    public static unsafe SizeFixer.WmImageViewForm akrh(vw* a) {
+        return (SizeFixer.WmImageViewForm)((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)a)).Target;
     }
     [System.Runtime.CompilerServices.SpecialName]
     public static unsafe std.bxd* akri(std.bxd* a) {
@@ -357,14 +373,16 @@ internal partial class Module {
         *(int*)((nint)a + 12) = 0;
     }
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe bxc* akrm(bxc* a,System.Windows.Forms.Form t) {System.Runtime.InteropServices.GCHandle b;System.Runtime.InteropServices.GCHandle c=System.Runtime.InteropServices.GCHandle.Alloc((object)t);b=c;System.IntPtr d=(nint)b;
-        *(int*)a = d.ToInt32();
+    public static unsafe bxc* akrm(bxc* a,System.Windows.Forms.Form t) {
+        *(int*)a = ((System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(t)).ToInt32();
         return a;
     }
-    public static unsafe void akrn(bxc* a) {nint b;b=default(nint);b=new System.IntPtr(*(int*)a);System.Runtime.InteropServices.GCHandle c=(System.Runtime.InteropServices.GCHandle)b;System.Runtime.InteropServices.GCHandle d=c;d.Free();
+    public static unsafe void akrn(bxc* a) {
+        ((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)a)).Free();
         *(int*)a = 0;
     }
-    public static unsafe System.Windows.Forms.Form akro(bxc* a) {nint b;b=default(nint);b=new System.IntPtr(*(int*)a);System.Runtime.InteropServices.GCHandle c=(System.Runtime.InteropServices.GCHandle)b;return (System.Windows.Forms.Form)c.Target;
+    public static unsafe System.Windows.Forms.Form akro(bxc* a) {
+        return (System.Windows.Forms.Form)((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)a)).Target;
     }
     [System.Runtime.CompilerServices.SpecialName]
     public static unsafe std.bxe* akrp(std.bxe* a) {

@@ -122,138 +122,102 @@ internal partial class Module
         // target that is not a WmSizeFixerApplicationForm throws InvalidCastException. The handle
         // must therefore be set before any of these forwarders runs and freed only after the last
         // one.
-        nint handleValue = new System.IntPtr(*(int*)((nint)controller + 0x3c));
-        GCHandle gch = (GCHandle)handleValue;
-        WmSizeFixerApplicationForm form = (WmSizeFixerApplicationForm)gch.Target;
+        WmSizeFixerApplicationForm form = (WmSizeFixerApplicationForm)((GCHandle)new System.IntPtr(*(int*)((nint)controller + 0x3c))).Target;
         form.ShowOutputProcessListForm();
     }
 
     public static unsafe void ChangeEnableStateOfParameterTabPanels(WMainInterfaceController* controller, [MarshalAs(UnmanagedType.U1)] bool enabled)
     {
-        nint handleValue = new System.IntPtr(*(int*)((nint)controller + 0x3c));
-        GCHandle gch = (GCHandle)handleValue;
-        WmSizeFixerApplicationForm form = (WmSizeFixerApplicationForm)gch.Target;
+        WmSizeFixerApplicationForm form = (WmSizeFixerApplicationForm)((GCHandle)new System.IntPtr(*(int*)((nint)controller + 0x3c))).Target;
         form.ChangeEnableStateOfParameterTabPanels(enabled);
     }
 
     public static unsafe void ChangeVisibleStateOfParameterTabPanels(WMainInterfaceController* controller, [MarshalAs(UnmanagedType.U1)] bool visible)
     {
-        nint handleValue = new System.IntPtr(*(int*)((nint)controller + 0x3c));
-        GCHandle gch = (GCHandle)handleValue;
-        WmSizeFixerApplicationForm form = (WmSizeFixerApplicationForm)gch.Target;
+        WmSizeFixerApplicationForm form = (WmSizeFixerApplicationForm)((GCHandle)new System.IntPtr(*(int*)((nint)controller + 0x3c))).Target;
         form.ChangeVisibleStateOfParameterTabPanels(visible);
     }
 
     public static unsafe void ClearAllParameterTabPanels(WMainInterfaceController* controller)
     {
-        nint handleValue = new System.IntPtr(*(int*)((nint)controller + 0x3c));
-        GCHandle gch = (GCHandle)handleValue;
-        WmSizeFixerApplicationForm form = (WmSizeFixerApplicationForm)gch.Target;
+        WmSizeFixerApplicationForm form = (WmSizeFixerApplicationForm)((GCHandle)new System.IntPtr(*(int*)((nint)controller + 0x3c))).Target;
         form.ClearAllParameterTabPanels();
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     public static unsafe bool ParameterTabsAreAllEmpty(WMainInterfaceController* controller)
     {
-        nint handleValue = new System.IntPtr(*(int*)((nint)controller + 0x3c));
-        GCHandle gch = (GCHandle)handleValue;
-        WmSizeFixerApplicationForm form = (WmSizeFixerApplicationForm)gch.Target;
+        WmSizeFixerApplicationForm form = (WmSizeFixerApplicationForm)((GCHandle)new System.IntPtr(*(int*)((nint)controller + 0x3c))).Target;
         return form.ParameterTabsAreAllEmpty();
     }
 
     public static unsafe void ChangeParameterDisplayToShowSaveOptionsTab(WMainInterfaceController* controller)
     {
-        nint handleValue = new System.IntPtr(*(int*)((nint)controller + 0x3c));
-        GCHandle gch = (GCHandle)handleValue;
-        WmSizeFixerApplicationForm form = (WmSizeFixerApplicationForm)gch.Target;
+        WmSizeFixerApplicationForm form = (WmSizeFixerApplicationForm)((GCHandle)new System.IntPtr(*(int*)((nint)controller + 0x3c))).Target;
         form.ChangeParameterDisplayToShowSaveOptionsTab();
     }
 
     public static unsafe void SetRecentlyUsedDocuments(WMainInterfaceController* controller, std.StringVector* documents)
     {
-        nint handleValue = new System.IntPtr(*(int*)((nint)controller + 0x3c));
-        GCHandle gch = (GCHandle)handleValue;
-        WmSizeFixerApplicationForm form = (WmSizeFixerApplicationForm)gch.Target;
+        WmSizeFixerApplicationForm form = (WmSizeFixerApplicationForm)((GCHandle)new System.IntPtr(*(int*)((nint)controller + 0x3c))).Target;
         // The clear must come before the add, so that the list holds exactly the vector's entries
         // rather than those plus the previous ones.
         form.ClearCurrentRecentlyUsedDocuments();
-
-        nint handleValue2 = new System.IntPtr(*(int*)((nint)controller + 0x3c));
-        GCHandle gch2 = (GCHandle)handleValue2;
-        WmSizeFixerApplicationForm form2 = (WmSizeFixerApplicationForm)gch2.Target;
-        form2.AddVectorElementsAsRecentlyUsedDocuments(documents);
+        form.AddVectorElementsAsRecentlyUsedDocuments(documents);
     }
 
     public static unsafe void SetDefaultParameterSets(WMainInterfaceController* controller)
     {
-        nint handleValue = new System.IntPtr(*(int*)((nint)controller + 0x3c));
-        GCHandle gch = (GCHandle)handleValue;
-        WmSizeFixerApplicationForm form = (WmSizeFixerApplicationForm)gch.Target;
+        WmSizeFixerApplicationForm form = (WmSizeFixerApplicationForm)((GCHandle)new System.IntPtr(*(int*)((nint)controller + 0x3c))).Target;
         form.SetDefaultParameterSets();
     }
 
     public static unsafe void SetEnableStateOfControl(WMainInterfaceController* controller, int control, [MarshalAs(UnmanagedType.U1)] bool enabled)
     {
-        nint handleValue = new System.IntPtr(*(int*)((nint)controller + 0x3c));
-        GCHandle gch = (GCHandle)handleValue;
-        WmSizeFixerApplicationForm form = (WmSizeFixerApplicationForm)gch.Target;
+        WmSizeFixerApplicationForm form = (WmSizeFixerApplicationForm)((GCHandle)new System.IntPtr(*(int*)((nint)controller + 0x3c))).Target;
         form.SetEnableStateOfControl(control, enabled);
     }
 
     public static unsafe void SetVisibilityOfControl(WMainInterfaceController* controller, int control, [MarshalAs(UnmanagedType.U1)] bool visible)
     {
-        nint handleValue = new System.IntPtr(*(int*)((nint)controller + 0x3c));
-        GCHandle gch = (GCHandle)handleValue;
-        WmSizeFixerApplicationForm form = (WmSizeFixerApplicationForm)gch.Target;
+        WmSizeFixerApplicationForm form = (WmSizeFixerApplicationForm)((GCHandle)new System.IntPtr(*(int*)((nint)controller + 0x3c))).Target;
         form.SetVisibilityOfControl(control, visible);
     }
 
     public static unsafe void SetControlText(WMainInterfaceController* controller, int control, std.z* text)
     {
-        nint handleValue = new System.IntPtr(*(int*)((nint)controller + 0x3c));
-        GCHandle gch = (GCHandle)handleValue;
-        WmSizeFixerApplicationForm form = (WmSizeFixerApplicationForm)gch.Target;
+        WmSizeFixerApplicationForm form = (WmSizeFixerApplicationForm)((GCHandle)new System.IntPtr(*(int*)((nint)controller + 0x3c))).Target;
         form.SetControlText(control, text);
     }
 
     public static unsafe void SetEnableStateOfMenuItem(WMainInterfaceController* controller, int control, [MarshalAs(UnmanagedType.U1)] bool enabled)
     {
-        nint handleValue = new System.IntPtr(*(int*)((nint)controller + 0x3c));
-        GCHandle gch = (GCHandle)handleValue;
-        WmSizeFixerApplicationForm form = (WmSizeFixerApplicationForm)gch.Target;
+        WmSizeFixerApplicationForm form = (WmSizeFixerApplicationForm)((GCHandle)new System.IntPtr(*(int*)((nint)controller + 0x3c))).Target;
         form.SetEnableStateOfMenuItem(control, enabled);
     }
 
     public static unsafe void SetVisibilityOfMenuItem(WMainInterfaceController* controller, int control, [MarshalAs(UnmanagedType.U1)] bool visible)
     {
-        nint handleValue = new System.IntPtr(*(int*)((nint)controller + 0x3c));
-        GCHandle gch = (GCHandle)handleValue;
-        WmSizeFixerApplicationForm form = (WmSizeFixerApplicationForm)gch.Target;
+        WmSizeFixerApplicationForm form = (WmSizeFixerApplicationForm)((GCHandle)new System.IntPtr(*(int*)((nint)controller + 0x3c))).Target;
         form.SetVisibilityOfMenuItem(control, visible);
     }
 
     public static unsafe void SetMenuItemText(WMainInterfaceController* controller, int control, std.z* text)
     {
-        nint handleValue = new System.IntPtr(*(int*)((nint)controller + 0x3c));
-        GCHandle gch = (GCHandle)handleValue;
-        WmSizeFixerApplicationForm form = (WmSizeFixerApplicationForm)gch.Target;
+        WmSizeFixerApplicationForm form = (WmSizeFixerApplicationForm)((GCHandle)new System.IntPtr(*(int*)((nint)controller + 0x3c))).Target;
         form.SetMenuItemText(control, text);
     }
 
     public static unsafe void SetToolTipForControl(WMainInterfaceController* controller, int control, std.z* text)
     {
-        nint handleValue = new System.IntPtr(*(int*)((nint)controller + 0x3c));
-        GCHandle gch = (GCHandle)handleValue;
-        WmSizeFixerApplicationForm form = (WmSizeFixerApplicationForm)gch.Target;
+        WmSizeFixerApplicationForm form = (WmSizeFixerApplicationForm)((GCHandle)new System.IntPtr(*(int*)((nint)controller + 0x3c))).Target;
         form.SetToolTipForControl(control, text);
     }
 
     public static unsafe void SetMainWindowText(WMainInterfaceController* controller, std.z* s)
     {
-        nint handleValue = new System.IntPtr(*(int*)((nint)controller + 0x3c));
-        GCHandle gch = (GCHandle)handleValue;
         // This casts only to Control, so it works for whatever control the handle holds.
-        Control form = (Control)gch.Target;
+        Control form = (Control)((GCHandle)new System.IntPtr(*(int*)((nint)controller + 0x3c))).Target;
         form.Text = DotNetStringFromSTLString(s);
     }
 
@@ -279,9 +243,7 @@ internal partial class Module
     [return: MarshalAs(UnmanagedType.U1)]
     public static unsafe bool OutputProcessingListFormIsVisible(WMainInterfaceController* controller)
     {
-        nint handleValue = new System.IntPtr(*(int*)((nint)controller + 0x3c));
-        GCHandle gch = (GCHandle)handleValue;
-        WmSizeFixerApplicationForm form = (WmSizeFixerApplicationForm)gch.Target;
+        WmSizeFixerApplicationForm form = (WmSizeFixerApplicationForm)((GCHandle)new System.IntPtr(*(int*)((nint)controller + 0x3c))).Target;
         return form.OutputProcessingListFormIsVisible();
     }
 
@@ -289,9 +251,7 @@ internal partial class Module
     {
         Size navigatorSize;
 
-        nint handleValue = new System.IntPtr(*(int*)((nint)controller + 0x3c));
-        GCHandle gch = (GCHandle)handleValue;
-        WmSizeFixerApplicationForm form = (WmSizeFixerApplicationForm)gch.Target;
+        WmSizeFixerApplicationForm form = (WmSizeFixerApplicationForm)((GCHandle)new System.IntPtr(*(int*)((nint)controller + 0x3c))).Target;
         // result must be storage owned by the caller. It is filled from the navigator size and
         // returned, so the call can be used as an expression.
         navigatorSize = form.GetNavigatorSize();
@@ -378,30 +338,20 @@ internal partial class Module
     [SpecialName]
     public static unsafe ApplicationFormRoot* AssignRoot(ApplicationFormRoot* root, ApplicationFormRoot* r)
     {
-        GCHandle gch;
-
         // Copying a root allocates a second Normal handle to the same target rather than sharing
         // the source's handle. Each root must therefore be freed on its own, and freeing one
         // leaves the other usable. The new handle is stored in 4 bytes, and ToInt32 throws
         // OverflowException if its value does not fit.
-        nint handleValue = new System.IntPtr(*(int*)r);
-        GCHandle gch2 = (GCHandle)handleValue;
-        gch = GCHandle.Alloc(gch2.Target);
-        nint newHandleValue = (nint)gch;
-
-        *(int*)root = ((System.IntPtr)newHandleValue).ToInt32();
+        GCHandle source = (GCHandle)new System.IntPtr(*(int*)r);
+        *(int*)root = ((System.IntPtr)GCHandle.Alloc(source.Target)).ToInt32();
         return root;
     }
 
     public static unsafe void FreeRoot(ApplicationFormRoot* root)
     {
-        GCHandle gch;
-
         // This frees the handle and zeroes the slot. A second call on the zeroed slot throws, and
         // so does GetApplicationForm on it.
-        nint handleValue = new System.IntPtr(*(int*)root);
-        gch = (GCHandle)handleValue;
-        gch.Free();
+        ((GCHandle)new System.IntPtr(*(int*)root)).Free();
         *(int*)root = 0;
     }
 
@@ -410,201 +360,119 @@ internal partial class Module
     /// </summary>
     public static unsafe WmSizeFixerApplicationForm GetApplicationForm(ApplicationFormRoot* root)
     {
-        nint handleValue = new System.IntPtr(*(int*)root);
-        GCHandle gch = (GCHandle)handleValue;
-        return (WmSizeFixerApplicationForm)gch.Target;
+        return (WmSizeFixerApplicationForm)((GCHandle)new System.IntPtr(*(int*)root)).Target;
     }
 
     [SpecialName]
     public static unsafe ManagedRoot* AssignRoot(ManagedRoot* root, ManagedRoot* r)
     {
-        GCHandle gch;
-
-        nint handleValue = new System.IntPtr(*(int*)r);
         // Each copy holds its own handle to the same target, as in AssignRoot.
-        GCHandle gch2 = (GCHandle)handleValue;
-        gch = GCHandle.Alloc(gch2.Target);
-        nint newHandleValue = (nint)gch;
-
-        *(int*)root = ((System.IntPtr)newHandleValue).ToInt32();
+        GCHandle source = (GCHandle)new System.IntPtr(*(int*)r);
+        *(int*)root = ((System.IntPtr)GCHandle.Alloc(source.Target)).ToInt32();
         return root;
     }
 
     [SpecialName]
     public static unsafe OriginalImageInformationFormRoot* AssignRoot(OriginalImageInformationFormRoot* root, WmOriginalImageInformationForm t)
     {
-        GCHandle gch;
-
         // A Normal handle keeps t reachable until FreeRoot frees it. The object is not pinned, so only
         // the handle value may be kept, never an address of the object.
-        GCHandle gch2 = GCHandle.Alloc(t);
-        gch = gch2;
-        IntPtr handleValue = (nint)gch;
-
-        *(int*)root = ((System.IntPtr)handleValue).ToInt32();
+        *(int*)root = ((System.IntPtr)GCHandle.Alloc(t)).ToInt32();
         return root;
     }
 
     [SpecialName]
     public static unsafe OriginalImageInformationFormRoot* AssignRoot(OriginalImageInformationFormRoot* root, OriginalImageInformationFormRoot* r)
     {
-        GCHandle gch;
-
         // This follows the same rule as AssignRoot: a fresh handle per copy, freed separately by FreeRoot.
-        nint handleValue = new System.IntPtr(*(int*)r);
-        GCHandle gch2 = (GCHandle)handleValue;
-        gch = GCHandle.Alloc(gch2.Target);
-        nint newHandleValue = (nint)gch;
-
-        *(int*)root = ((System.IntPtr)newHandleValue).ToInt32();
+        GCHandle source = (GCHandle)new System.IntPtr(*(int*)r);
+        *(int*)root = ((System.IntPtr)GCHandle.Alloc(source.Target)).ToInt32();
         return root;
     }
 
     public static unsafe void FreeRoot(OriginalImageInformationFormRoot* root)
     {
-        GCHandle gch;
-
-        nint handleValue = new System.IntPtr(*(int*)root);
-        gch = (GCHandle)handleValue;
-        gch.Free();
+        ((GCHandle)new System.IntPtr(*(int*)root)).Free();
         *(int*)root = 0;
     }
 
     [SpecialName]
     public static unsafe PictureBoxRoot* AssignRoot(PictureBoxRoot* root, PictureBox t)
     {
-        GCHandle gch;
-
-        GCHandle gch2 = GCHandle.Alloc(t);
-        gch = gch2;
-        IntPtr handleValue = (nint)gch;
-
-        *(int*)root = ((System.IntPtr)handleValue).ToInt32();
+        *(int*)root = ((System.IntPtr)GCHandle.Alloc(t)).ToInt32();
         return root;
     }
 
     [SpecialName]
     public static unsafe PictureBoxRoot* AssignRoot(PictureBoxRoot* root, PictureBoxRoot* r)
     {
-        GCHandle gch;
-
         // This follows the same rule as AssignRoot; each copy is freed separately by FreeRoot.
-        nint handleValue = new System.IntPtr(*(int*)r);
-        GCHandle gch2 = (GCHandle)handleValue;
-        gch = GCHandle.Alloc(gch2.Target);
-        nint newHandleValue = (nint)gch;
-
-        *(int*)root = ((System.IntPtr)newHandleValue).ToInt32();
+        GCHandle source = (GCHandle)new System.IntPtr(*(int*)r);
+        *(int*)root = ((System.IntPtr)GCHandle.Alloc(source.Target)).ToInt32();
         return root;
     }
 
     public static unsafe void FreeRoot(PictureBoxRoot* root)
     {
-        GCHandle gch;
-
-        nint handleValue = new System.IntPtr(*(int*)root);
-        gch = (GCHandle)handleValue;
-        gch.Free();
+        ((GCHandle)new System.IntPtr(*(int*)root)).Free();
         *(int*)root = 0;
     }
 
     [SpecialName]
     public static unsafe ComboBoxRoot* AssignRoot(ComboBoxRoot* root, ComboBox t)
     {
-        GCHandle gch;
-
-        GCHandle gch2 = GCHandle.Alloc(t);
-        gch = gch2;
-        IntPtr handleValue = (nint)gch;
-
-        *(int*)root = ((System.IntPtr)handleValue).ToInt32();
+        *(int*)root = ((System.IntPtr)GCHandle.Alloc(t)).ToInt32();
         return root;
     }
 
     [SpecialName]
     public static unsafe ComboBoxRoot* AssignRoot(ComboBoxRoot* root, ComboBoxRoot* r)
     {
-        GCHandle gch;
-
         // This follows the same rule as AssignRoot; each copy is freed separately by FreeRoot.
-        nint handleValue = new System.IntPtr(*(int*)r);
-        GCHandle gch2 = (GCHandle)handleValue;
-        gch = GCHandle.Alloc(gch2.Target);
-        nint newHandleValue = (nint)gch;
-
-        *(int*)root = ((System.IntPtr)newHandleValue).ToInt32();
+        GCHandle source = (GCHandle)new System.IntPtr(*(int*)r);
+        *(int*)root = ((System.IntPtr)GCHandle.Alloc(source.Target)).ToInt32();
         return root;
     }
 
     public static unsafe void FreeRoot(ComboBoxRoot* root)
     {
-        GCHandle gch;
-
-        nint handleValue = new System.IntPtr(*(int*)root);
-        gch = (GCHandle)handleValue;
-        gch.Free();
+        ((GCHandle)new System.IntPtr(*(int*)root)).Free();
         *(int*)root = 0;
     }
 
     [SpecialName]
     public static unsafe ParameterPanelRoot* AssignRoot(ParameterPanelRoot* root, WmParameterPanel t)
     {
-        GCHandle gch;
-
         // ParameterPanelRoot has no copy overload here, and its handle is freed by FreeRoot.
-        GCHandle gch2 = GCHandle.Alloc(t);
-        gch = gch2;
-        IntPtr handleValue = (nint)gch;
-
-        *(int*)root = ((System.IntPtr)handleValue).ToInt32();
+        *(int*)root = ((System.IntPtr)GCHandle.Alloc(t)).ToInt32();
         return root;
     }
 
     public static unsafe void FreeRoot(ParameterPanelRoot* root)
     {
-        GCHandle gch;
-
-        nint handleValue = new System.IntPtr(*(int*)root);
-        gch = (GCHandle)handleValue;
-        gch.Free();
+        ((GCHandle)new System.IntPtr(*(int*)root)).Free();
         *(int*)root = 0;
     }
 
     [SpecialName]
     public static unsafe InitialDeconvolutionPanelRoot* AssignRoot(InitialDeconvolutionPanelRoot* root, WmParameterPanelInitialDeconvolution t)
     {
-        GCHandle gch;
-
-        GCHandle gch2 = GCHandle.Alloc(t);
-        gch = gch2;
-        IntPtr handleValue = (nint)gch;
-
-        *(int*)root = ((System.IntPtr)handleValue).ToInt32();
+        *(int*)root = ((System.IntPtr)GCHandle.Alloc(t)).ToInt32();
         return root;
     }
 
     [SpecialName]
     public static unsafe InitialDeconvolutionPanelRoot* AssignRoot(InitialDeconvolutionPanelRoot* root, InitialDeconvolutionPanelRoot* r)
     {
-        GCHandle gch;
-
         // This follows the same rule as AssignRoot; each copy is freed separately by FreeRoot.
-        nint handleValue = new System.IntPtr(*(int*)r);
-        GCHandle gch2 = (GCHandle)handleValue;
-        gch = GCHandle.Alloc(gch2.Target);
-        nint newHandleValue = (nint)gch;
-
-        *(int*)root = ((System.IntPtr)newHandleValue).ToInt32();
+        GCHandle source = (GCHandle)new System.IntPtr(*(int*)r);
+        *(int*)root = ((System.IntPtr)GCHandle.Alloc(source.Target)).ToInt32();
         return root;
     }
 
     public static unsafe void FreeRoot(InitialDeconvolutionPanelRoot* root)
     {
-        GCHandle gch;
-
-        nint handleValue = new System.IntPtr(*(int*)root);
-        gch = (GCHandle)handleValue;
-        gch.Free();
+        ((GCHandle)new System.IntPtr(*(int*)root)).Free();
         *(int*)root = 0;
     }
 

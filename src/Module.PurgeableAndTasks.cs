@@ -284,11 +284,8 @@ internal unsafe partial class Module
     /// </summary>
     public static void anje(cdy* self)
     {
-        nint handlePtr;
         WmObjectForMutex mutexObject = new WmObjectForMutex();
-        handlePtr = default(nint);
-        handlePtr = new System.IntPtr( *(int*)((byte*)self + 8) );
-        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)handlePtr;
+        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr( *(int*)((byte*)self + 8) );
         handle.Target = mutexObject;
     }
 
@@ -1066,10 +1063,7 @@ internal unsafe partial class Module
     [return: MarshalAs(UnmanagedType.U1)]
     public static bool anpl(WOriginalImageInformationController* self)
     {
-        nint handlePtr;
-        handlePtr = default(nint);
-        handlePtr = new System.IntPtr( *(int*)((byte*)self + 16) );
-        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)handlePtr;
+        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr( *(int*)((byte*)self + 16) );
         return ((System.Windows.Forms.Control)handle.Target).Visible;
     }
 
@@ -1080,110 +1074,77 @@ internal unsafe partial class Module
     public static void anpn(WOriginalImageInformationController* self,
                             std.z* s)
     {
-        nint handlePtr;
-        handlePtr = default(nint);
-        handlePtr = new System.IntPtr( *(int*)((byte*)self + 16) );
-        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)handlePtr;
+        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr( *(int*)((byte*)self + 16) );
         ((SizeFixer.WmOriginalImageInformationForm)handle.Target).SetFilenameText(DotNetStringFromSTLString(s));
     }
 
     public static void anpo(WOriginalImageInformationController* self,
                             std.z* s)
     {
-        nint handlePtr;
-        handlePtr = default(nint);
-        handlePtr = new System.IntPtr( *(int*)((byte*)self + 16) );
-        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)handlePtr;
+        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr( *(int*)((byte*)self + 16) );
         ((SizeFixer.WmOriginalImageInformationForm)handle.Target).SetCameraInformationText(DotNetStringFromSTLString(s));
     }
 
     public static void anpp(WOriginalImageInformationController* self,
                             std.z* a_sFnumber)
     {
-        nint handlePtr;
-        handlePtr = default(nint);
-        handlePtr = new System.IntPtr( *(int*)((byte*)self + 16) );
-        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)handlePtr;
+        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr( *(int*)((byte*)self + 16) );
         ((SizeFixer.WmOriginalImageInformationForm)handle.Target).SetCameraINformationFNumber(DotNetStringFromSTLString(a_sFnumber));
     }
 
     public static void anpq(WOriginalImageInformationController* self,
                             std.z* s)
     {
-        nint handlePtr;
-        handlePtr = default(nint);
-        handlePtr = new System.IntPtr( *(int*)((byte*)self + 16) );
-        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)handlePtr;
+        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr( *(int*)((byte*)self + 16) );
         ((SizeFixer.WmOriginalImageInformationForm)handle.Target).SetPixelWidthText(DotNetStringFromSTLString(s));
     }
 
     public static void anpr(WOriginalImageInformationController* self,
                             std.z* s)
     {
-        nint handlePtr;
-        handlePtr = default(nint);
-        handlePtr = new System.IntPtr( *(int*)((byte*)self + 16) );
-        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)handlePtr;
+        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr( *(int*)((byte*)self + 16) );
         ((SizeFixer.WmOriginalImageInformationForm)handle.Target).SetPixelHeightText(DotNetStringFromSTLString(s));
     }
 
     public static void anps(WOriginalImageInformationController* self,
                             std.z* s)
     {
-        nint handlePtr;
-        handlePtr = default(nint);
-        handlePtr = new System.IntPtr( *(int*)((byte*)self + 16) );
-        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)handlePtr;
+        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr( *(int*)((byte*)self + 16) );
         ((SizeFixer.WmOriginalImageInformationForm)handle.Target).SetInchesSizeText(DotNetStringFromSTLString(s));
     }
 
     public static void anpt(WOriginalImageInformationController* self,
                             std.z* s)
     {
-        nint handlePtr;
-        handlePtr = default(nint);
-        handlePtr = new System.IntPtr( *(int*)((byte*)self + 16) );
-        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)handlePtr;
+        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr( *(int*)((byte*)self + 16) );
         ((SizeFixer.WmOriginalImageInformationForm)handle.Target).SetCmSizeText(DotNetStringFromSTLString(s));
     }
 
     public static void anpu(WOriginalImageInformationController* self,
                             std.z* s)
     {
-        nint handlePtr;
-        handlePtr = default(nint);
-        handlePtr = new System.IntPtr( *(int*)((byte*)self + 16) );
-        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)handlePtr;
+        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr( *(int*)((byte*)self + 16) );
         ((SizeFixer.WmOriginalImageInformationForm)handle.Target).SetResolutionText(DotNetStringFromSTLString(s));
     }
 
     public static void anpv(WOriginalImageInformationController* self,
                             std.z* s)
     {
-        nint handlePtr;
-        handlePtr = default(nint);
-        handlePtr = new System.IntPtr( *(int*)((byte*)self + 16) );
-        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)handlePtr;
+        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr( *(int*)((byte*)self + 16) );
         ((SizeFixer.WmOriginalImageInformationForm)handle.Target).SetMegaPixelSizeText(DotNetStringFromSTLString(s));
     }
 
     public static void anpw(WOriginalImageInformationController* self,
                             std.z* s)
     {
-        nint handlePtr;
-        handlePtr = default(nint);
-        handlePtr = new System.IntPtr( *(int*)((byte*)self + 16) );
-        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)handlePtr;
+        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr( *(int*)((byte*)self + 16) );
         ((SizeFixer.WmOriginalImageInformationForm)handle.Target).SetColourSpaceText(DotNetStringFromSTLString(s));
     }
 
     public static void anpx(WOriginalImageInformationController* self,
                             std.z* s)
     {
-        nint handlePtr;
-        handlePtr = default(nint);
-        handlePtr = new System.IntPtr( *(int*)((byte*)self + 16) );
-        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)handlePtr;
+        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr( *(int*)((byte*)self + 16) );
         ((SizeFixer.WmOriginalImageInformationForm)handle.Target).SetICCProfileText(DotNetStringFromSTLString(s));
     }
 
@@ -1193,10 +1154,7 @@ internal unsafe partial class Module
     /// </summary>
     public static void anpy(WOriginalImageInformationController* self)
     {
-        nint handlePtr;
-        handlePtr = default(nint);
-        handlePtr = new System.IntPtr( *(int*)((byte*)self + 16) );
-        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)handlePtr;
+        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr( *(int*)((byte*)self + 16) );
         ((SizeFixer.WmOriginalImageInformationForm)handle.Target).ClearAllTextFields();
     }
 
@@ -1206,10 +1164,7 @@ internal unsafe partial class Module
     /// </summary>
     public static SizeFixer.WmOriginalImageInformationForm anpz(db* self)
     {
-        nint handlePtr;
-        handlePtr = default(nint);
-        handlePtr = new System.IntPtr( *(int*)(self) );
-        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)handlePtr;
+        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr( *(int*)(self) );
         return (SizeFixer.WmOriginalImageInformationForm)handle.Target;
     }
 

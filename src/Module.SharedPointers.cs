@@ -879,7 +879,7 @@ internal partial class Module
     GCHandle gcHandle = (GCHandle)handle;
     // Changing Target keeps the same handle value, so native code that already holds the word at
     // offset 8 sees the new object.
-    gcHandle.Target = (object)mutexObject;
+    gcHandle.Target = mutexObject;
   }
 
   /// <summary>
@@ -902,7 +902,7 @@ internal partial class Module
 
     handle = new IntPtr(*(int*)((nint)a + 8));
     GCHandle gcHandle = (GCHandle)handle;
-    gcHandle.Target = (object)mutexObject;
+    gcHandle.Target = mutexObject;
   }
 
   public static unsafe bb* tzf(pl* a, bb* b)
