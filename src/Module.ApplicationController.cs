@@ -67,7 +67,7 @@ internal partial class Module
 	public static unsafe WListControllerForComboBoxSupportBase* CreatePresetList(ComboBox comboBox, [MarshalAs(UnmanagedType.U1)] bool listsParameterPresets)
 	{
 		WListControllerForComboBoxSupportBase* list = (WListControllerForComboBoxSupportBase*)@new((uint)sizeof(WListControllerForComboBoxSupportBase));
-		AssignRoot((ComboBoxRoot*)&list->comboBoxRoot, comboBox);
+		GcRootConstruct((ComboBoxRoot*)&list->comboBoxRoot, comboBox);
 		list->listsParameterPresets = listsParameterPresets;
 		return list;
 	}
@@ -114,10 +114,10 @@ internal partial class Module
 		};
 		for (int page = 0; page < panels.Length; page++)
 		{
-			AssignRoot((ParameterPanelRoot*)&controller->panelRoots[page], panels[page]);
+			GcRootConstruct((ParameterPanelRoot*)&controller->panelRoots[page], panels[page]);
 			form.AddPanelToTabPage(panels[page], page);
 		}
-		AssignRoot((InitialDeconvolutionPanelRoot*)&controller->superResolutionPanelRoot, superResolutionPanel);
+		GcRootConstruct((InitialDeconvolutionPanelRoot*)&controller->superResolutionPanelRoot, superResolutionPanel);
 	}
 
 	public static unsafe void RemoveParameterPanels(WMainInterfaceController* controller)
@@ -125,9 +125,9 @@ internal partial class Module
 		ClearAllParameterTabPanels(controller);
 		for (int page = 0; page < 5; page++)
 		{
-			FreeRoot((ParameterPanelRoot*)&controller->panelRoots[page]);
+			GcRootDestroy((ParameterPanelRoot*)&controller->panelRoots[page]);
 		}
-		FreeRoot((InitialDeconvolutionPanelRoot*)&controller->superResolutionPanelRoot);
+		GcRootDestroy((InitialDeconvolutionPanelRoot*)&controller->superResolutionPanelRoot);
 	}
 
 	public static unsafe XMenuController* GetMenuController(XMainInterfaceController* controller)

@@ -13,7 +13,7 @@ internal partial class Module
 
 	public static unsafe Bitmap GetImageBitmap(XBatchedImageImplementation* image)
 	{
-		return aknu((abi*)&image->bitmapRoot);
+		return GcRootTarget((abi*)&image->bitmapRoot);
 	}
 
 	public static unsafe string GetImageFilename(XBatchedImageImplementation* image)

@@ -156,7 +156,7 @@ internal partial class Module
 	/// </summary>
 	public static unsafe void rxu(XOriginalImageInformationController* handler)
 	{
-		anpz((db*)&((WOriginalImageInformationController*)handler)->formRoot).SetThumbnailImage(null);
+		GcRootTarget((db*)&((WOriginalImageInformationController*)handler)->formRoot).SetThumbnailImage(null);
 	}
 
 	/// <summary>
@@ -169,10 +169,10 @@ internal partial class Module
 		XBatchedImageImplementation* image = GetCurrentImageOfController(GetApplicationController());
 		if (image == null)
 		{
-			anpy(window);
+			ClearAllTextFields(window);
 			return;
 		}
-		WmOriginalImageInformationForm form = anpz((db*)&window->formRoot);
+		WmOriginalImageInformationForm form = GcRootTarget((db*)&window->formRoot);
 		Size box = form.GetThumbnailMaxSize();
 		Size fitted = GetThumbnailSize(image, box);
 		Bitmap thumbnail = new Bitmap(box.Width, box.Height);
@@ -189,7 +189,7 @@ internal partial class Module
 	}
 
 	/// <summary>
-	/// Hands text to one of the window's setters (anpn..anpx) as a std::string, freed afterwards.
+	/// Hands text to one of the window's setters (SetFilenameText..SetICCProfileText) as a std::string, freed afterwards.
 	/// </summary>
 	private static unsafe void SetInformationText(XOriginalImageInformationController* self, delegate*<WOriginalImageInformationController*, std.z*, void> setter, string text)
 	{
@@ -226,52 +226,52 @@ internal partial class Module
 
 	public static unsafe void anql(XOriginalImageInformationController* self)
 	{
-		SetInformationText(self, &anpn, GetImageFilename(GetCurrentImage()));
+		SetInformationText(self, &SetFilenameText, GetImageFilename(GetCurrentImage()));
 	}
 
 	public static unsafe void anqm(XOriginalImageInformationController* self)
 	{
 		string camera = (GetEXIFText(exifMake) + " " + GetEXIFText(exifModel)).Trim();
-		SetInformationText(self, &anpo, "Camera: " + (camera.Length > 0 ? camera : "unknown"));
+		SetInformationText(self, &SetCameraInformationText, "Camera: " + (camera.Length > 0 ? camera : "unknown"));
 	}
 
 	public static unsafe void anqn(XOriginalImageInformationController* self)
 	{
 		float fNumber = GetEXIFRational(exifFNumber);
-		SetInformationText(self, &anpp, "f/# = " + (fNumber > 0f ? fNumber.ToString("0.#") : "unknown"));
+		SetInformationText(self, &SetCameraInformationFNumber, "f/# = " + (fNumber > 0f ? fNumber.ToString("0.#") : "unknown"));
 	}
 
 	public static unsafe void anqo(XOriginalImageInformationController* self)
 	{
-		SetInformationText(self, &anpq, GetCurrentImage()->width + " pixels");
+		SetInformationText(self, &SetPixelWidthText, GetCurrentImage()->width + " pixels");
 	}
 
 	public static unsafe void anqp(XOriginalImageInformationController* self)
 	{
-		SetInformationText(self, &anpr, GetCurrentImage()->height + " pixels");
+		SetInformationText(self, &SetPixelHeightText, GetCurrentImage()->height + " pixels");
 	}
 
 	public static unsafe void anqq(XOriginalImageInformationController* self)
 	{
 		SizeF inches = GetPrintSize(GetCurrentImage());
-		SetInformationText(self, &anps, string.Format("{0:0.##} X {1:0.##} inches", inches.Width, inches.Height));
+		SetInformationText(self, &SetInchesSizeText, string.Format("{0:0.##} X {1:0.##} inches", inches.Width, inches.Height));
 	}
 
 	public static unsafe void anqr(XOriginalImageInformationController* self)
 	{
 		SizeF inches = GetPrintSize(GetCurrentImage());
-		SetInformationText(self, &anpt, string.Format("{0:0.##} X {1:0.##} cm", inches.Width * 2.54f, inches.Height * 2.54f));
+		SetInformationText(self, &SetCmSizeText, string.Format("{0:0.##} X {1:0.##} cm", inches.Width * 2.54f, inches.Height * 2.54f));
 	}
 
 	public static unsafe void anqs(XOriginalImageInformationController* self)
 	{
-		SetInformationText(self, &anpu, string.Format("{0:0.#} pixels/inch", GetResolution(GetCurrentImage()).Width));
+		SetInformationText(self, &SetResolutionText, string.Format("{0:0.#} pixels/inch", GetResolution(GetCurrentImage()).Width));
 	}
 
 	public static unsafe void anqt(XOriginalImageInformationController* self)
 	{
 		XBatchedImageImplementation* image = GetCurrentImage();
-		SetInformationText(self, &anpv, string.Format("Image is {0:0.##} megapixels ({1:0.##} MB on disk)",
+		SetInformationText(self, &SetMegaPixelSizeText, string.Format("Image is {0:0.##} megapixels ({1:0.##} MB on disk)",
 			image->width * (double)image->height / 1000000d, new FileInfo(GetImageFilename(image)).Length / 1048576d));
 	}
 
@@ -286,7 +286,7 @@ internal partial class Module
 		string colourModel = (flags & (ImageFlags.ColorSpaceCmyk | ImageFlags.ColorSpaceYcck)) != 0 ? "CMYK" : (flags & ImageFlags.ColorSpaceGray) != 0 ? "Greyscale" : "RGB";
 		PropertyItem colourSpace = GetEXIFProperty(exifColourSpace);
 		int colourSpaceNumber = colourSpace != null ? (int)GetEXIFNumber(colourSpace.Value, 0, 2) : 0;
-		SetInformationText(self, &anpw, colourModel + " at " + Image.GetPixelFormatSize(bitmap.PixelFormat) + "bpp" +
+		SetInformationText(self, &SetColourSpaceText, colourModel + " at " + Image.GetPixelFormatSize(bitmap.PixelFormat) + "bpp" +
 			(colourSpaceNumber == 1 ? ", sRGB" : colourSpaceNumber == 0xFFFF ? ", uncalibrated" : ""));
 	}
 
@@ -294,7 +294,7 @@ internal partial class Module
 	{
 		PropertyItem profile = GetEXIFProperty(exifICCProfile);
 		byte[] bytes = profile != null ? profile.Value : currentImageICCProfile;
-		SetInformationText(self, &anpx, bytes != null ? "ICC profile: " + GetICCProfileDescription(bytes) : "No ICC profile");
+		SetInformationText(self, &SetICCProfileText, bytes != null ? "ICC profile: " + GetICCProfileDescription(bytes) : "No ICC profile");
 	}
 
 	/// <summary>

@@ -8,7 +8,7 @@ internal partial class Module {
     /// Assigns into an existing handle, so the slot at a must already hold an allocated one;
     /// nothing is allocated or freed here. Returns a so calls can chain.
     /// </summary>
-    public static unsafe il* wvz(il* a,System.Drawing.Image t) {
+    public static unsafe il* GcRootAssign(il* a,System.Drawing.Image t) {
         System.Runtime.InteropServices.GCHandle c = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)a);
         c.Target = t;
         return a;
@@ -44,7 +44,7 @@ internal partial class Module {
         // 2 are meaningful; the arithmetic is unsigned, so 3 gives 4294967295.
         return 2u - channel;
     }
-    public static unsafe void akmo(std.bwo* a) {
+    public static unsafe void GcRootDestroy(std.bwo* a) {
         ((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)a)).Free();
         *(int*)a = 0;
     }
@@ -126,24 +126,24 @@ internal partial class Module {
         }
     }
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe bwr* aknr(bwr* a,WmImageInfoWrapper t) {
+    public static unsafe bwr* GcRootConstruct(bwr* a,WmImageInfoWrapper t) {
         *(int*)a = ((System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(t)).ToInt32();
         return a;
     }
     /// <summary>
-    /// Frees the handle allocated by aknr and zeroes the slot. Each allocation needs exactly one
+    /// Frees the handle allocated by GcRootConstruct and zeroes the slot. Each allocation needs exactly one
     /// free. Converting a zero slot back to a GCHandle throws, so the getters must not run after
     /// this.
     /// </summary>
-    public static unsafe void akns(bwr* a) {
+    public static unsafe void GcRootDestroy(bwr* a) {
         ((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)a)).Free();
         *(int*)a = 0;
     }
-    public static unsafe WmImageInfoWrapper aknt(bwr* a) {
+    public static unsafe WmImageInfoWrapper GcRootTarget(bwr* a) {
         return (WmImageInfoWrapper)((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)a)).Target;
     }
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe std.bwo* akmr(std.bwo* a) {
+    public static unsafe std.bwo* GcRootConstruct(std.bwo* a) {
         *(int*)a = ((System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null)).ToInt32();
         return a;
     }
@@ -151,44 +151,41 @@ internal partial class Module {
     /// Copy assignment. a keeps its own handle and only its target is set to r's bitmap, so the two
     /// slots share the Bitmap object but not the handle, and each still needs its own free.
     /// </summary>
-    public static unsafe abi* wwc(abi* a,abi* r) {
+    public static unsafe abi* GcRootAssign(abi* a,abi* r) {
         System.Runtime.InteropServices.GCHandle target = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)a);
         target.Target = (System.Drawing.Bitmap)((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)r)).Target;
         return a;
     }
-    public static unsafe System.Drawing.Bitmap aknu(abi* a) {
+    public static unsafe System.Drawing.Bitmap GcRootTarget(abi* a) {
         return (System.Drawing.Bitmap)((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)a)).Target;
     }
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe bws* aknv(bws* a) {
+    public static unsafe bws* GcRootConstruct(bws* a) {
         *(int*)a = ((System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null)).ToInt32();
         return a;
     }
-    public static unsafe void aknw(bws* a) {
+    public static unsafe void GcRootDestroy(bws* a) {
         ((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)a)).Free();
         *(int*)a = 0;
     }
-    public static unsafe bws* aknx(bws* a,System.Drawing.Imaging.BitmapData t) {
+    public static unsafe bws* GcRootAssign(bws* a,System.Drawing.Imaging.BitmapData t) {
         System.Runtime.InteropServices.GCHandle c = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)a);
         c.Target = t;
         return a;
     }
-    public static unsafe System.Drawing.Imaging.BitmapData akny(bws* a) {
-        return (System.Drawing.Imaging.BitmapData)((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)a)).Target;
-    }
-    public static unsafe System.Drawing.Imaging.BitmapData aknz(bws* a) {
+    public static unsafe System.Drawing.Imaging.BitmapData GcRootTarget(bws* a) {
         return (System.Drawing.Imaging.BitmapData)((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)a)).Target;
     }
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe bwq* akoa(bwq* a,System.Drawing.Graphics t) {
+    public static unsafe bwq* GcRootConstruct(bwq* a,System.Drawing.Graphics t) {
         *(int*)a = ((System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(t)).ToInt32();
         return a;
     }
-    public static unsafe void akob(bwq* a) {
+    public static unsafe void GcRootDestroy(bwq* a) {
         ((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)a)).Free();
         *(int*)a = 0;
     }
-    public static unsafe System.Drawing.Graphics akoc(bwq* a) {
+    public static unsafe System.Drawing.Graphics GcRootTarget(bwq* a) {
         return (System.Drawing.Graphics)((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)a)).Target;
     }
     public static unsafe void akod(boost.bnn* a) {
@@ -326,7 +323,7 @@ internal partial class Module {
     public static unsafe uint akqw(std.bwy* a) {
         return (uint)(*(int*)((nint)a + 8));
     }
-    public static unsafe SizeFixer.WmSizeFixerApplicationForm akra(di* a) {
+    public static unsafe SizeFixer.WmSizeFixerApplicationForm GcRootTarget(di* a) {
         return (SizeFixer.WmSizeFixerApplicationForm)((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)a)).Target;
     }
     public static unsafe std.bxa* akrb(std.bwy.iterator* a) {
@@ -347,7 +344,7 @@ internal partial class Module {
         }
         return b != 0;
     }
-    public static unsafe SizeFixer.WmImageViewForm akrh(vw* a) {
+    public static unsafe SizeFixer.WmImageViewForm GcRootTarget(vw* a) {
         return (SizeFixer.WmImageViewForm)((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)a)).Target;
     }
     [System.Runtime.CompilerServices.SpecialName]
@@ -373,15 +370,15 @@ internal partial class Module {
         *(int*)((nint)a + 12) = 0;
     }
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe bxc* akrm(bxc* a,System.Windows.Forms.Form t) {
+    public static unsafe bxc* GcRootConstruct(bxc* a,System.Windows.Forms.Form t) {
         *(int*)a = ((System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(t)).ToInt32();
         return a;
     }
-    public static unsafe void akrn(bxc* a) {
+    public static unsafe void GcRootDestroy(bxc* a) {
         ((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)a)).Free();
         *(int*)a = 0;
     }
-    public static unsafe System.Windows.Forms.Form akro(bxc* a) {
+    public static unsafe System.Windows.Forms.Form GcRootTarget(bxc* a) {
         return (System.Windows.Forms.Form)((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)a)).Target;
     }
     [System.Runtime.CompilerServices.SpecialName]

@@ -336,7 +336,7 @@ internal partial class Module
     }
 
     [SpecialName]
-    public static unsafe ApplicationFormRoot* AssignRoot(ApplicationFormRoot* root, ApplicationFormRoot* r)
+    public static unsafe ApplicationFormRoot* GcRootConstruct(ApplicationFormRoot* root, ApplicationFormRoot* r)
     {
         // Copying a root allocates a second Normal handle to the same target rather than sharing
         // the source's handle. Each root must therefore be freed on its own, and freeing one
@@ -347,7 +347,7 @@ internal partial class Module
         return root;
     }
 
-    public static unsafe void FreeRoot(ApplicationFormRoot* root)
+    public static unsafe void GcRootDestroy(ApplicationFormRoot* root)
     {
         // This frees the handle and zeroes the slot. A second call on the zeroed slot throws, and
         // so does GetApplicationForm on it.
@@ -356,7 +356,7 @@ internal partial class Module
     }
 
     /// <summary>
-    /// This throws if the slot was already freed by FreeRoot.
+    /// This throws if the slot was already freed by GcRootDestroy.
     /// </summary>
     public static unsafe WmSizeFixerApplicationForm GetApplicationForm(ApplicationFormRoot* root)
     {
@@ -364,113 +364,113 @@ internal partial class Module
     }
 
     [SpecialName]
-    public static unsafe ManagedRoot* AssignRoot(ManagedRoot* root, ManagedRoot* r)
+    public static unsafe ManagedRoot* GcRootConstruct(ManagedRoot* root, ManagedRoot* r)
     {
-        // Each copy holds its own handle to the same target, as in AssignRoot.
+        // Each copy holds its own handle to the same target.
         GCHandle source = (GCHandle)new System.IntPtr(*(int*)r);
         *(int*)root = ((System.IntPtr)GCHandle.Alloc(source.Target)).ToInt32();
         return root;
     }
 
     [SpecialName]
-    public static unsafe OriginalImageInformationFormRoot* AssignRoot(OriginalImageInformationFormRoot* root, WmOriginalImageInformationForm t)
+    public static unsafe OriginalImageInformationFormRoot* GcRootConstruct(OriginalImageInformationFormRoot* root, WmOriginalImageInformationForm t)
     {
-        // A Normal handle keeps t reachable until FreeRoot frees it. The object is not pinned, so only
+        // A Normal handle keeps t reachable until GcRootDestroy frees it. The object is not pinned, so only
         // the handle value may be kept, never an address of the object.
         *(int*)root = ((System.IntPtr)GCHandle.Alloc(t)).ToInt32();
         return root;
     }
 
     [SpecialName]
-    public static unsafe OriginalImageInformationFormRoot* AssignRoot(OriginalImageInformationFormRoot* root, OriginalImageInformationFormRoot* r)
+    public static unsafe OriginalImageInformationFormRoot* GcRootConstruct(OriginalImageInformationFormRoot* root, OriginalImageInformationFormRoot* r)
     {
-        // This follows the same rule as AssignRoot: a fresh handle per copy, freed separately by FreeRoot.
+        // A fresh handle per copy, freed separately by GcRootDestroy.
         GCHandle source = (GCHandle)new System.IntPtr(*(int*)r);
         *(int*)root = ((System.IntPtr)GCHandle.Alloc(source.Target)).ToInt32();
         return root;
     }
 
-    public static unsafe void FreeRoot(OriginalImageInformationFormRoot* root)
+    public static unsafe void GcRootDestroy(OriginalImageInformationFormRoot* root)
     {
         ((GCHandle)new System.IntPtr(*(int*)root)).Free();
         *(int*)root = 0;
     }
 
     [SpecialName]
-    public static unsafe PictureBoxRoot* AssignRoot(PictureBoxRoot* root, PictureBox t)
+    public static unsafe PictureBoxRoot* GcRootConstruct(PictureBoxRoot* root, PictureBox t)
     {
         *(int*)root = ((System.IntPtr)GCHandle.Alloc(t)).ToInt32();
         return root;
     }
 
     [SpecialName]
-    public static unsafe PictureBoxRoot* AssignRoot(PictureBoxRoot* root, PictureBoxRoot* r)
+    public static unsafe PictureBoxRoot* GcRootConstruct(PictureBoxRoot* root, PictureBoxRoot* r)
     {
-        // This follows the same rule as AssignRoot; each copy is freed separately by FreeRoot.
+        // Each copy is freed separately by GcRootDestroy.
         GCHandle source = (GCHandle)new System.IntPtr(*(int*)r);
         *(int*)root = ((System.IntPtr)GCHandle.Alloc(source.Target)).ToInt32();
         return root;
     }
 
-    public static unsafe void FreeRoot(PictureBoxRoot* root)
+    public static unsafe void GcRootDestroy(PictureBoxRoot* root)
     {
         ((GCHandle)new System.IntPtr(*(int*)root)).Free();
         *(int*)root = 0;
     }
 
     [SpecialName]
-    public static unsafe ComboBoxRoot* AssignRoot(ComboBoxRoot* root, ComboBox t)
+    public static unsafe ComboBoxRoot* GcRootConstruct(ComboBoxRoot* root, ComboBox t)
     {
         *(int*)root = ((System.IntPtr)GCHandle.Alloc(t)).ToInt32();
         return root;
     }
 
     [SpecialName]
-    public static unsafe ComboBoxRoot* AssignRoot(ComboBoxRoot* root, ComboBoxRoot* r)
+    public static unsafe ComboBoxRoot* GcRootConstruct(ComboBoxRoot* root, ComboBoxRoot* r)
     {
-        // This follows the same rule as AssignRoot; each copy is freed separately by FreeRoot.
+        // Each copy is freed separately by GcRootDestroy.
         GCHandle source = (GCHandle)new System.IntPtr(*(int*)r);
         *(int*)root = ((System.IntPtr)GCHandle.Alloc(source.Target)).ToInt32();
         return root;
     }
 
-    public static unsafe void FreeRoot(ComboBoxRoot* root)
+    public static unsafe void GcRootDestroy(ComboBoxRoot* root)
     {
         ((GCHandle)new System.IntPtr(*(int*)root)).Free();
         *(int*)root = 0;
     }
 
     [SpecialName]
-    public static unsafe ParameterPanelRoot* AssignRoot(ParameterPanelRoot* root, WmParameterPanel t)
+    public static unsafe ParameterPanelRoot* GcRootConstruct(ParameterPanelRoot* root, WmParameterPanel t)
     {
-        // ParameterPanelRoot has no copy overload here, and its handle is freed by FreeRoot.
+        // ParameterPanelRoot has no copy overload here, and its handle is freed by GcRootDestroy.
         *(int*)root = ((System.IntPtr)GCHandle.Alloc(t)).ToInt32();
         return root;
     }
 
-    public static unsafe void FreeRoot(ParameterPanelRoot* root)
+    public static unsafe void GcRootDestroy(ParameterPanelRoot* root)
     {
         ((GCHandle)new System.IntPtr(*(int*)root)).Free();
         *(int*)root = 0;
     }
 
     [SpecialName]
-    public static unsafe InitialDeconvolutionPanelRoot* AssignRoot(InitialDeconvolutionPanelRoot* root, WmParameterPanelInitialDeconvolution t)
+    public static unsafe InitialDeconvolutionPanelRoot* GcRootConstruct(InitialDeconvolutionPanelRoot* root, WmParameterPanelInitialDeconvolution t)
     {
         *(int*)root = ((System.IntPtr)GCHandle.Alloc(t)).ToInt32();
         return root;
     }
 
     [SpecialName]
-    public static unsafe InitialDeconvolutionPanelRoot* AssignRoot(InitialDeconvolutionPanelRoot* root, InitialDeconvolutionPanelRoot* r)
+    public static unsafe InitialDeconvolutionPanelRoot* GcRootConstruct(InitialDeconvolutionPanelRoot* root, InitialDeconvolutionPanelRoot* r)
     {
-        // This follows the same rule as AssignRoot; each copy is freed separately by FreeRoot.
+        // Each copy is freed separately by GcRootDestroy.
         GCHandle source = (GCHandle)new System.IntPtr(*(int*)r);
         *(int*)root = ((System.IntPtr)GCHandle.Alloc(source.Target)).ToInt32();
         return root;
     }
 
-    public static unsafe void FreeRoot(InitialDeconvolutionPanelRoot* root)
+    public static unsafe void GcRootDestroy(InitialDeconvolutionPanelRoot* root)
     {
         ((GCHandle)new System.IntPtr(*(int*)root)).Free();
         *(int*)root = 0;

@@ -251,7 +251,7 @@ internal partial class Module
 		if (controller->navigator == null)
 		{
 			WNavigatorController* navigator = (WNavigatorController*)@new((uint)sizeof(WNavigatorController));
-			AssignRoot((PictureBoxRoot*)&navigator->pictureBoxRoot, GetApplicationForm((ApplicationFormRoot*)&controller->formRoot).GetNavigatorPictureBox());
+			GcRootConstruct((PictureBoxRoot*)&navigator->pictureBoxRoot, GetApplicationForm((ApplicationFormRoot*)&controller->formRoot).GetNavigatorPictureBox());
 			navigator->navigator.rois = (XROIsModel*)@new((uint)sizeof(XROIsModel));
 			InitRoiMap(&navigator->navigator.rois->rois);
 			navigator->navigator.imageViews = (WImageViewCollectionController*)@new((uint)sizeof(WImageViewCollectionController));
@@ -272,7 +272,7 @@ internal partial class Module
 		int root;
 		GetPictureBoxRoot(navigator, (PictureBoxRoot*)&root);
 		PictureBox pictureBox = GetPictureBox((PictureBoxRoot*)&root);
-		FreeRoot((PictureBoxRoot*)&root);
+		GcRootDestroy((PictureBoxRoot*)&root);
 		return pictureBox;
 	}
 
@@ -526,8 +526,8 @@ internal partial class Module
 		view->view.navigator = navigator;
 		view->view.roiId = roiId;
 		view->view.progress = (XProgressBar*)@new(12u);
-		akmr((std.bwo*)&view->resultRoot);
-		akmr((std.bwo*)&view->rawRoot);
+		GcRootConstruct((std.bwo*)&view->resultRoot);
+		GcRootConstruct((std.bwo*)&view->rawRoot);
 		WmImageViewForm form = WmImageViewForm.ManufactureImageViewForm((int*)view);
 		GetImageViews(navigator).Add(roiId, form);
 		form.MdiParent = GetMainForm();
@@ -548,7 +548,7 @@ internal partial class Module
 		{
 			return;
 		}
-		WmImageViewForm form = akrh((vw*)&view->formRoot);
+		WmImageViewForm form = GcRootTarget((vw*)&view->formRoot);
 		Size area = form.GetAreaOfWhichCurrentWindowSizeAllowsDisplay();
 		XROIsModel.XROI* roi = FindRoi(view->view.navigator->navigator.rois, view->view.roiId);
 		roi->width = area.Width;
@@ -582,11 +582,11 @@ internal partial class Module
 		{
 			rawRegion = source.Clone(bounds, PixelFormat.Format24bppRgb);
 		}
-		wvz((il*)raw, rawRegion);
+		GcRootAssign((il*)raw, rawRegion);
 		RectangleF area = new RectangleF(region.X - bounds.X, region.Y - bounds.Y, region.Width, region.Height);
 		Size size = new Size(roi->width, roi->height);
 		XParameterModel parameters = *applicationController->parameterModel;
-		WmImageViewForm form = akrh((vw*)&view->formRoot);
+		WmImageViewForm form = GcRootTarget((vw*)&view->formRoot);
 		int generation;
 		lock (previewState)
 		{
@@ -631,7 +631,7 @@ internal partial class Module
 			view->view.workers--;
 			if (!view->view.closed && preview != null)
 			{
-				wvz((il*)resultAddress, preview);
+				GcRootAssign((il*)resultAddress, preview);
 				form.RepaintThreadSafely();
 			}
 			if (!view->view.closed && view->view.workers == 0)
@@ -669,7 +669,7 @@ internal partial class Module
 		lock (previewState)
 		{
 			view->view.closed = true;
-			akrn((bxc*)&view->formRoot);
+			GcRootDestroy((bxc*)&view->formRoot);
 			if (view->view.workers == 0)
 			{
 				FreeImageWindowView(view);
@@ -679,8 +679,8 @@ internal partial class Module
 
 	private static unsafe void FreeImageWindowView(ImagesTemp.WImageWindowViewController* view)
 	{
-		akmo((std.bwo*)&view->resultRoot);
-		akmo((std.bwo*)&view->rawRoot);
+		GcRootDestroy((std.bwo*)&view->resultRoot);
+		GcRootDestroy((std.bwo*)&view->rawRoot);
 		delete(view->view.progress);
 		delete(view);
 	}
@@ -703,7 +703,7 @@ internal partial class Module
 	/// </summary>
 	public static unsafe void ShowImageWindowView(ImagesTemp.WImageWindowViewController* view, [MarshalAs(UnmanagedType.U1)] bool shown)
 	{
-		akrh((vw*)&view->formRoot).Visible = shown;
+		GcRootTarget((vw*)&view->formRoot).Visible = shown;
 		SetRoiFlag(FindRoi(view->view.navigator->navigator.rois, view->view.roiId), shown);
 		GetNavigatorPictureBox(view->view.navigator).Invalidate();
 	}

@@ -1061,7 +1061,7 @@ internal unsafe partial class Module
     /// created them.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    public static bool anpl(WOriginalImageInformationController* self)
+    public static bool IsOriginalImageInformationVisible(WOriginalImageInformationController* self)
     {
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr( *(int*)((byte*)self + 16) );
         return ((System.Windows.Forms.Control)handle.Target).Visible;
@@ -1071,77 +1071,77 @@ internal unsafe partial class Module
     /// Each setter converts the std string to a .NET string and passes it to the form; the form
     /// decides how it is shown.
     /// </summary>
-    public static void anpn(WOriginalImageInformationController* self,
+    public static void SetFilenameText(WOriginalImageInformationController* self,
                             std.z* s)
     {
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr( *(int*)((byte*)self + 16) );
         ((SizeFixer.WmOriginalImageInformationForm)handle.Target).SetFilenameText(DotNetStringFromSTLString(s));
     }
 
-    public static void anpo(WOriginalImageInformationController* self,
+    public static void SetCameraInformationText(WOriginalImageInformationController* self,
                             std.z* s)
     {
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr( *(int*)((byte*)self + 16) );
         ((SizeFixer.WmOriginalImageInformationForm)handle.Target).SetCameraInformationText(DotNetStringFromSTLString(s));
     }
 
-    public static void anpp(WOriginalImageInformationController* self,
+    public static void SetCameraInformationFNumber(WOriginalImageInformationController* self,
                             std.z* a_sFnumber)
     {
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr( *(int*)((byte*)self + 16) );
-        ((SizeFixer.WmOriginalImageInformationForm)handle.Target).SetCameraINformationFNumber(DotNetStringFromSTLString(a_sFnumber));
+        ((SizeFixer.WmOriginalImageInformationForm)handle.Target).SetCameraInformationFNumber(DotNetStringFromSTLString(a_sFnumber));
     }
 
-    public static void anpq(WOriginalImageInformationController* self,
+    public static void SetPixelWidthText(WOriginalImageInformationController* self,
                             std.z* s)
     {
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr( *(int*)((byte*)self + 16) );
         ((SizeFixer.WmOriginalImageInformationForm)handle.Target).SetPixelWidthText(DotNetStringFromSTLString(s));
     }
 
-    public static void anpr(WOriginalImageInformationController* self,
+    public static void SetPixelHeightText(WOriginalImageInformationController* self,
                             std.z* s)
     {
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr( *(int*)((byte*)self + 16) );
         ((SizeFixer.WmOriginalImageInformationForm)handle.Target).SetPixelHeightText(DotNetStringFromSTLString(s));
     }
 
-    public static void anps(WOriginalImageInformationController* self,
+    public static void SetInchesSizeText(WOriginalImageInformationController* self,
                             std.z* s)
     {
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr( *(int*)((byte*)self + 16) );
         ((SizeFixer.WmOriginalImageInformationForm)handle.Target).SetInchesSizeText(DotNetStringFromSTLString(s));
     }
 
-    public static void anpt(WOriginalImageInformationController* self,
+    public static void SetCmSizeText(WOriginalImageInformationController* self,
                             std.z* s)
     {
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr( *(int*)((byte*)self + 16) );
         ((SizeFixer.WmOriginalImageInformationForm)handle.Target).SetCmSizeText(DotNetStringFromSTLString(s));
     }
 
-    public static void anpu(WOriginalImageInformationController* self,
+    public static void SetResolutionText(WOriginalImageInformationController* self,
                             std.z* s)
     {
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr( *(int*)((byte*)self + 16) );
         ((SizeFixer.WmOriginalImageInformationForm)handle.Target).SetResolutionText(DotNetStringFromSTLString(s));
     }
 
-    public static void anpv(WOriginalImageInformationController* self,
+    public static void SetMegaPixelSizeText(WOriginalImageInformationController* self,
                             std.z* s)
     {
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr( *(int*)((byte*)self + 16) );
         ((SizeFixer.WmOriginalImageInformationForm)handle.Target).SetMegaPixelSizeText(DotNetStringFromSTLString(s));
     }
 
-    public static void anpw(WOriginalImageInformationController* self,
+    public static void SetColourSpaceText(WOriginalImageInformationController* self,
                             std.z* s)
     {
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr( *(int*)((byte*)self + 16) );
         ((SizeFixer.WmOriginalImageInformationForm)handle.Target).SetColourSpaceText(DotNetStringFromSTLString(s));
     }
 
-    public static void anpx(WOriginalImageInformationController* self,
+    public static void SetICCProfileText(WOriginalImageInformationController* self,
                             std.z* s)
     {
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr( *(int*)((byte*)self + 16) );
@@ -1152,7 +1152,7 @@ internal unsafe partial class Module
     /// Empties every field in one call, so stale details from an earlier image do not remain when
     /// fewer values are set afterwards.
     /// </summary>
-    public static void anpy(WOriginalImageInformationController* self)
+    public static void ClearAllTextFields(WOriginalImageInformationController* self)
     {
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr( *(int*)((byte*)self + 16) );
         ((SizeFixer.WmOriginalImageInformationForm)handle.Target).ClearAllTextFields();
@@ -1162,7 +1162,7 @@ internal unsafe partial class Module
     /// Reads the handle from offset 0 of db, unlike the controller methods, which read it from
     /// offset 16.
     /// </summary>
-    public static SizeFixer.WmOriginalImageInformationForm anpz(db* self)
+    public static SizeFixer.WmOriginalImageInformationForm GcRootTarget(db* self)
     {
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr( *(int*)(self) );
         return (SizeFixer.WmOriginalImageInformationForm)handle.Target;

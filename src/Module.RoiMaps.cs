@@ -951,7 +951,7 @@ internal partial class Module
 
     public static unsafe PictureBoxRoot* GetPictureBoxRoot(SizeFixer.WNavigatorController* controller, PictureBoxRoot* result)
     {
-        AssignRoot(result, (PictureBoxRoot*)((byte*)controller + 24));
+        GcRootConstruct(result, (PictureBoxRoot*)((byte*)controller + 24));
         return result;
     }
 

@@ -68,7 +68,7 @@ public unsafe struct WMainInterfaceController
 public unsafe struct WMainInterfaceMessageHandler { }
 /// <summary>
 /// The original image information window's controller: the X part from offset 0, and the form's
-/// GCHandle at +16 (Module.PurgeableAndTasks.cs anpl..anpy).
+/// GCHandle at +16 (the forwarders in Module.PurgeableAndTasks.cs).
 /// </summary>
 [StructLayout(LayoutKind.Explicit, Size = 20)]
 public unsafe struct WOriginalImageInformationController

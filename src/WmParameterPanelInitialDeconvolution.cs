@@ -15,7 +15,7 @@ internal partial class WmParameterPanelSuperResolutionMessageHandlerWrapper
 	public unsafe WmParameterPanelSuperResolutionMessageHandlerWrapper(WmParameterPanelInitialDeconvolution panel)
 	{
 		handler = (WParameterPanelSuperResolutionMessageHandler*) Module.@new(kSizeOfHandler);
-		Module.AssignRoot((InitialDeconvolutionPanelRoot*) handler, panel);
+		Module.GcRootConstruct((InitialDeconvolutionPanelRoot*) handler, panel);
 	}
 
 	/// <summary>
@@ -25,7 +25,7 @@ internal partial class WmParameterPanelSuperResolutionMessageHandlerWrapper
 	{
 		if (handler != null)
 		{
-			Module.FreeRoot((InitialDeconvolutionPanelRoot*) handler);
+			Module.GcRootDestroy((InitialDeconvolutionPanelRoot*) handler);
 			Module.delete(handler);
 		}
 		handler = null;

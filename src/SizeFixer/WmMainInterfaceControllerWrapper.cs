@@ -33,7 +33,7 @@ namespace SizeFixer
 				{
 					Module.StopProcessingManagerAndServices(Module.GetApplicationController());
 				}
-				Module.FreeRoot((ApplicationFormRoot*)&controller->formRoot);
+				Module.GcRootDestroy((ApplicationFormRoot*)&controller->formRoot);
 				Module.delete(controller);
 			}
 			controller = null;

@@ -10,7 +10,7 @@ namespace SizeFixer
 		public unsafe WmOriginalImageInformationControllerWrapper(WmOriginalImageInformationForm form)
 		{
 			originalInfoController = (WOriginalImageInformationController*)Module.@new((uint)sizeof(WOriginalImageInformationController));
-			Module.AssignRoot((OriginalImageInformationFormRoot*)((byte*)originalInfoController + 16), form);
+			Module.GcRootConstruct((OriginalImageInformationFormRoot*)((byte*)originalInfoController + 16), form);
 		}
 
 		protected unsafe void Dispose(bool disposing)
@@ -18,7 +18,7 @@ namespace SizeFixer
 			if (originalInfoController != null)
 			{
 				Module.anqi((XOriginalImageInformationController*)originalInfoController);
-				Module.FreeRoot((OriginalImageInformationFormRoot*)((byte*)originalInfoController + 16));
+				Module.GcRootDestroy((OriginalImageInformationFormRoot*)((byte*)originalInfoController + 16));
 				Module.delete(originalInfoController);
 			}
 			originalInfoController = null;

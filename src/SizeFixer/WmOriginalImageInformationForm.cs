@@ -311,7 +311,7 @@ namespace SizeFixer
         /// Replaces the whole label text, including the designer's "f/# = " prefix, so callers must
         /// supply any prefix themselves.
         /// </summary>
-        public void SetCameraINformationFNumber(string a_sFnumber)
+        public void SetCameraInformationFNumber(string a_sFnumber)
         {
             fnuberInformationLabel.Text = a_sFnumber;
         }
@@ -361,7 +361,7 @@ namespace SizeFixer
 			SetThumbnailImage(null);
 			SetFilenameText("No image active");
 			SetCameraInformationText("");
-			SetCameraINformationFNumber("");
+			SetCameraInformationFNumber("");
 			SetPixelWidthText("");
 			SetPixelHeightText("");
 			SetInchesSizeText("");
