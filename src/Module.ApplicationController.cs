@@ -57,7 +57,7 @@ internal partial class Module
 		applicationController->menuController->mainInterfaceController = controller;
 		AddParameterPanels(controller, ShouldUseSmallFonts(controller));
 		SetEnableStateOfControl(controller, (int)XMainInterfaceControl.kProcessAndSaveButton, false);
-		WmSizeFixerApplicationForm form = GetApplicationForm((ApplicationFormRoot*)&controller->formRoot);
+		WmSizeFixerApplicationForm form = GcRootTarget((ApplicationFormRoot*)&controller->formRoot);
 		controller->parameterPresets = (XParameterPresetListController*)CreatePresetList(form.GetParameterPresetComboBox(), true);
 		ryx(controller->parameterPresets);
 		controller->outputSizePresets = (XOutputSizePresetListController*)CreatePresetList(form.GetOutputSizePresetComboBox(), false);
@@ -105,7 +105,7 @@ internal partial class Module
 	/// </summary>
 	public static unsafe void AddParameterPanels(WMainInterfaceController* controller, [MarshalAs(UnmanagedType.U1)] bool useSmallFonts)
 	{
-		WmSizeFixerApplicationForm form = GetApplicationForm((ApplicationFormRoot*)&controller->formRoot);
+		WmSizeFixerApplicationForm form = GcRootTarget((ApplicationFormRoot*)&controller->formRoot);
 		WmParameterPanelInitialDeconvolution superResolutionPanel = new WmParameterPanelInitialDeconvolution(useSmallFonts);
 		WmParameterPanel[] panels = new WmParameterPanel[]
 		{

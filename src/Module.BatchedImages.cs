@@ -13,7 +13,7 @@ internal partial class Module
 
 	public static unsafe Bitmap GetImageBitmap(XBatchedImageImplementation* image)
 	{
-		return GcRootTarget((abi*)&image->bitmapRoot);
+		return GcRootTarget((BitmapRoot*)&image->bitmapRoot);
 	}
 
 	public static unsafe string GetImageFilename(XBatchedImageImplementation* image)
@@ -45,7 +45,7 @@ internal partial class Module
 
 	private static unsafe WmSizeFixerApplicationForm GetMainForm()
 	{
-		return GetApplicationForm((ApplicationFormRoot*)&((WMainInterfaceController*)applicationController->mainInterfaceController)->formRoot);
+		return GcRootTarget((ApplicationFormRoot*)&((WMainInterfaceController*)applicationController->mainInterfaceController)->formRoot);
 	}
 
 	public static unsafe void FileOpen(XMenuController* menu)

@@ -156,7 +156,7 @@ internal partial class Module
 	/// </summary>
 	public static unsafe void rxu(XOriginalImageInformationController* handler)
 	{
-		GcRootTarget((db*)&((WOriginalImageInformationController*)handler)->formRoot).SetThumbnailImage(null);
+		GcRootTarget((OriginalImageInformationFormRoot*)&((WOriginalImageInformationController*)handler)->formRoot).SetThumbnailImage(null);
 	}
 
 	/// <summary>
@@ -172,7 +172,7 @@ internal partial class Module
 			ClearAllTextFields(window);
 			return;
 		}
-		WmOriginalImageInformationForm form = GcRootTarget((db*)&window->formRoot);
+		WmOriginalImageInformationForm form = GcRootTarget((OriginalImageInformationFormRoot*)&window->formRoot);
 		Size box = form.GetThumbnailMaxSize();
 		Size fitted = GetThumbnailSize(image, box);
 		Bitmap thumbnail = new Bitmap(box.Width, box.Height);

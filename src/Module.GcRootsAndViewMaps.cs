@@ -8,7 +8,7 @@ internal partial class Module {
     /// Assigns into an existing handle, so the slot at a must already hold an allocated one;
     /// nothing is allocated or freed here. Returns a so calls can chain.
     /// </summary>
-    public static unsafe il* GcRootAssign(il* a,System.Drawing.Image t) {
+    public static unsafe ImageRoot* GcRootAssign(ImageRoot* a,System.Drawing.Image t) {
         System.Runtime.InteropServices.GCHandle c = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)a);
         c.Target = t;
         return a;
@@ -16,8 +16,8 @@ internal partial class Module {
     public static unsafe void* akle(bwk* a) {
         return (void*)*(int*)((nint)a + 8);
     }
-    public static unsafe il* akli(bwl* a,il* b) {
-        sso(b,(il*)((nint)a + 8));
+    public static unsafe ImageRoot* akli(bwl* a,ImageRoot* b) {
+        sso(b,(ImageRoot*)((nint)a + 8));
         return b;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -48,8 +48,8 @@ internal partial class Module {
         ((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)a)).Free();
         *(int*)a = 0;
     }
-    public static unsafe abi* akms(WImageOnBitmap* a,abi* b) {
-        wwa(b,(abi*)((nint)a + 28));
+    public static unsafe BitmapRoot* akms(WImageOnBitmap* a,BitmapRoot* b) {
+        wwa(b,(BitmapRoot*)((nint)a + 28));
         return b;
     }
     public static unsafe XColourModel* akmw(WImageOnBitmap* a) {
@@ -126,7 +126,7 @@ internal partial class Module {
         }
     }
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe bwr* GcRootConstruct(bwr* a,WmImageInfoWrapper t) {
+    public static unsafe ImageInfoRoot* GcRootConstruct(ImageInfoRoot* a,WmImageInfoWrapper t) {
         *(int*)a = ((System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(t)).ToInt32();
         return a;
     }
@@ -135,11 +135,11 @@ internal partial class Module {
     /// free. Converting a zero slot back to a GCHandle throws, so the getters must not run after
     /// this.
     /// </summary>
-    public static unsafe void GcRootDestroy(bwr* a) {
+    public static unsafe void GcRootDestroy(ImageInfoRoot* a) {
         ((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)a)).Free();
         *(int*)a = 0;
     }
-    public static unsafe WmImageInfoWrapper GcRootTarget(bwr* a) {
+    public static unsafe WmImageInfoWrapper GcRootTarget(ImageInfoRoot* a) {
         return (WmImageInfoWrapper)((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)a)).Target;
     }
     [System.Runtime.CompilerServices.SpecialName]
@@ -151,41 +151,41 @@ internal partial class Module {
     /// Copy assignment. a keeps its own handle and only its target is set to r's bitmap, so the two
     /// slots share the Bitmap object but not the handle, and each still needs its own free.
     /// </summary>
-    public static unsafe abi* GcRootAssign(abi* a,abi* r) {
+    public static unsafe BitmapRoot* GcRootAssign(BitmapRoot* a,BitmapRoot* r) {
         System.Runtime.InteropServices.GCHandle target = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)a);
         target.Target = (System.Drawing.Bitmap)((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)r)).Target;
         return a;
     }
-    public static unsafe System.Drawing.Bitmap GcRootTarget(abi* a) {
+    public static unsafe System.Drawing.Bitmap GcRootTarget(BitmapRoot* a) {
         return (System.Drawing.Bitmap)((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)a)).Target;
     }
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe bws* GcRootConstruct(bws* a) {
+    public static unsafe BitmapDataRoot* GcRootConstruct(BitmapDataRoot* a) {
         *(int*)a = ((System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null)).ToInt32();
         return a;
     }
-    public static unsafe void GcRootDestroy(bws* a) {
+    public static unsafe void GcRootDestroy(BitmapDataRoot* a) {
         ((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)a)).Free();
         *(int*)a = 0;
     }
-    public static unsafe bws* GcRootAssign(bws* a,System.Drawing.Imaging.BitmapData t) {
+    public static unsafe BitmapDataRoot* GcRootAssign(BitmapDataRoot* a,System.Drawing.Imaging.BitmapData t) {
         System.Runtime.InteropServices.GCHandle c = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)a);
         c.Target = t;
         return a;
     }
-    public static unsafe System.Drawing.Imaging.BitmapData GcRootTarget(bws* a) {
+    public static unsafe System.Drawing.Imaging.BitmapData GcRootTarget(BitmapDataRoot* a) {
         return (System.Drawing.Imaging.BitmapData)((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)a)).Target;
     }
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe bwq* GcRootConstruct(bwq* a,System.Drawing.Graphics t) {
+    public static unsafe GraphicsRoot* GcRootConstruct(GraphicsRoot* a,System.Drawing.Graphics t) {
         *(int*)a = ((System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(t)).ToInt32();
         return a;
     }
-    public static unsafe void GcRootDestroy(bwq* a) {
+    public static unsafe void GcRootDestroy(GraphicsRoot* a) {
         ((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)a)).Free();
         *(int*)a = 0;
     }
-    public static unsafe System.Drawing.Graphics GcRootTarget(bwq* a) {
+    public static unsafe System.Drawing.Graphics GcRootTarget(GraphicsRoot* a) {
         return (System.Drawing.Graphics)((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)a)).Target;
     }
     public static unsafe void akod(boost.bnn* a) {
@@ -323,9 +323,6 @@ internal partial class Module {
     public static unsafe uint akqw(std.bwy* a) {
         return (uint)(*(int*)((nint)a + 8));
     }
-    public static unsafe SizeFixer.WmSizeFixerApplicationForm GcRootTarget(di* a) {
-        return (SizeFixer.WmSizeFixerApplicationForm)((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)a)).Target;
-    }
     public static unsafe std.bxa* akrb(std.bwy.iterator* a) {
         // An iterator is just the node address. The value starts 12 bytes into the node with the
         // int key (see aksk), and a handle sits 4 bytes into the value, which akqh frees.
@@ -344,7 +341,7 @@ internal partial class Module {
         }
         return b != 0;
     }
-    public static unsafe SizeFixer.WmImageViewForm GcRootTarget(vw* a) {
+    public static unsafe SizeFixer.WmImageViewForm GcRootTarget(ImageViewFormRoot* a) {
         return (SizeFixer.WmImageViewForm)((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)a)).Target;
     }
     [System.Runtime.CompilerServices.SpecialName]
@@ -370,15 +367,15 @@ internal partial class Module {
         *(int*)((nint)a + 12) = 0;
     }
     [System.Runtime.CompilerServices.SpecialName]
-    public static unsafe bxc* GcRootConstruct(bxc* a,System.Windows.Forms.Form t) {
+    public static unsafe FormRoot* GcRootConstruct(FormRoot* a,System.Windows.Forms.Form t) {
         *(int*)a = ((System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(t)).ToInt32();
         return a;
     }
-    public static unsafe void GcRootDestroy(bxc* a) {
+    public static unsafe void GcRootDestroy(FormRoot* a) {
         ((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)a)).Free();
         *(int*)a = 0;
     }
-    public static unsafe System.Windows.Forms.Form GcRootTarget(bxc* a) {
+    public static unsafe System.Windows.Forms.Form GcRootTarget(FormRoot* a) {
         return (System.Windows.Forms.Form)((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)a)).Target;
     }
     [System.Runtime.CompilerServices.SpecialName]

@@ -350,7 +350,7 @@ internal partial class Module
     public static unsafe void GcRootDestroy(ApplicationFormRoot* root)
     {
         // This frees the handle and zeroes the slot. A second call on the zeroed slot throws, and
-        // so does GetApplicationForm on it.
+        // so does GcRootTarget on it.
         ((GCHandle)new System.IntPtr(*(int*)root)).Free();
         *(int*)root = 0;
     }
@@ -358,7 +358,7 @@ internal partial class Module
     /// <summary>
     /// This throws if the slot was already freed by GcRootDestroy.
     /// </summary>
-    public static unsafe WmSizeFixerApplicationForm GetApplicationForm(ApplicationFormRoot* root)
+    public static unsafe WmSizeFixerApplicationForm GcRootTarget(ApplicationFormRoot* root)
     {
         return (WmSizeFixerApplicationForm)((GCHandle)new System.IntPtr(*(int*)root)).Target;
     }

@@ -251,7 +251,7 @@ internal partial class Module
 		if (controller->navigator == null)
 		{
 			WNavigatorController* navigator = (WNavigatorController*)@new((uint)sizeof(WNavigatorController));
-			GcRootConstruct((PictureBoxRoot*)&navigator->pictureBoxRoot, GetApplicationForm((ApplicationFormRoot*)&controller->formRoot).GetNavigatorPictureBox());
+			GcRootConstruct((PictureBoxRoot*)&navigator->pictureBoxRoot, GcRootTarget((ApplicationFormRoot*)&controller->formRoot).GetNavigatorPictureBox());
 			navigator->navigator.rois = (XROIsModel*)@new((uint)sizeof(XROIsModel));
 			InitRoiMap(&navigator->navigator.rois->rois);
 			navigator->navigator.imageViews = (WImageViewCollectionController*)@new((uint)sizeof(WImageViewCollectionController));
@@ -488,7 +488,7 @@ internal partial class Module
 		float* scaling = stackalloc float[2];
 		Point origin;
 		GetNavigatorScaling(navigator, scaling, &origin);
-		Point click = GetApplicationForm((ApplicationFormRoot*)&mainInterface->formRoot).GetContextMenuInitialClickPoint();
+		Point click = GcRootTarget((ApplicationFormRoot*)&mainInterface->formRoot).GetContextMenuInitialClickPoint();
 		AddRoiView(navigator, new PointF((click.X - origin.X) / scaling[0], (click.Y - origin.Y) / scaling[1]));
 	}
 
@@ -535,20 +535,20 @@ internal partial class Module
 		XROIsModel.XROI* roi = FindRoi(navigator->navigator.rois, roiId);
 		form.SetWindowSizeLargeEnoughToDisplay(new Size(roi->width, roi->height));
 		form.Show();
-		ImageWindowViewSizeChanged(view, (abi*)&view->resultRoot, (abi*)&view->rawRoot);
+		ImageWindowViewSizeChanged(view, (BitmapRoot*)&view->resultRoot, (BitmapRoot*)&view->rawRoot);
 	}
 
 	/// <summary>
 	/// The ROI takes the size the window can show (at most the output size), the preview panel
 	/// the ROI's size, and the preview is recomputed into the result and raw image slots.
 	/// </summary>
-	public static unsafe void ImageWindowViewSizeChanged(ImagesTemp.WImageWindowViewController* view, abi* result, abi* raw)
+	public static unsafe void ImageWindowViewSizeChanged(ImagesTemp.WImageWindowViewController* view, BitmapRoot* result, BitmapRoot* raw)
 	{
 		if (view->view.minimized)
 		{
 			return;
 		}
-		WmImageViewForm form = GcRootTarget((vw*)&view->formRoot);
+		WmImageViewForm form = GcRootTarget((ImageViewFormRoot*)&view->formRoot);
 		Size area = form.GetAreaOfWhichCurrentWindowSizeAllowsDisplay();
 		XROIsModel.XROI* roi = FindRoi(view->view.navigator->navigator.rois, view->view.roiId);
 		roi->width = area.Width;
@@ -564,7 +564,7 @@ internal partial class Module
 	/// parameters, showing its progress on the view's bar. The views of an image that is no longer
 	/// current (they close once the new image's panels are set) are left as they are.
 	/// </summary>
-	public static unsafe void RecomputeImageWindowView(ImagesTemp.WImageWindowViewController* view, abi* result, abi* raw)
+	public static unsafe void RecomputeImageWindowView(ImagesTemp.WImageWindowViewController* view, BitmapRoot* result, BitmapRoot* raw)
 	{
 		WNavigatorController* navigator = view->view.navigator;
 		XBatchedImageImplementation* image = navigator->navigator.imageViews->collection.image;
@@ -582,11 +582,11 @@ internal partial class Module
 		{
 			rawRegion = source.Clone(bounds, PixelFormat.Format24bppRgb);
 		}
-		GcRootAssign((il*)raw, rawRegion);
+		GcRootAssign((ImageRoot*)raw, rawRegion);
 		RectangleF area = new RectangleF(region.X - bounds.X, region.Y - bounds.Y, region.Width, region.Height);
 		Size size = new Size(roi->width, roi->height);
 		XParameterModel parameters = *applicationController->parameterModel;
-		WmImageViewForm form = GcRootTarget((vw*)&view->formRoot);
+		WmImageViewForm form = GcRootTarget((ImageViewFormRoot*)&view->formRoot);
 		int generation;
 		lock (previewState)
 		{
@@ -631,7 +631,7 @@ internal partial class Module
 			view->view.workers--;
 			if (!view->view.closed && preview != null)
 			{
-				GcRootAssign((il*)resultAddress, preview);
+				GcRootAssign((ImageRoot*)resultAddress, preview);
 				form.RepaintThreadSafely();
 			}
 			if (!view->view.closed && view->view.workers == 0)
@@ -669,7 +669,7 @@ internal partial class Module
 		lock (previewState)
 		{
 			view->view.closed = true;
-			GcRootDestroy((bxc*)&view->formRoot);
+			GcRootDestroy((FormRoot*)&view->formRoot);
 			if (view->view.workers == 0)
 			{
 				FreeImageWindowView(view);
@@ -703,7 +703,7 @@ internal partial class Module
 	/// </summary>
 	public static unsafe void ShowImageWindowView(ImagesTemp.WImageWindowViewController* view, [MarshalAs(UnmanagedType.U1)] bool shown)
 	{
-		GcRootTarget((vw*)&view->formRoot).Visible = shown;
+		GcRootTarget((ImageViewFormRoot*)&view->formRoot).Visible = shown;
 		SetRoiFlag(FindRoi(view->view.navigator->navigator.rois, view->view.roiId), shown);
 		GetNavigatorPictureBox(view->view.navigator).Invalidate();
 	}
@@ -810,7 +810,7 @@ public unsafe partial struct XImageWindowViewController
 	{
 		fixed (XImageWindowViewController* self = &this)
 		{
-			Module.ImageWindowViewSizeChanged((ImagesTemp.WImageWindowViewController*)self, (abi*)resultantImage, (abi*)rawImage);
+			Module.ImageWindowViewSizeChanged((ImagesTemp.WImageWindowViewController*)self, (BitmapRoot*)resultantImage, (BitmapRoot*)rawImage);
 		}
 	}
 
@@ -819,7 +819,7 @@ public unsafe partial struct XImageWindowViewController
 		fixed (XImageWindowViewController* self = &this)
 		{
 			ImagesTemp.WImageWindowViewController* view = (ImagesTemp.WImageWindowViewController*)self;
-			Module.RecomputeImageWindowView(view, (abi*)&view->resultRoot, (abi*)&view->rawRoot);
+			Module.RecomputeImageWindowView(view, (BitmapRoot*)&view->resultRoot, (BitmapRoot*)&view->rawRoot);
 		}
 	}
 

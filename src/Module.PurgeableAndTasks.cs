@@ -1159,10 +1159,10 @@ internal unsafe partial class Module
     }
 
     /// <summary>
-    /// Reads the handle from offset 0 of db, unlike the controller methods, which read it from
+    /// Reads the handle from offset 0 of OriginalImageInformationFormRoot, unlike the controller methods, which read it from
     /// offset 16.
     /// </summary>
-    public static SizeFixer.WmOriginalImageInformationForm GcRootTarget(db* self)
+    public static SizeFixer.WmOriginalImageInformationForm GcRootTarget(OriginalImageInformationFormRoot* self)
     {
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr( *(int*)(self) );
         return (SizeFixer.WmOriginalImageInformationForm)handle.Target;

@@ -955,7 +955,7 @@ internal partial class Module
         return result;
     }
 
-    public static unsafe Image GetImage(il* root)
+    public static unsafe Image GetImage(ImageRoot* root)
     {
         // The root stores a GCHandle as a 32-bit int. A zero handle makes FromIntPtr throw, and a
         // target of another type makes the cast throw.
@@ -963,7 +963,7 @@ internal partial class Module
         return (Image)handle.Target;
     }
 
-    public static unsafe Image GetImageConst(il* root)
+    public static unsafe Image GetImageConst(ImageRoot* root)
     {
         GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(int*)root));
         return (Image)handle.Target;

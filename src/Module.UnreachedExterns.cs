@@ -625,7 +625,7 @@ internal partial class Module
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe void sso(il* p0, il* p1);
+	public static extern unsafe void sso(ImageRoot* p0, ImageRoot* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -862,7 +862,7 @@ internal partial class Module
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe void wwa(abi* p0, abi* p1);
+	public static extern unsafe void wwa(BitmapRoot* p0, BitmapRoot* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]

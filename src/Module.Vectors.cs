@@ -1132,7 +1132,7 @@ internal partial class Module
     }
 
     // Copies the image referenced by the source handle into the target handle.
-    public static unsafe il* GcRootAssign(il* target, il* r)
+    public static unsafe ImageRoot* GcRootAssign(ImageRoot* target, ImageRoot* r)
     {
         {
             System.IntPtr _A;
@@ -1151,7 +1151,7 @@ internal partial class Module
     }
 
     [SpecialName]
-    public static unsafe abi* GcRootConstruct(abi* root)
+    public static unsafe BitmapRoot* GcRootConstruct(BitmapRoot* root)
     {
         {
             System.IntPtr _A;
@@ -1164,7 +1164,7 @@ internal partial class Module
     }
 
     [SpecialName]
-    public static unsafe abi* GcRootConstruct(abi* root, abi* r)
+    public static unsafe BitmapRoot* GcRootConstruct(BitmapRoot* root, BitmapRoot* r)
     {
         {
             System.IntPtr _A;
@@ -1178,7 +1178,7 @@ internal partial class Module
         return root;
     }
 
-    public static unsafe void GcRootDestroy(abi* root)
+    public static unsafe void GcRootDestroy(BitmapRoot* root)
     {
         {
             System.IntPtr _A;

@@ -435,7 +435,7 @@ public unsafe struct XVector
 	public float x;
 	public float y;
 }
-public unsafe struct abi { }
+public unsafe struct BitmapRoot { }
 public unsafe struct ahi { }
 public unsafe struct ahl { }
 public unsafe struct aiw { }
@@ -457,10 +457,10 @@ public unsafe struct bhs
 public unsafe struct biq { }
 public unsafe struct bwk { }
 public unsafe struct bwl { }
-public unsafe struct bwq { }
-public unsafe struct bwr { }
-public unsafe struct bws { }
-public unsafe struct bxc { }
+public unsafe struct GraphicsRoot { }
+public unsafe struct ImageInfoRoot { }
+public unsafe struct BitmapDataRoot { }
+public unsafe struct FormRoot { }
 public unsafe struct ca { }
 public unsafe struct cb { }
 public unsafe struct cd { }
@@ -516,13 +516,11 @@ public unsafe struct cie
 {
 	public unsafe struct _Node { }
 }
-public unsafe struct db { }
-public unsafe struct di { }
 public unsafe struct el
 {
 	public unsafe struct const_iterator { }
 }
-public unsafe struct il { }
+public unsafe struct ImageRoot { }
 public unsafe struct nr { }
 public unsafe struct oz { }
 public unsafe struct pj { }
@@ -534,7 +532,7 @@ public unsafe struct ue { }
 public unsafe struct uj { }
 public unsafe struct uk { }
 public unsafe struct ur { }
-public unsafe struct vw { }
+public unsafe struct ImageViewFormRoot { }
 public unsafe struct yo { }
 
 namespace CorAMan

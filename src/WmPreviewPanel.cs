@@ -33,7 +33,7 @@ class WmPreviewPanel
 	/// </summary>
 	protected override unsafe void OnPaint(PaintEventArgs e)
 	{
-		Bitmap preview = Module.GcRootTarget((abi*)((XImageWindowViewController*)controllerWrapperForPaint.Get())->RetreiveResultantImage().Get());
+		Bitmap preview = Module.GcRootTarget((BitmapRoot*)((XImageWindowViewController*)controllerWrapperForPaint.Get())->RetreiveResultantImage().Get());
 		if (preview == null)
 		{
 			e.Graphics.Clear(BackColor);

@@ -14,7 +14,7 @@ namespace SizeFixer
     public WmImageWindowViewControllerWrapper(WmImageViewForm form, WImageWindowViewController* controller)
     {
       imageWindowViewController = controller;
-      Module.GcRootConstruct((bxc*)&controller->formRoot, form);
+      Module.GcRootConstruct((FormRoot*)&controller->formRoot, form);
     }
 
     /// <summary>Lets the controller go once; the view frees it when no preview is being computed on it.</summary>

@@ -55,7 +55,7 @@ public unsafe class NavigatorTests
 		Module.OpenImages(new[] { MainWindowTests.MakeJpeg(1200, 900) });
 		XROIsModel* rois = Rois(form);
 		XImageWindowViewController* view = (XImageWindowViewController*)FormDriver.Field<WmImageWindowViewControllerWrapper>(Assert.Single(form.MdiChildren), "myController").Get();
-		Assert.True(SpinWait.SpinUntil(() => Module.GcRootTarget((abi*)view->RetreiveResultantImage().Get()) != null, 10000));
+		Assert.True(SpinWait.SpinUntil(() => Module.GcRootTarget((BitmapRoot*)view->RetreiveResultantImage().Get()) != null, 10000));
 
 		AddViewAt(form, OnThumbnail(form, 0, 0));
 		Assert.Equal(2, form.MdiChildren.Length);
