@@ -81,7 +81,6 @@ internal partial class Module
         inner = (WParameterPanelSuperResolutionMessageHandler*)((nint)handler + 20);
         rzc(inner);
         rxm((XSpecificMessagesHandler*)inner);
-        return;
     }
 
     public static unsafe void rzd(XPermissionTicket* ticket)
@@ -98,7 +97,6 @@ internal partial class Module
         *(int*)((nint)text + 0x18) = 0xf;
         *(int*)((nint)text + 0x14) = 0;
         *(sbyte*)((nint)text + 4) = 0;
-        return;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -280,7 +278,6 @@ internal partial class Module
         *(int*)((nint)vector + 4) = 0;
         *(int*)((nint)vector + 8) = 0;
         *(int*)((nint)vector + 0xc) = 0;
-        return;
     }
 
     /// <summary>
@@ -536,19 +533,16 @@ internal partial class Module
         *(int*)((nint)vector + 4) = 0;
         *(int*)((nint)vector + 8) = 0;
         *(int*)((nint)vector + 0xc) = 0;
-        return;
     }
 
     public static unsafe void sbx(std.SharedPtrVector* vector, boost.SharedPtrElement* _First, boost.SharedPtrElement* _Last)
     {
         scg(_First, _Last, (std.SharedPtrAllocator*)vector, default(std._Nonscalar_ptr_iterator_tag));
-        return;
     }
 
     public static unsafe void sby(std.SharedPtrAllocator* allocator, boost.SharedPtrElement* _Ptr, uint count)
     {
         delete((void*)_Ptr);
-        return;
     }
 
     public static unsafe void scg(boost.SharedPtrElement* _First, boost.SharedPtrElement* _Last, std.SharedPtrAllocator* _Al)
@@ -576,7 +570,6 @@ internal partial class Module
         tmp = *(boost.detail.sp_counted_base**)((nint)other + 4);
         *(int*)((nint)other + 4) = *(int*)((nint)self + 4);
         *(int*)((nint)self + 4) = (int)tmp;
-        return;
     }
 
     public static unsafe void scj(boost.ParameterPresetListControllerPtr* self, boost.ParameterPresetListControllerPtr* other)
@@ -591,7 +584,6 @@ internal partial class Module
         tmp = *(boost.detail.sp_counted_base**)((nint)other + 4);
         *(int*)((nint)other + 4) = *(int*)((nint)self + 4);
         *(int*)((nint)self + 4) = (int)tmp;
-        return;
     }
 
     public static unsafe void sck(boost.OutputSizePresetListControllerPtr* self, boost.OutputSizePresetListControllerPtr* other)
@@ -606,7 +598,6 @@ internal partial class Module
         tmp = *(boost.detail.sp_counted_base**)((nint)other + 4);
         *(int*)((nint)other + 4) = *(int*)((nint)self + 4);
         *(int*)((nint)self + 4) = (int)tmp;
-        return;
     }
 
     public static unsafe void scl(boost.ImageViewCollectionControllerPtr* self, boost.ImageViewCollectionControllerPtr* other)
@@ -621,7 +612,6 @@ internal partial class Module
         tmp = *(boost.detail.sp_counted_base**)((nint)other + 4);
         *(int*)((nint)other + 4) = *(int*)((nint)self + 4);
         *(int*)((nint)self + 4) = (int)tmp;
-        return;
     }
 
     [SpecialName]
@@ -669,7 +659,6 @@ internal partial class Module
             index = index + 1;
             target = (IntPointPair*)((nint)target + 4);
         } while (index < 2);
-        return;
     }
 
     public static unsafe std._Nonscalar_ptr_iterator_tag scu(boost.SharedPtrElement** first, boost.SharedPtrElement** last)
@@ -693,7 +682,6 @@ internal partial class Module
             }
             while (_First != _Last);
         }
-        return;
     }
 
     public static unsafe void scv(XNavigatorController** _Left, XNavigatorController** _Right)
@@ -703,7 +691,6 @@ internal partial class Module
         _Tmp = *(XNavigatorController**)_Left;
         *(XNavigatorController**)_Left = *(XNavigatorController**)_Right;
         *(XNavigatorController**)_Right = _Tmp;
-        return;
     }
 
     public static unsafe void scw(XParameterPresetListController** _Left, XParameterPresetListController** _Right)
@@ -713,7 +700,6 @@ internal partial class Module
         _Tmp = *(XParameterPresetListController**)_Left;
         *(XParameterPresetListController**)_Left = *(XParameterPresetListController**)_Right;
         *(XParameterPresetListController**)_Right = _Tmp;
-        return;
     }
 
     public static unsafe void scx(XOutputSizePresetListController** _Left, XOutputSizePresetListController** _Right)
@@ -723,7 +709,6 @@ internal partial class Module
         _Tmp = *(XOutputSizePresetListController**)_Left;
         *(XOutputSizePresetListController**)_Left = *(XOutputSizePresetListController**)_Right;
         *(XOutputSizePresetListController**)_Right = _Tmp;
-        return;
     }
 
     public static unsafe void scy(XImageViewCollectionController** _Left, XImageViewCollectionController** _Right)
@@ -733,19 +718,16 @@ internal partial class Module
         _Tmp = *(XImageViewCollectionController**)_Left;
         *(XImageViewCollectionController**)_Left = *(XImageViewCollectionController**)_Right;
         *(XImageViewCollectionController**)_Right = _Tmp;
-        return;
     }
 
     public static unsafe void scz(std.SharedPtrAllocator* allocator, boost.SharedPtrElement* _Ptr)
     {
         sdg(_Ptr);
-        return;
     }
 
     public static unsafe void sde(boost.SharedPtrElement* _Ptr)
     {
         sdg(_Ptr);
-        return;
     }
 
     public static unsafe void* sdf(boost.SharedPtrElement* element, uint flags)
@@ -770,7 +752,6 @@ internal partial class Module
         {
             apnx((boost.detail.sp_counted_base*)count);
         }
-        return;
     }
 
     /// <summary>
@@ -811,13 +792,11 @@ internal partial class Module
 
         sek(inner);
         rxm((XSpecificMessagesHandler*)inner);
-        return;
     }
 
     public static unsafe void sek(WMainInterfaceMessageHandler* handler)
     {
         sei((XMainInterfaceMessageHandler*)handler);
-        return;
     }
 
     [SpecialName]
@@ -838,7 +817,6 @@ internal partial class Module
     public static unsafe void sem(WMainInterfaceMessageHandler* handler)
     {
         WmUISpecificParameterModelDataBindings.Instance.FireEventChangedForAll();
-        return;
     }
 
     public static unsafe void sen(WMainInterfaceMessageHandler* handler)
@@ -848,7 +826,6 @@ internal partial class Module
         WmParameterModelDataBindings.Instance.FireEventChangedForAll();
         WmSaveOptionsModelBindings.Instance.FireEventChangedForAll();
 
-        return;
     }
 
     public static unsafe void seu(std.PlainVector* vector)
@@ -865,7 +842,6 @@ internal partial class Module
         *(int*)((nint)vector + 4) = 0;
         *(int*)((nint)vector + 8) = 0;
         *(int*)((nint)vector + 0xc) = 0;
-        return;
     }
 
     public static unsafe void sff(std.PlainVector* vector)
@@ -881,6 +857,5 @@ internal partial class Module
         *(int*)((nint)vector + 4) = 0;
         *(int*)((nint)vector + 8) = 0;
         *(int*)((nint)vector + 0xc) = 0;
-        return;
     }
 }

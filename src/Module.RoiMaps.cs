@@ -44,8 +44,8 @@ internal partial class Module
     {
         // The shared counter is advanced before it is read, so a counter at 0 hands out 1 first.
         // Past int.MaxValue it wraps to int.MinValue.
-        fgg = fgg + 1;
-        return fgg;
+        lastRoiId = lastRoiId + 1;
+        return lastRoiId;
     }
 
     public static unsafe std.tj* AssignTgMap(std.tj* target, std.tj* source)

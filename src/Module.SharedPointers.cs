@@ -872,11 +872,9 @@ internal partial class Module
   /// </summary>
   public static unsafe void tzc(pj* a)
   {
-    nint handle;
     WmObjectForMutex mutexObject = new WmObjectForMutex();
 
-    handle = new IntPtr(*(int*)((nint)a + 8));
-    GCHandle gcHandle = (GCHandle)handle;
+    GCHandle gcHandle = (GCHandle)new IntPtr(*(int*)((nint)a + 8));
     // Changing Target keeps the same handle value, so native code that already holds the word at
     // offset 8 sees the new object.
     gcHandle.Target = mutexObject;
@@ -897,11 +895,9 @@ internal partial class Module
   /// </summary>
   public static unsafe void tze(pl* a)
   {
-    nint handle;
     WmObjectForMutex mutexObject = new WmObjectForMutex();
 
-    handle = new IntPtr(*(int*)((nint)a + 8));
-    GCHandle gcHandle = (GCHandle)handle;
+    GCHandle gcHandle = (GCHandle)new IntPtr(*(int*)((nint)a + 8));
     gcHandle.Target = mutexObject;
   }
 
@@ -1417,17 +1413,17 @@ internal partial class Module
   }
 
   /// <summary>
-  /// Seconds elapsed since the time stored in pcr, on whatever clock ambu reads. Both must use the
+  /// Seconds elapsed since the time stored in timerStart, on whatever clock ambu reads. Both must use the
   /// same clock for the difference to mean anything.
   /// </summary>
   public static double ueb()
   {
-    return ambu() - pcr;
+    return ambu() - timerStart;
   }
 
   public static double uec()
   {
-    return ambu() - pcr;
+    return ambu() - timerStart;
   }
 
   /// <summary>

@@ -14,11 +14,9 @@ internal unsafe partial class Module
     public static void apej(std.cjy* a, std.cjx._Node* _Ptr, uint __unnamed001)
     {
         delete(_Ptr);
-        return;
     }
     public static void apek(std.cjz* a, std.cjx._Node** _Ptr)
     {
-        return;
     }
     /// <summary>
     /// The pointer at +4 of a; apex and apey read its +8 and +4 links.
@@ -71,7 +69,6 @@ internal unsafe partial class Module
                 _Rootnode = _Node;
             } while (*((byte*)_Node + 14) == 0);
         }
-        return;
     }
     public static std.cjx._Node** apex(std.cjw* a)
     {
@@ -83,7 +80,6 @@ internal unsafe partial class Module
     }
     public static void apfa(std.cjy* a, std.cjx._Node* _Ptr)
     {
-        return;
     }
     public static std.cjw.iterator* apeo(std.cjw.iterator* a)
     {
@@ -114,11 +110,9 @@ internal unsafe partial class Module
     }
     public static void apfi(std.cjx._Node** _Ptr)
     {
-        return;
     }
     public static void apfj(std.cjx._Node* _Ptr)
     {
-        return;
     }
     [System.Runtime.CompilerServices.SpecialName()]
     public static boost.algorithm.detail.cjt* apfk(boost.algorithm.detail.cjt* a, boost.algorithm.detail.cjt* b)
@@ -129,7 +123,6 @@ internal unsafe partial class Module
     public static void apfl(boost.algorithm.detail.cka* a)
     {
         apdw((std.cjv*)(a));
-        return;
     }
     [System.Runtime.CompilerServices.SpecialName()]
     public static std.cjv* apfm(std.cjv* a, std.cjv* b)
@@ -192,7 +185,6 @@ internal unsafe partial class Module
         {
             *(int*)(_Ptr) = *(int*)(_Val);
         }
-        return;
     }
     [System.Runtime.CompilerServices.SpecialName()]
     public static std.cke* apga(std.cke* a, std.ckb _Parg)
@@ -249,12 +241,10 @@ internal unsafe partial class Module
         {
             *(int*)(_Ptr) = *(int*)(_Val);
         }
-        return;
     }
     public static void apgl(boost.cki* a)
     {
         apgn((boost.ckj*)(a));
-        return;
     }
     [System.Runtime.CompilerServices.SpecialName()]
     public static boost.cki* apgm(boost.cki* a, boost.cki* b)
@@ -384,7 +374,6 @@ internal unsafe partial class Module
         *(int*)(((byte*)a + 4)) = 0;
         *(int*)(((byte*)a + 8)) = 0;
         *(int*)(((byte*)a + 12)) = 0;
-        return;
     }
     [System.Runtime.CompilerServices.SpecialName()]
     public static boost.ckl* apgy(boost.ckl* a)
@@ -407,7 +396,6 @@ internal unsafe partial class Module
     }
     public static void aphe(boost.mpl.cks* __unnamed000)
     {
-        return;
     }
     public static std.z.const_iterator* aphf(std.z.const_iterator* a, std.z* r)
     {
@@ -546,7 +534,6 @@ internal unsafe partial class Module
     public static void apir(boost.cki* f)
     {
         aphm((boost.algorithm.ckg*)(f));
-        return;
     }
     public static std.z* apis(boost.cki* a, std.z* b)
     {
@@ -556,7 +543,6 @@ internal unsafe partial class Module
     public static void apit(boost.ckj* a)
     {
         aphm((boost.algorithm.ckg*)(a));
-        return;
     }
     [System.Runtime.CompilerServices.SpecialName()]
     public static std.ckp* apiw(std.ckp* a)
@@ -570,7 +556,6 @@ internal unsafe partial class Module
     public static void apiy(std.ckp* a, boost.algorithm.detail.cka* _Ptr, boost.algorithm.detail.cka* _Val)
     {
         apjl(_Ptr, _Val);
-        return;
     }
     public static std.z* apiz(boost.algorithm.detail.ckh* a, std.z* b, boost.ckf* Range)
     {
@@ -601,12 +586,10 @@ internal unsafe partial class Module
     public static void apjf(std.ckp* a, boost.algorithm.detail.cka* _Ptr, uint __unnamed001)
     {
         delete(_Ptr);
-        return;
     }
     public static void apjg(std.ckp* a, boost.algorithm.detail.cka* _Ptr)
     {
         apfl(_Ptr);
-        return;
     }
     public static boost.algorithm.detail.cka* apjh(boost.algorithm.detail.cka* v)
     {
@@ -628,12 +611,10 @@ internal unsafe partial class Module
     public static void apjo(boost.algorithm.ckg* f)
     {
         aphm(f);
-        return;
     }
     public static void apjp(boost.algorithm.detail.cka* _Ptr)
     {
         apfl(_Ptr);
-        return;
     }
     /// <summary>
     /// Bit 0 of b decides whether a's block is freed after apfl. When the bit is set, the returned
@@ -706,7 +687,6 @@ internal unsafe partial class Module
     public static void apkp(XTypeNameMap* a)
     {
         apkq((std.ckt*)(a));
-        return;
     }
     public static int apku(boost.any* a)
     {
@@ -821,11 +801,9 @@ internal unsafe partial class Module
     public static void apme(std.clc* a, std.cla._Node* _Ptr, uint __unnamed001)
     {
         delete(_Ptr);
-        return;
     }
     public static void apmf(std.cld* a, std.cla._Node** _Ptr)
     {
-        return;
     }
     [System.Runtime.CompilerServices.SpecialName()]
     public static std.ckz.const_iterator* apmg(std.ckz.const_iterator* a, std.cla._Node* _Pnode)
@@ -876,7 +854,6 @@ internal unsafe partial class Module
                 _Rootnode = _Node;
             } while (*((byte*)_Node + 21) == 0);
         }
-        return;
     }
     [System.Runtime.CompilerServices.SpecialName()]
     public static std.cla* apmt(std.cla* a, std.cky* _Parg, std.ckx* _Al)
@@ -885,7 +862,6 @@ internal unsafe partial class Module
     }
     public static void apmu(std.clc* a, std.cla._Node* _Ptr)
     {
-        return;
     }
     public static void apmv(std.cld* a, std.cla._Node** _Ptr, std.cla._Node** _Val)
     {
@@ -893,7 +869,6 @@ internal unsafe partial class Module
         {
             *(int*)(_Ptr) = *(int*)(_Val);
         }
-        return;
     }
     public static std.ckz.iterator* apmm(std.ckz.iterator* a)
     {
@@ -919,7 +894,6 @@ internal unsafe partial class Module
     }
     public static void apna(std.cla._Node** _Ptr)
     {
-        return;
     }
     [System.Runtime.CompilerServices.SpecialName()]
     public static std.cld* apnb(std.cld* a, std.ckx* __unnamed000)
@@ -937,7 +911,6 @@ internal unsafe partial class Module
     }
     public static void apne(std.cla._Node* _Ptr)
     {
-        return;
     }
     public static void apnf(std.cla._Node** _Ptr, std.cla._Node** _Val)
     {
@@ -945,7 +918,6 @@ internal unsafe partial class Module
         {
             *(int*)(_Ptr) = *(int*)(_Val);
         }
-        return;
     }
     /// <summary>
     /// a is never read; the answer comes entirely from aoev on the value as passed.

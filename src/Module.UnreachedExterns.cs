@@ -5,10 +5,10 @@ using System.Security;
 internal partial class Module
 {
 	/// <summary>The time ueb and uec measure from, on ambu's clock.</summary>
-	public static double pcr;
+	public static double timerStart;
 
 	/// <summary>The last ROI id handed out (Module.RoiMaps.cs).</summary>
-	public static int fgg;
+	public static int lastRoiId;
 
 	/// <summary>
 	/// Native functions that the other pieces of Module call and that no job reaches; they are

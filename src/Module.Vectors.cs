@@ -1134,60 +1134,39 @@ internal partial class Module
     // Copies the image referenced by the source handle into the target handle.
     public static unsafe ImageRoot* GcRootAssign(ImageRoot* target, ImageRoot* r)
     {
-        {
-            System.IntPtr _A;
-            System.Drawing.Image _B;
-            // Each handle is kept as a 32-bit value inside the native object.
-            _A = new System.IntPtr(*(int*)r);
-            System.Runtime.InteropServices.GCHandle _A_1 = (System.Runtime.InteropServices.GCHandle)_A;
-            _B = (System.Drawing.Image)_A_1.Target;
-            // The target's existing handle is given the new object. No handle is allocated or
-            // freed, so both target and r must already hold handles from GcRootConstruct.
-            _A = new System.IntPtr(*(int*)target);
-            System.Runtime.InteropServices.GCHandle _A_2 = (System.Runtime.InteropServices.GCHandle)_A;
-            _A_2.Target = (object)_B;
-        }
+        // Each handle is kept as a 32-bit value inside the native object.
+        System.Drawing.Image image = (System.Drawing.Image)((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)r)).Target;
+        // The target's existing handle is given the new object. No handle is allocated or
+        // freed, so both target and r must already hold handles from GcRootConstruct.
+        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)target);
+        handle.Target = image;
         return target;
     }
 
     [SpecialName]
     public static unsafe BitmapRoot* GcRootConstruct(BitmapRoot* root)
     {
-        {
-            System.IntPtr _A;
-            // A handle to null is allocated up front so that later assignments always have a
-            // handle to write into.
-            _A = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)null);
-            *(int*)root = _A.ToInt32();
-        }
+        // A handle to null is allocated up front so that later assignments always have a
+        // handle to write into.
+        *(int*)root = ((System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null)).ToInt32();
         return root;
     }
 
     [SpecialName]
     public static unsafe BitmapRoot* GcRootConstruct(BitmapRoot* root, BitmapRoot* r)
     {
-        {
-            System.IntPtr _A;
-            _A = new System.IntPtr(*(int*)r);
-            System.Runtime.InteropServices.GCHandle _B = (System.Runtime.InteropServices.GCHandle)_A;
-            // A separate handle to the same image is allocated rather than copying the raw value,
-            // so that each root frees only its own handle in GcRootDestroy.
-            _A = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(_B.Target);
-            *(int*)root = _A.ToInt32();
-        }
+        System.Runtime.InteropServices.GCHandle source = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)r);
+        // A separate handle to the same image is allocated rather than copying the raw value,
+        // so that each root frees only its own handle in GcRootDestroy.
+        *(int*)root = ((System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(source.Target)).ToInt32();
         return root;
     }
 
     public static unsafe void GcRootDestroy(BitmapRoot* root)
     {
-        {
-            System.IntPtr _A;
-            _A = new System.IntPtr(*(int*)root);
-            System.Runtime.InteropServices.GCHandle _B = (System.Runtime.InteropServices.GCHandle)_A;
-            // Every handle from GcRootConstruct must be freed exactly once here. The slot is
-            // zeroed afterwards so it no longer names a freed handle.
-            _B.Free();
-            *(int*)root = 0;
-        }
+        // Every handle from GcRootConstruct must be freed exactly once here. The slot is
+        // zeroed afterwards so it no longer names a freed handle.
+        ((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)root)).Free();
+        *(int*)root = 0;
     }
 }
