@@ -110,9 +110,9 @@ internal unsafe partial class Module
         return CopyStrings(_First, _Last, _Dest, category);
     }
 
-    public static void SwapPointers(std.el** _Left, std.el** _Right)
+    public static void SwapPointers(std.StringVector** _Left, std.StringVector** _Right)
     {
-        std.el* held = *_Left;
+        std.StringVector* held = *_Left;
         *_Left = *_Right;
         *_Right = held;
     }
@@ -254,7 +254,7 @@ internal unsafe partial class Module
         return pair;
     }
 
-    public static std.el.iterator* Advance(std.el.iterator* iterator)
+    public static std.StringVector.iterator* Advance(std.StringVector.iterator* iterator)
     {
         *(byte**)iterator = *(byte**)iterator + 28;
         return iterator;
@@ -311,7 +311,7 @@ internal unsafe partial class Module
 
     public static void DisposeCounted(boost.detail.anp* counted)
     {
-        DeleteStringVector((std.el*)*PointerAt(counted, 12));
+        DeleteStringVector((std.StringVector*)*PointerAt(counted, 12));
     }
 
     public static void* GetDeleter(boost.detail.anp* counted, type_info* type)
@@ -343,7 +343,7 @@ internal unsafe partial class Module
     /// Null is accepted. Elements in first..last are handed to suc before their buffer is freed,
     /// and fields are cleared before the vector itself is freed.
     /// </summary>
-    public static void DeleteStringVector(std.el* x)
+    public static void DeleteStringVector(std.StringVector* x)
     {
         if (x != null)
         {
@@ -372,7 +372,7 @@ internal unsafe partial class Module
     /// Unlike DeleteStringVector, vector must not be null. Bit 0 of flags decides whether the
     /// vector's own memory is freed.
     /// </summary>
-    public static void* DestroyStringVector(std.el* vector, uint flags)
+    public static void* DestroyStringVector(std.StringVector* vector, uint flags)
     {
         std.z* first = (std.z*)*PointerAt(vector, 4);
         if (first != null)

@@ -6,7 +6,7 @@ using System.Security;
 internal partial class Module
 {
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public static extern unsafe boost.yz* wig(boost.yz* target, sbyte* first, sbyte* last, uint flags);
+    public static extern unsafe boost.regex* wig(boost.regex* target, sbyte* first, sbyte* last, uint flags);
 
     public static sbyte wcu()
     {
@@ -579,7 +579,7 @@ internal partial class Module
         }
     }
 
-    public static unsafe void wid(boost.yz* pointer)
+    public static unsafe void wid(boost.regex* pointer)
     {
         uint counter = (uint)(*(int*)((nint)pointer + 4));
         if (counter != 0)
@@ -601,7 +601,7 @@ internal partial class Module
     /// The end pointer is p plus strlen(p), so the terminating zero is left out. For example, "abc"
     /// ends at p + 3.
     /// </summary>
-    public static unsafe boost.yz* wig(boost.yz* result, sbyte* p, uint f)
+    public static unsafe boost.regex* wig(boost.regex* result, sbyte* p, uint f)
     {
         uint length = strlen(p);
         return wig(result, p, (sbyte*)((int)length + (nint)p), f);
@@ -653,7 +653,7 @@ internal partial class Module
         return iterator;
     }
 
-    public static unsafe boost.re_detail.zd* wik(boost.re_detail.zd* output, std.z* s)
+    public static unsafe boost.re_detail.string_out_iterator* wik(boost.re_detail.string_out_iterator* output, std.z* s)
     {
         *(int*)output = (int)s;
         return output;
@@ -681,7 +681,7 @@ internal partial class Module
     /// Returns the entry at index 1 only when at least two 12-byte entries exist. Otherwise it
     /// returns the object at offset 20 instead of reading past the end.
     /// </summary>
-    public static unsafe boost.zo* wip(boost.zg* results)
+    public static unsafe boost.ssub_match* wip(boost.smatch* results)
     {
         uint first = (uint)(*(int*)((nint)results + 4));
         int match;
@@ -693,7 +693,7 @@ internal partial class Module
         {
             match = (int)((nint)results + 20);
         }
-        return (boost.zo*)match;
+        return (boost.ssub_match*)match;
     }
 
     public static unsafe boost.ze* wiq(boost.ze* pointer)
@@ -737,7 +737,7 @@ internal partial class Module
     /// The count is the byte span divided by the 12-byte element size. For example, a span of 36
     /// bytes gives 3, and a null start pointer gives 0.
     /// </summary>
-    public static unsafe uint wix(std.zi* vector)
+    public static unsafe uint wix(std.SubMatchVector* vector)
     {
         uint first = (uint)(*(int*)((nint)vector + 4));
         int count;
@@ -764,16 +764,16 @@ internal partial class Module
         return (boost.zh*)(*(int*)pointer);
     }
 
-    public static unsafe boost.zg* wjh(boost.zh* holder)
+    public static unsafe boost.smatch* wjh(boost.zh* holder)
     {
-        return (boost.zg*)holder;
+        return (boost.smatch*)holder;
     }
 
     /// <summary>
     /// Copies both words into self and calls apno only on a non-null counter. Nothing already held
     /// by self is released, so self must not yet own a counter.
     /// </summary>
-    public static unsafe boost.yz* wic(boost.yz* self, boost.yz* that)
+    public static unsafe boost.regex* wic(boost.regex* self, boost.regex* that)
     {
         *(int*)self = *(int*)that;
         nint counterSlot = ((nint)self + 4);
@@ -786,7 +786,7 @@ internal partial class Module
         return self;
     }
 
-    public static unsafe std.zi.const_iterator* wjl(std.zi* vector, std.zi.const_iterator* iterator)
+    public static unsafe std.SubMatchVector.const_iterator* wjl(std.SubMatchVector* vector, std.SubMatchVector.const_iterator* iterator)
     {
         *(int*)iterator = *(int*)((nint)vector + 4);
         return iterator;
@@ -803,18 +803,18 @@ internal partial class Module
         return iterator;
     }
 
-    public static unsafe boost.zo* wjn(std.zi.const_iterator* iterator)
+    public static unsafe boost.ssub_match* wjn(std.SubMatchVector.const_iterator* iterator)
     {
-        return (boost.zo*)(*(int*)iterator);
+        return (boost.ssub_match*)(*(int*)iterator);
     }
 
     /// <summary>
     /// Frees the entry buffer only when it exists and then zeroes all three pointers. A second call
     /// therefore frees nothing.
     /// </summary>
-    public static unsafe void wjq(boost.zg* results)
+    public static unsafe void wjq(boost.smatch* results)
     {
-        boost.zg* firstSlot = (boost.zg*)((nint)results + 4);
+        boost.smatch* firstSlot = (boost.smatch*)((nint)results + 4);
         uint first = (uint)(*(int*)firstSlot);
         if (first != 0)
         {
@@ -854,7 +854,7 @@ internal partial class Module
         return (boost.re_detail.zp*)(*(int*)pointer);
     }
 
-    public static unsafe std.zi* wjx(std.zi* vector, std.zk* _Al)
+    public static unsafe std.SubMatchVector* wjx(std.SubMatchVector* vector, std.zk* _Al)
     {
         *(int*)((nint)vector + 4) = 0;
         *(int*)((nint)vector + 8) = 0;
@@ -865,7 +865,7 @@ internal partial class Module
     /// <summary>
     /// Same as wjq: after the free, the vector is left with null start, end and capacity pointers.
     /// </summary>
-    public static unsafe void wjy(std.zi* vector)
+    public static unsafe void wjy(std.SubMatchVector* vector)
     {
         uint first = (uint)(*(int*)((nint)vector + 4));
         if (first != 0)
@@ -880,7 +880,7 @@ internal partial class Module
     /// <summary>
     /// Clears both position words and the flag byte at offset 8.
     /// </summary>
-    public static unsafe boost.zo* wjz(boost.zo* pointer)
+    public static unsafe boost.ssub_match* wjz(boost.ssub_match* pointer)
     {
         *(int*)pointer = 0;
         *(int*)((nint)pointer + 4) = 0;
@@ -888,7 +888,7 @@ internal partial class Module
         return pointer;
     }
 
-    public static unsafe std.zi.const_iterator* wkb(std.zi.const_iterator* iterator, boost.zo* _Ptr)
+    public static unsafe std.SubMatchVector.const_iterator* wkb(std.SubMatchVector.const_iterator* iterator, boost.ssub_match* _Ptr)
     {
         *(int*)iterator = (int)_Ptr;
         return iterator;
@@ -897,7 +897,7 @@ internal partial class Module
     /// <summary>
     /// Moves by whole 12-byte entries. A negative _Off moves back.
     /// </summary>
-    public static unsafe std.zi.const_iterator* wkc(std.zi.const_iterator* iterator, int _Off)
+    public static unsafe std.SubMatchVector.const_iterator* wkc(std.SubMatchVector.const_iterator* iterator, int _Off)
     {
         *(int*)iterator = *(int*)iterator + _Off * 12;
         return iterator;
@@ -908,7 +908,7 @@ internal partial class Module
         return (boost.re_detail.aai*)match;
     }
 
-    public static unsafe std.zi.const_iterator* wke(std.zi* vector, std.zi.const_iterator* iterator)
+    public static unsafe std.SubMatchVector.const_iterator* wke(std.SubMatchVector* vector, std.SubMatchVector.const_iterator* iterator)
     {
         *(int*)iterator = *(int*)((nint)vector + 8);
         return iterator;
@@ -919,7 +919,7 @@ internal partial class Module
     /// an empty vector with nothing allocated.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    public static unsafe bool wkf(std.zi* vector, uint _Capacity)
+    public static unsafe bool wkf(std.SubMatchVector* vector, uint _Capacity)
     {
         *(int*)((nint)vector + 4) = 0;
         *(int*)((nint)vector + 8) = 0;
@@ -943,9 +943,9 @@ internal partial class Module
         return true;
     }
 
-    public static unsafe void wkg(std.zi* vector)
+    public static unsafe void wkg(std.SubMatchVector* vector)
     {
-        wjy((std.zi*)vector);
+        wjy((std.SubMatchVector*)vector);
     }
 
     public static unsafe std.zq* wkh(std.zq* self, std.zk* _Al)
@@ -968,23 +968,23 @@ internal partial class Module
     /// <summary>
     /// The same element limit as in wkf and wko, derived from the 12-byte element size.
     /// </summary>
-    public static unsafe uint wkj(std.zi* vector)
+    public static unsafe uint wkj(std.SubMatchVector* vector)
     {
         return 357913941;
     }
 
-    public static unsafe void wkk(std.zi* vector, boost.zo* _First, boost.zo* _Last)
+    public static unsafe void wkk(std.SubMatchVector* vector, boost.ssub_match* _First, boost.ssub_match* _Last)
     {
     }
 
-    public static unsafe void wkm(std.zk* allocator, boost.zo* _Ptr, uint count)
+    public static unsafe void wkm(std.zk* allocator, boost.ssub_match* _Ptr, uint count)
     {
         delete((void*)_Ptr);
     }
 
-    public static unsafe boost.zo* wkn(std.zk* allocator, uint _Count)
+    public static unsafe boost.ssub_match* wkn(std.zk* allocator, uint _Count)
     {
-        return (boost.zo*)@new(_Count * 12);
+        return (boost.ssub_match*)@new(_Count * 12);
     }
 
     public static unsafe uint wko(std.zk* allocator)
@@ -992,7 +992,7 @@ internal partial class Module
         return 357913941;
     }
 
-    public static unsafe boost.re_detail.zd* wkp(boost.re_detail.zd* output, std.z.const_iterator _First, std.z.const_iterator _Last, boost.re_detail.zd _Dest)
+    public static unsafe boost.re_detail.string_out_iterator* wkp(boost.re_detail.string_out_iterator* output, std.z.const_iterator _First, std.z.const_iterator _Last, boost.re_detail.string_out_iterator _Dest)
     {
         std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
         wlj(output, _First, _Last, _Dest, tag);
@@ -1003,7 +1003,7 @@ internal partial class Module
     /// begin and end of the format text follow the same rule as wcz. The end is data plus the
     /// length at offset 20, so the format's terminator is never passed to wlk.
     /// </summary>
-    public static unsafe boost.re_detail.zd* wkq(boost.zg* results, boost.re_detail.zd* output, boost.re_detail.zd @out, std.z* fmt, int flags, boost.yz* re)
+    public static unsafe boost.re_detail.string_out_iterator* wkq(boost.smatch* results, boost.re_detail.string_out_iterator* output, boost.re_detail.string_out_iterator @out, std.z* fmt, int flags, boost.regex* re)
     {
         std.z* buffer;
         int first, data;
@@ -1038,18 +1038,18 @@ internal partial class Module
         *(int*)_Right = (int)held;
     }
 
-    public static unsafe boost.zo* wkv(std.zi* vector, std.zi.const_iterator _First, std.zi.const_iterator _Last, boost.zo* _Ptr)
+    public static unsafe boost.ssub_match* wkv(std.SubMatchVector* vector, std.SubMatchVector.const_iterator _First, std.SubMatchVector.const_iterator _Last, boost.ssub_match* _Ptr)
     {
         return wlm(_First, _Last, _Ptr, (std.zk*)vector);
     }
 
-    public static unsafe void wkx(boost.zo* _First, boost.zo* _Last, std.zk* _Al)
+    public static unsafe void wkx(boost.ssub_match* _First, boost.ssub_match* _Last, std.zk* _Al)
     {
     }
 
-    public static unsafe boost.zo* wky(uint _Count, boost.zo* hint)
+    public static unsafe boost.ssub_match* wky(uint _Count, boost.ssub_match* hint)
     {
-        return (boost.zo*)@new(_Count * 12);
+        return (boost.ssub_match*)@new(_Count * 12);
     }
 
     public static unsafe sbyte* wla(std.z* str)
@@ -1072,7 +1072,7 @@ internal partial class Module
     /// </summary>
     public static unsafe void wld(boost.zv* holder)
     {
-        boost.zg* results = (boost.zg*)(*(int*)holder);
+        boost.smatch* results = (boost.smatch*)(*(int*)holder);
         if (results != null)
         {
             wjq(results);
@@ -1085,12 +1085,12 @@ internal partial class Module
         return (uint)(*(int*)((nint)match + 8));
     }
 
-    public static unsafe std._Nonscalar_ptr_iterator_tag wli(std.z.const_iterator* first, boost.re_detail.zd* dest)
+    public static unsafe std._Nonscalar_ptr_iterator_tag wli(std.z.const_iterator* first, boost.re_detail.string_out_iterator* dest)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    public static unsafe boost.zo* wlm(std.zi.const_iterator _First, std.zi.const_iterator _Last, boost.zo* _Dest, std.zk* _Al)
+    public static unsafe boost.ssub_match* wlm(std.SubMatchVector.const_iterator _First, std.SubMatchVector.const_iterator _Last, boost.ssub_match* _Dest, std.zk* _Al)
     {
         std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
         return wmi(_First, _Last, _Dest, _Al, tag);
@@ -1101,16 +1101,16 @@ internal partial class Module
         return tag;
     }
 
-    public static unsafe std._Nonscalar_ptr_iterator_tag wlp(boost.zo** first, boost.zo** dest)
+    public static unsafe std._Nonscalar_ptr_iterator_tag wlp(boost.ssub_match** first, boost.ssub_match** dest)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    public static unsafe void wkx(boost.zo* _First, boost.zo* _Last, std.zk* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    public static unsafe void wkx(boost.ssub_match* _First, boost.ssub_match* _Last, std.zk* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
     }
 
-    public static unsafe void wlq(boost.zg* x)
+    public static unsafe void wlq(boost.smatch* x)
     {
         if (x != null)
         {
@@ -1122,7 +1122,7 @@ internal partial class Module
     /// <summary>
     /// Clears the results first; bit 0 of flags then decides whether the object itself is freed.
     /// </summary>
-    public static unsafe void* wlr(boost.zg* results, uint flags)
+    public static unsafe void* wlr(boost.smatch* results, uint flags)
     {
         wjq(results);
         if ((flags & 1U) != 0)
@@ -1132,7 +1132,7 @@ internal partial class Module
         return (void*)results;
     }
 
-    public static unsafe void wls(std.zk* allocator, boost.zo* _Ptr)
+    public static unsafe void wls(std.zk* allocator, boost.ssub_match* _Ptr)
     {
     }
 
@@ -1150,12 +1150,12 @@ internal partial class Module
         return *(int*)iterator - *(int*)_Right;
     }
 
-    public static unsafe boost.re_detail.zd* wlv(boost.re_detail.zd* output)
+    public static unsafe boost.re_detail.string_out_iterator* wlv(boost.re_detail.string_out_iterator* output)
     {
         return output;
     }
 
-    public static unsafe boost.re_detail.zd* wlw(boost.re_detail.zd* output)
+    public static unsafe boost.re_detail.string_out_iterator* wlw(boost.re_detail.string_out_iterator* output)
     {
         return output;
     }
@@ -1163,7 +1163,7 @@ internal partial class Module
     /// <summary>
     /// Appends exactly one character v to the string that output refers to.
     /// </summary>
-    public static unsafe boost.re_detail.zd* wlx(boost.re_detail.zd* output, sbyte v)
+    public static unsafe boost.re_detail.string_out_iterator* wlx(boost.re_detail.string_out_iterator* output, sbyte v)
     {
         rtx((std.z*)(*(int*)output), 1u, v);
         return output;
@@ -1184,7 +1184,7 @@ internal partial class Module
         return (void*)(0);
     }
 
-    public static unsafe boost.re_detail.zd* wme(boost.re_detail.zd* output, sbyte* _First, sbyte* _Last, boost.re_detail.zd _Dest)
+    public static unsafe boost.re_detail.string_out_iterator* wme(boost.re_detail.string_out_iterator* output, sbyte* _First, sbyte* _Last, boost.re_detail.string_out_iterator _Dest)
     {
         std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
         wmr(output, _First, _Last, _Dest, tag);
@@ -1200,12 +1200,12 @@ internal partial class Module
         }
     }
 
-    public static unsafe std._Nonscalar_ptr_iterator_tag wmh(std.zi.const_iterator* first, boost.zo** dest)
+    public static unsafe std._Nonscalar_ptr_iterator_tag wmh(std.SubMatchVector.const_iterator* first, boost.ssub_match** dest)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    public static unsafe void wmj(boost.zo* _Ptr)
+    public static unsafe void wmj(boost.ssub_match* _Ptr)
     {
     }
 
@@ -1219,19 +1219,19 @@ internal partial class Module
         return (void*)holder;
     }
 
-    public static unsafe void wmm(std.zk* allocator, boost.zo* _Ptr, boost.zo* _Val)
+    public static unsafe void wmm(std.zk* allocator, boost.ssub_match* _Ptr, boost.ssub_match* _Val)
     {
         wmt(_Ptr, _Val);
     }
 
-    public static unsafe std.zi.const_iterator* wmn(std.zi.const_iterator* iterator)
+    public static unsafe std.SubMatchVector.const_iterator* wmn(std.SubMatchVector.const_iterator* iterator)
     {
         *(int*)iterator = *(int*)iterator + 12;
         return iterator;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static unsafe bool wmo(std.zi.const_iterator* iterator, std.zi.const_iterator* _Right)
+    public static unsafe bool wmo(std.SubMatchVector.const_iterator* iterator, std.SubMatchVector.const_iterator* _Right)
     {
         int differs;
         if (*(int*)iterator == *(int*)_Right)
@@ -1246,12 +1246,12 @@ internal partial class Module
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static unsafe bool wmp(std.zi.const_iterator* iterator, std.zi.const_iterator* _Right)
+    public static unsafe bool wmp(std.SubMatchVector.const_iterator* iterator, std.SubMatchVector.const_iterator* _Right)
     {
         return *(int*)iterator == *(int*)_Right;
     }
 
-    public static unsafe std._Nonscalar_ptr_iterator_tag wmq(sbyte** first, boost.re_detail.zd* dest)
+    public static unsafe std._Nonscalar_ptr_iterator_tag wmq(sbyte** first, boost.re_detail.string_out_iterator* dest)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
@@ -1265,7 +1265,7 @@ internal partial class Module
     /// Same rule as wip for index 0: the object at offset 20 stands in when there is no buffer or
     /// the buffer has no entries.
     /// </summary>
-    public static unsafe boost.zo* wnc(boost.zg* results)
+    public static unsafe boost.ssub_match* wnc(boost.smatch* results)
     {
         uint first = (uint)(*(int*)((nint)results + 4));
         int match;
@@ -1277,7 +1277,7 @@ internal partial class Module
         {
             match = (int)((nint)results + 20);
         }
-        return (boost.zo*)match;
+        return (boost.ssub_match*)match;
     }
 
     /// <summary>

@@ -262,7 +262,7 @@ internal unsafe partial class Module
     /// Exchanges the three pointers at +4, +8 and +12. Elements are neither copied nor reallocated,
     /// so no element moves in memory.
     /// </summary>
-    public static void apgp(std.el* a, std.el* _Right)
+    public static void apgp(std.StringVector* a, std.StringVector* _Right)
     {
         std.z* _Tmem;
         std.z* _Myend;
@@ -282,7 +282,7 @@ internal unsafe partial class Module
     /// pointers at +4, +8 and +12 are first, last and end of storage. A null first means zero
     /// elements. For example, first 0x1000 and last 0x1054 give 84 / 28 = 3.
     /// </summary>
-    public static std.el* apgt(std.el* a, std.el* _Right)
+    public static std.StringVector* apgt(std.StringVector* a, std.StringVector* _Right)
     {
         // Without this test, self-assignment would destroy or free the very elements it is about
         // to copy from.
@@ -363,7 +363,7 @@ internal unsafe partial class Module
     /// Destroys every element, frees the block, then nulls all three pointers. A later apgt or apgx
     /// then sees a null first, counts zero and frees nothing twice.
     /// </summary>
-    public static void apgx(std.el* a)
+    public static void apgx(std.StringVector* a)
     {
         var _Myfirstb = (std.z*)(*(int*)(((byte*)a + 4)));
         if (_Myfirstb != null)

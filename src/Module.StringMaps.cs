@@ -534,7 +534,7 @@ internal partial class Module
 	/// <summary>
 	/// Elements here are 28 bytes, the size of one string.
 	/// </summary>
-	public unsafe static el.const_iterator* ElementConstIteratorAdvance(el.const_iterator* it, int _Off)
+	public unsafe static std.StringVector.const_iterator* ElementConstIteratorAdvance(std.StringVector.const_iterator* it, int _Off)
 	{
 		*(int*)it = *(int*)it + _Off * 28;
 		return it;

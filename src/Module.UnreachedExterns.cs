@@ -617,7 +617,7 @@ internal partial class Module
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe int siw(std.el* p0);
+	public static extern unsafe int siw(std.StringVector* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -760,7 +760,7 @@ internal partial class Module
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe void wkl(std.zi* p0);
+	public static extern unsafe void wkl(std.SubMatchVector* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -768,19 +768,19 @@ internal partial class Module
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe int wlc(boost.yz* p0);
+	public static extern unsafe int wlc(boost.regex* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe void wlj(boost.re_detail.zd* p0, std.z.const_iterator p1, std.z.const_iterator p2, boost.re_detail.zd p3, std._Nonscalar_ptr_iterator_tag p4);
+	public static extern unsafe void wlj(boost.re_detail.string_out_iterator* p0, std.z.const_iterator p1, std.z.const_iterator p2, boost.re_detail.string_out_iterator p3, std._Nonscalar_ptr_iterator_tag p4);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe void wlk(boost.re_detail.zd* p0, boost.re_detail.zd p1, boost.zg* p2, int p3, int p4, int p5, int p6);
+	public static extern unsafe void wlk(boost.re_detail.string_out_iterator* p0, boost.re_detail.string_out_iterator p1, boost.smatch* p2, int p3, int p4, int p5, int p6);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe boost.zo* wmi(std.zi.const_iterator p0, std.zi.const_iterator p1, boost.zo* p2, std.zk* p3, std._Nonscalar_ptr_iterator_tag p4);
+	public static extern unsafe boost.ssub_match* wmi(std.SubMatchVector.const_iterator p0, std.SubMatchVector.const_iterator p1, boost.ssub_match* p2, std.zk* p3, std._Nonscalar_ptr_iterator_tag p4);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -788,11 +788,11 @@ internal partial class Module
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe void wmr(boost.re_detail.zd* p0, sbyte* p1, sbyte* p2, boost.re_detail.zd p3, std._Nonscalar_ptr_iterator_tag p4);
+	public static extern unsafe void wmr(boost.re_detail.string_out_iterator* p0, sbyte* p1, sbyte* p2, boost.re_detail.string_out_iterator p3, std._Nonscalar_ptr_iterator_tag p4);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe void wmt(boost.zo* p0, boost.zo* p1);
+	public static extern unsafe void wmt(boost.ssub_match* p0, boost.ssub_match* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -804,12 +804,12 @@ internal partial class Module
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe void wpe(std.aao* p0);
+	public static extern unsafe void wpe(std.CSubMatchVector* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static extern unsafe bool wpn(sbyte* p0, sbyte* p1, boost.aan* p2, boost.yz* p3, int p4);
+	public static extern unsafe bool wpn(sbyte* p0, sbyte* p1, boost.cmatch* p2, boost.regex* p3, int p4);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -822,11 +822,11 @@ internal partial class Module
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static extern unsafe bool wrt(std.el* p0, int p1);
+	public static extern unsafe bool wrt(std.StringVector* p0, int p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe void wsj(std.el* p0);
+	public static extern unsafe void wsj(std.StringVector* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -842,7 +842,7 @@ internal partial class Module
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe std.z* wul(std.el.const_iterator p0, std.el.const_iterator p1, std.z* p2, std.iy* p3, std._Nonscalar_ptr_iterator_tag p4);
+	public static extern unsafe std.z* wul(std.StringVector.const_iterator p0, std.StringVector.const_iterator p1, std.z* p2, std.iy* p3, std._Nonscalar_ptr_iterator_tag p4);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]

@@ -125,11 +125,11 @@ internal partial class Module
         return allocator;
     }
 
-    public static unsafe void MatchResultsTidy(boost.aan* results)
+    public static unsafe void MatchResultsTidy(boost.cmatch* results)
     {
         uint _Count;
         // The buffer pointer sits at offset 4, followed by two more words at 8 and 12.
-        boost.aan* buffer = (boost.aan*)((nint)results + 4);
+        boost.cmatch* buffer = (boost.cmatch*)((nint)results + 4);
         _Count = *(uint*)buffer;
         if (_Count != 0u)
         {
@@ -152,7 +152,7 @@ internal partial class Module
     }
 
     [SpecialName]
-    public static unsafe std.aao* VectorConstruct(std.aao* vector, std.aam* _Al)
+    public static unsafe std.CSubMatchVector* VectorConstruct(std.CSubMatchVector* vector, std.aam* _Al)
     {
         *(int*)((nint)vector + 4) = 0;
         *(int*)((nint)vector + 8) = 0;
@@ -160,7 +160,7 @@ internal partial class Module
         return vector;
     }
 
-    public static unsafe void VectorTidy(std.aao* vector)
+    public static unsafe void VectorTidy(std.CSubMatchVector* vector)
     {
         uint first = *(uint*)((nint)vector + 4);
         if (first != 0u)
@@ -172,7 +172,7 @@ internal partial class Module
         *(int*)((nint)vector + 12) = 0;
     }
 
-    public static unsafe uint VectorSize(std.aao* vector)
+    public static unsafe uint VectorSize(std.CSubMatchVector* vector)
     {
         uint first = *(uint*)((nint)vector + 4);
         int size;
@@ -190,7 +190,7 @@ internal partial class Module
     }
 
     [SpecialName]
-    public static unsafe boost.aap* SubMatchConstruct(boost.aap* subMatch)
+    public static unsafe boost.csub_match* SubMatchConstruct(boost.csub_match* subMatch)
     {
         *(int*)subMatch = 0;
         *(int*)((nint)subMatch + 4) = 0;
@@ -198,14 +198,14 @@ internal partial class Module
         return subMatch;
     }
 
-    public static unsafe std.aao.const_iterator* VectorBegin(std.aao* vector, std.aao.const_iterator* result)
+    public static unsafe std.CSubMatchVector.const_iterator* VectorBegin(std.CSubMatchVector* vector, std.CSubMatchVector.const_iterator* result)
     {
         *(int*)result = *(int*)((nint)vector + 4);
         return result;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static unsafe bool VectorBuy(std.aao* vector, uint _Capacity)
+    public static unsafe bool VectorBuy(std.CSubMatchVector* vector, uint _Capacity)
     {
         *(int*)((nint)vector + 4) = 0;
         *(int*)((nint)vector + 8) = 0;
@@ -232,7 +232,7 @@ internal partial class Module
         return true;
     }
 
-    public static unsafe void VectorDestroy(std.aao* vector)
+    public static unsafe void VectorDestroy(std.CSubMatchVector* vector)
     {
         uint first = *(uint*)((nint)vector + 4);
         if (first != 0u)
@@ -264,39 +264,39 @@ internal partial class Module
         return range;
     }
 
-    public static unsafe boost.aap* IteratorDeref(std.aao.const_iterator* iterator)
+    public static unsafe boost.csub_match* IteratorDeref(std.CSubMatchVector.const_iterator* iterator)
     {
-        return (boost.aap*)(*(int*)iterator);
+        return (boost.csub_match*)(*(int*)iterator);
     }
 
-    public static unsafe uint VectorMaxSize(std.aao* vector)
+    public static unsafe uint VectorMaxSize(std.CSubMatchVector* vector)
     {
         // Same limit as VectorBuy: the largest count of 12-byte elements addressable in 32 bits.
         return 357913941u;
     }
 
-    public static unsafe void VectorDestroyRange(std.aao* vector, boost.aap* _First, boost.aap* _Last)
+    public static unsafe void VectorDestroyRange(std.CSubMatchVector* vector, boost.csub_match* _First, boost.csub_match* _Last)
     {
     }
 
-    public static unsafe void AllocatorDeallocate(std.aam* allocator, boost.aap* _Ptr, uint count)
+    public static unsafe void AllocatorDeallocate(std.aam* allocator, boost.csub_match* _Ptr, uint count)
     {
         delete((void*)_Ptr);
     }
 
-    public static unsafe boost.aap* AllocatorAllocate(std.aam* allocator, uint _Count)
+    public static unsafe boost.csub_match* AllocatorAllocate(std.aam* allocator, uint _Count)
     {
-        return (boost.aap*)@new(_Count * 12u);
+        return (boost.csub_match*)@new(_Count * 12u);
     }
 
     [SpecialName]
-    public static unsafe std.aao.const_iterator* IteratorConstruct(std.aao.const_iterator* iterator, boost.aap* _Ptr)
+    public static unsafe std.CSubMatchVector.const_iterator* IteratorConstruct(std.CSubMatchVector.const_iterator* iterator, boost.csub_match* _Ptr)
     {
         *(int*)iterator = (int)_Ptr;
         return iterator;
     }
 
-    public static unsafe std.aao.const_iterator* IteratorAdvance(std.aao.const_iterator* iterator, int _Off)
+    public static unsafe std.CSubMatchVector.const_iterator* IteratorAdvance(std.CSubMatchVector.const_iterator* iterator, int _Off)
     {
         *(int*)iterator = *(int*)iterator + _Off * 12;
         return iterator;
@@ -308,7 +308,7 @@ internal partial class Module
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static unsafe bool RegexMatch(sbyte* str, boost.aan* m, boost.yz* e, int flags)
+    public static unsafe bool RegexMatch(sbyte* str, boost.cmatch* m, boost.regex* e, int flags)
     {
         // str must be zero-terminated. The end pointer passed on is str + length, so the
         // terminator itself is never matched against.
@@ -316,31 +316,31 @@ internal partial class Module
         return wpn(str, (sbyte*)((int)length + (nint)str), m, e, flags);
     }
 
-    public static unsafe void DestroyRange(boost.aap* _First, boost.aap* _Last, std.aam* _Al)
+    public static unsafe void DestroyRange(boost.csub_match* _First, boost.csub_match* _Last, std.aam* _Al)
     {
     }
 
-    public static unsafe boost.aap* TemporaryAllocate(uint _Count, boost.aap* typeHint)
+    public static unsafe boost.csub_match* TemporaryAllocate(uint _Count, boost.csub_match* typeHint)
     {
-        return (boost.aap*)@new(_Count * 12u);
+        return (boost.csub_match*)@new(_Count * 12u);
     }
 
-    public static unsafe std._Nonscalar_ptr_iterator_tag IteratorCategory(boost.aap** first, boost.aap** last)
+    public static unsafe std._Nonscalar_ptr_iterator_tag IteratorCategory(boost.csub_match** first, boost.csub_match** last)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    public static unsafe void DestroyRange(boost.aap* _First, boost.aap* _Last, std.aam* _Al, std._Nonscalar_ptr_iterator_tag category)
+    public static unsafe void DestroyRange(boost.csub_match* _First, boost.csub_match* _Last, std.aam* _Al, std._Nonscalar_ptr_iterator_tag category)
     {
     }
 
-    public static unsafe void AllocatorDestroy(std.aam* allocator, boost.aap* _Ptr)
+    public static unsafe void AllocatorDestroy(std.aam* allocator, boost.csub_match* _Ptr)
     {
     }
 
     public static unsafe void MatchResultsPtrDestroy(boost.aat* holder)
     {
-        boost.aan* results = (boost.aan*)(*(int*)holder);
+        boost.cmatch* results = (boost.cmatch*)(*(int*)holder);
         if (results != null)
         {
             // The inner buffer is released first, because delete below receives only the outer
@@ -350,11 +350,11 @@ internal partial class Module
         }
     }
 
-    public static unsafe void DestroyElement(boost.aap* _Ptr)
+    public static unsafe void DestroyElement(boost.csub_match* _Ptr)
     {
     }
 
-    public static unsafe void CheckedDelete(boost.aan* x)
+    public static unsafe void CheckedDelete(boost.cmatch* x)
     {
         if (x != null)
         {
@@ -363,7 +363,7 @@ internal partial class Module
         }
     }
 
-    public static unsafe void* MatchResultsDeletingDestroy(boost.aan* results, uint flags)
+    public static unsafe void* MatchResultsDeletingDestroy(boost.cmatch* results, uint flags)
     {
         MatchResultsTidy(results);
         // Bit 1 of flags decides whether the memory is freed as well. The pointer is returned
@@ -537,7 +537,7 @@ internal partial class Module
     }
 
     [SpecialName]
-    public static unsafe std.el* VectorConstruct(std.el* vector)
+    public static unsafe std.StringVector* VectorConstruct(std.StringVector* vector)
     {
         *(int*)((nint)vector + 4) = 0;
         *(int*)((nint)vector + 8) = 0;
@@ -566,7 +566,7 @@ internal partial class Module
         *(int*)((nint)vector + 12) = 0;
     }
 
-    public static unsafe uint VectorCapacity(std.el* vector)
+    public static unsafe uint VectorCapacity(std.StringVector* vector)
     {
         uint first = *(uint*)((nint)vector + 4);
         int capacity;
@@ -583,14 +583,14 @@ internal partial class Module
         return (uint)capacity;
     }
 
-    public static unsafe std.el.iterator* VectorEnd(std.el* vector, std.el.iterator* result)
+    public static unsafe std.StringVector.iterator* VectorEnd(std.StringVector* vector, std.StringVector.iterator* result)
     {
         *(int*)result = *(int*)((nint)vector + 8);
         return result;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static unsafe bool VectorBuy(std.el* vector, uint _Capacity)
+    public static unsafe bool VectorBuy(std.StringVector* vector, uint _Capacity)
     {
         *(int*)((nint)vector + 4) = 0;
         *(int*)((nint)vector + 8) = 0;
@@ -613,7 +613,7 @@ internal partial class Module
         return true;
     }
 
-    public static unsafe std.z* VectorUninitializedFill(std.el* vector, std.z* _Ptr, uint _Count, std.z* _Val)
+    public static unsafe std.z* VectorUninitializedFill(std.StringVector* vector, std.z* _Ptr, uint _Count, std.z* _Val)
     {
         wtt(_Ptr, _Count, _Val, (std.iy*)vector, default(std._Nonscalar_ptr_iterator_tag));
         // Returns one past the last filled element: _Ptr + _Count * 28 bytes.
@@ -747,7 +747,7 @@ internal partial class Module
         return allocator;
     }
 
-    public static unsafe uint VectorMaxSize(std.el* vector)
+    public static unsafe uint VectorMaxSize(std.StringVector* vector)
     {
         return 153391689u;
     }
@@ -806,7 +806,7 @@ internal partial class Module
         return 1073741823u;
     }
 
-    public static unsafe int IteratorDifference(std.el.const_iterator* iterator, std.el.const_iterator* _Right)
+    public static unsafe int IteratorDifference(std.StringVector.const_iterator* iterator, std.StringVector.const_iterator* _Right)
     {
         // The byte distance is divided by the 28-byte element size: 84 bytes apart gives 3.
         return (*(int*)iterator - *(int*)_Right) / 28;
@@ -836,7 +836,7 @@ internal partial class Module
         return target;
     }
 
-    public static unsafe std.z* VectorUninitializedCopy(std.el* vector, std.el.const_iterator _First, std.el.const_iterator _Last, std.z* _Ptr)
+    public static unsafe std.z* VectorUninitializedCopy(std.StringVector* vector, std.StringVector.const_iterator _First, std.StringVector.const_iterator _Last, std.z* _Ptr)
     {
         return UninitializedCopy(_First, _Last, _Ptr, (std.iy*)vector);
     }
@@ -856,7 +856,7 @@ internal partial class Module
         wtv(_First, _Count, _Val, _Al, default(std._Nonscalar_ptr_iterator_tag));
     }
 
-    public static unsafe std.z* VectorUninitializedMove(std.el* vector, std.z* _First, std.z* _Last, std.z* _Ptr)
+    public static unsafe std.z* VectorUninitializedMove(std.StringVector* vector, std.z* _First, std.z* _Last, std.z* _Ptr)
     {
         return wuo(_First, _Last, _Ptr, (std.iy*)vector, default(std._Nonscalar_ptr_iterator_tag));
     }
@@ -910,7 +910,7 @@ internal partial class Module
         return (int*)@new(_Count << 2);
     }
 
-    public static unsafe std.z* UninitializedCopy(std.el.const_iterator _First, std.el.const_iterator _Last, std.z* _Dest, std.iy* _Al)
+    public static unsafe std.z* UninitializedCopy(std.StringVector.const_iterator _First, std.StringVector.const_iterator _Last, std.z* _Dest, std.iy* _Al)
     {
         return wul(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
     }
@@ -990,7 +990,7 @@ internal partial class Module
         return null;
     }
 
-    public static unsafe std._Nonscalar_ptr_iterator_tag IteratorCategory(std.el.const_iterator* first, std.z** last)
+    public static unsafe std._Nonscalar_ptr_iterator_tag IteratorCategory(std.StringVector.const_iterator* first, std.z** last)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }

@@ -527,7 +527,7 @@ internal partial class Module
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe boost.yz* RegexTraitsTransform(boost.yz* p0, sbyte* p1, sbyte* p2, uint p3);
+	public static extern unsafe boost.regex* RegexTraitsTransform(boost.regex* p0, sbyte* p1, sbyte* p2, uint p3);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -540,7 +540,7 @@ internal partial class Module
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe boost.re_detail.zt* RegexParse(boost.re_detail.zt* p0, std.z.const_iterator p1, std.z.const_iterator p2, boost.zg* p3, boost.yz* p4, int p5);
+	public static extern unsafe boost.re_detail.zt* RegexParse(boost.re_detail.zt* p0, std.z.const_iterator p1, std.z.const_iterator p2, boost.smatch* p3, boost.regex* p4, int p5);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -553,7 +553,7 @@ internal partial class Module
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe boost.re_detail.aas* RegexAssign(boost.re_detail.aas* p0, sbyte* p1, sbyte* p2, boost.aan* p3, boost.yz* p4, int p5);
+	public static extern unsafe boost.re_detail.aas* RegexAssign(boost.re_detail.aas* p0, sbyte* p1, sbyte* p2, boost.cmatch* p3, boost.regex* p4, int p5);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]

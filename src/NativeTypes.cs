@@ -516,10 +516,6 @@ public unsafe struct cie
 {
 	public unsafe struct _Node { }
 }
-public unsafe struct el
-{
-	public unsafe struct const_iterator { }
-}
 public unsafe struct ImageRoot { }
 public unsafe struct nr { }
 public unsafe struct oz { }

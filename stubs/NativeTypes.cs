@@ -67,8 +67,8 @@ namespace boost
 	}
 	public unsafe struct aaf { }
 	public unsafe struct aak { }
-	public unsafe struct aan { }
-	public unsafe struct aap { }
+	public unsafe struct cmatch { }
+	public unsafe struct csub_match { }
 	public unsafe struct aat { }
 	public unsafe struct aax { }
 	public unsafe struct abe { }
@@ -160,13 +160,13 @@ namespace boost
 	public unsafe struct yp { }
 	public unsafe struct yq { }
 	public unsafe struct yy { }
-	public unsafe struct yz { }
+	public unsafe struct regex { }
 	public unsafe struct zc { }
 	public unsafe struct ze { }
 	public unsafe struct zf { }
-	public unsafe struct zg { }
+	public unsafe struct smatch { }
 	public unsafe struct zh { }
-	public unsafe struct zo { }
+	public unsafe struct ssub_match { }
 	public unsafe struct zv { }
 }
 
@@ -243,7 +243,7 @@ namespace boost.re_detail
 	public unsafe struct aai { }
 	public unsafe struct aas { }
 	public unsafe struct yx { }
-	public unsafe struct zd { }
+	public unsafe struct string_out_iterator { }
 	public unsafe struct zp { }
 	public unsafe struct zt { }
 }
@@ -255,7 +255,11 @@ namespace std
 	public unsafe struct SharedPtrAllocator { }
 	public unsafe struct SharedPtrHolder { }
 	public unsafe struct SharedPtrVector { }
-	public unsafe struct StringVector { }
+	public unsafe struct StringVector
+	{
+		public unsafe struct const_iterator { }
+		public unsafe struct iterator { }
+	}
 	public unsafe struct _Locinfo { }
 	public unsafe struct _Lockit { }
 	public unsafe struct _Mutex { }
@@ -263,7 +267,7 @@ namespace std
 	public unsafe struct _Scalar_ptr_iterator_tag { }
 	public unsafe struct _String_base { }
 	public unsafe struct aam { }
-	public unsafe struct aao
+	public unsafe struct CSubMatchVector
 	{
 		public unsafe struct const_iterator { }
 	}
@@ -480,11 +484,6 @@ namespace std
 	{
 		public unsafe struct const_iterator { }
 	}
-	public unsafe struct el
-	{
-		public unsafe struct const_iterator { }
-		public unsafe struct iterator { }
-	}
 	public unsafe struct et { }
 	public unsafe struct gi { }
 	public unsafe struct gz { }
@@ -620,7 +619,7 @@ namespace std
 	{
 		public unsafe struct const_iterator { }
 	}
-	public unsafe struct zi
+	public unsafe struct SubMatchVector
 	{
 		public unsafe struct const_iterator { }
 	}
