@@ -38,9 +38,9 @@ internal partial class Module
 	/// <summary>
 	/// An empty map: the head node is its own parent and children, and is the nil node.
 	/// </summary>
-	public static unsafe void InitRoiMap(std.ta* map)
+	public static unsafe void InitRoiMap(std.RoiMap* map)
 	{
-		std.tl._Node* head = AllocateNodes(null, 1u);
+		std.RoiMapTree._Node* head = AllocateNodes(null, 1u);
 		*NodeLeft(head) = head;
 		*NodeParent(head) = head;
 		*NodeRight(head) = head;
@@ -51,10 +51,10 @@ internal partial class Module
 	/// <summary>
 	/// The first node whose id is not less than key, or the head when there is none.
 	/// </summary>
-	public static unsafe int uwg(std.ta* map, int* key)
+	public static unsafe int uwg(std.RoiMap* map, int* key)
 	{
-		std.tl._Node* result = map->head;
-		std.tl._Node* node = *Root(map);
+		std.RoiMapTree._Node* result = map->head;
+		std.RoiMapTree._Node* node = *Root(map);
 		while (*NodeIsNil(node) == 0)
 		{
 			if (KeyLess(null, NodeKey(node), key))
@@ -74,9 +74,9 @@ internal partial class Module
 	/// Steps to the next node in id order: the leftmost of the right subtree, or the first
 	/// ancestor reached from its left; after the last node comes the head.
 	/// </summary>
-	public static unsafe void uwl(std.ta.const_iterator* iterator)
+	public static unsafe void uwl(std.RoiMap.const_iterator* iterator)
 	{
-		std.tl._Node* node = ConstIteratorNode(iterator);
+		std.RoiMapTree._Node* node = ConstIteratorNode(iterator);
 		if (*NodeIsNil(*NodeRight(node)) == 0)
 		{
 			node = *NodeRight(node);
@@ -87,7 +87,7 @@ internal partial class Module
 		}
 		else
 		{
-			std.tl._Node* parent = *NodeParent(node);
+			std.RoiMapTree._Node* parent = *NodeParent(node);
 			while (*NodeIsNil(parent) == 0 && node == *NodeRight(parent))
 			{
 				node = parent;
@@ -102,15 +102,15 @@ internal partial class Module
 	/// Adds a node for key, which must not be in the map yet, and returns its ROI. The tree is
 	/// not rebalanced: a model holds the few ROIs of the open views.
 	/// </summary>
-	public static unsafe XROIsModel.XROI* InsertRoi(std.ta* map, int key)
+	public static unsafe XROIsModel.XROI* InsertRoi(std.RoiMap* map, int key)
 	{
-		std.tl._Node* head = map->head;
-		std.tl._Node* node = AllocateNodes(null, 1u);
+		std.RoiMapTree._Node* head = map->head;
+		std.RoiMapTree._Node* node = AllocateNodes(null, 1u);
 		*NodeKey(node) = key;
 		*NodeLeft(node) = head;
 		*NodeRight(node) = head;
-		std.tl._Node* parent = head;
-		std.tl._Node** link = Root(map);
+		std.RoiMapTree._Node* parent = head;
+		std.RoiMapTree._Node** link = Root(map);
 		while (*NodeIsNil(*link) == 0)
 		{
 			parent = *link;
@@ -133,14 +133,14 @@ internal partial class Module
 	/// <summary>
 	/// Removes the node of key, which must be in the map.
 	/// </summary>
-	public static unsafe void EraseRoi(std.ta* map, int key)
+	public static unsafe void EraseRoi(std.RoiMap* map, int key)
 	{
-		std.tl._Node* node = (std.tl._Node*)uwg(map, &key);
+		std.RoiMapTree._Node* node = (std.RoiMapTree._Node*)uwg(map, &key);
 		if (*NodeIsNil(*NodeLeft(node)) == 0 && *NodeIsNil(*NodeRight(node)) == 0)
 		{
 			// With two children, the next node (which has no left child) gives node its id and
 			// ROI and is unlinked instead.
-			std.tl._Node* next = *NodeRight(node);
+			std.RoiMapTree._Node* next = *NodeRight(node);
 			while (*NodeIsNil(*NodeLeft(next)) == 0)
 			{
 				next = *NodeLeft(next);
@@ -149,8 +149,8 @@ internal partial class Module
 			*(XROIsModel.XROI*)((byte*)NodeValue(node) + 4) = *(XROIsModel.XROI*)((byte*)NodeValue(next) + 4);
 			node = next;
 		}
-		std.tl._Node* child = *NodeIsNil(*NodeLeft(node)) == 0 ? *NodeLeft(node) : *NodeRight(node);
-		std.tl._Node* parent = *NodeParent(node);
+		std.RoiMapTree._Node* child = *NodeIsNil(*NodeLeft(node)) == 0 ? *NodeLeft(node) : *NodeRight(node);
+		std.RoiMapTree._Node* parent = *NodeParent(node);
 		if (*NodeIsNil(child) == 0)
 		{
 			*NodeParent(child) = parent;
@@ -170,7 +170,7 @@ internal partial class Module
 		if (*LeftMost(map) == node)
 		{
 			*LeftMost(map) = parent;
-			for (std.tl._Node* next = child; *NodeIsNil(next) == 0; next = *NodeLeft(next))
+			for (std.RoiMapTree._Node* next = child; *NodeIsNil(next) == 0; next = *NodeLeft(next))
 			{
 				*LeftMost(map) = next;
 			}
@@ -178,7 +178,7 @@ internal partial class Module
 		if (*RightMost(map) == node)
 		{
 			*RightMost(map) = parent;
-			for (std.tl._Node* next = child; *NodeIsNil(next) == 0; next = *NodeRight(next))
+			for (std.RoiMapTree._Node* next = child; *NodeIsNil(next) == 0; next = *NodeRight(next))
 			{
 				*RightMost(map) = next;
 			}
@@ -193,8 +193,8 @@ internal partial class Module
 	public static unsafe XROIsModel.XROI* FindRoi(XROIsModel* model, int roiId)
 	{
 		int iterator;
-		LowerBound(&model->rois, (std.ta.iterator*)&iterator, &roiId);
-		return (XROIsModel.XROI*)((byte*)IteratorValue((std.ta.iterator*)&iterator) + 4);
+		LowerBound(&model->rois, (std.RoiMap.iterator*)&iterator, &roiId);
+		return (XROIsModel.XROI*)((byte*)IteratorValue((std.RoiMap.iterator*)&iterator) + 4);
 	}
 
 	/// <summary>
@@ -310,10 +310,10 @@ internal partial class Module
 		}
 		int* bounds = stackalloc int[4];
 		int* iterators = stackalloc int[2];
-		End(&model->rois, (std.ta.const_iterator*)(iterators + 1));
-		for (InitConstIterator((std.ta.const_iterator*)iterators, *LeftMost(&model->rois)); NotEqualConst((std.ta.const_iterator*)iterators, (std.ta.const_iterator*)(iterators + 1)); IncrementConst((std.ta.const_iterator*)iterators))
+		End(&model->rois, (std.RoiMap.const_iterator*)(iterators + 1));
+		for (InitConstIterator((std.RoiMap.const_iterator*)iterators, *LeftMost(&model->rois)); NotEqualConst((std.RoiMap.const_iterator*)iterators, (std.RoiMap.const_iterator*)(iterators + 1)); IncrementConst((std.RoiMap.const_iterator*)iterators))
 		{
-			std.tc* value = ConstIteratorValue((std.ta.const_iterator*)iterators);
+			std.tc* value = ConstIteratorValue((std.RoiMap.const_iterator*)iterators);
 			if (GetRoiFlag((XROIsModel.XROI*)((byte*)value + 4)))
 			{
 				GetRoiBounds(model, (cg*)bounds, KeyOf(value), (cb*)scaling);
@@ -342,10 +342,10 @@ internal partial class Module
 		float* rectangle = stackalloc float[4];
 		int* masks = stackalloc int[2];
 		int* iterators = stackalloc int[2];
-		End(&model->rois, (std.ta.const_iterator*)(iterators + 1));
-		for (InitConstIterator((std.ta.const_iterator*)iterators, *LeftMost(&model->rois)); NotEqualConst((std.ta.const_iterator*)iterators, (std.ta.const_iterator*)(iterators + 1)); IncrementConst((std.ta.const_iterator*)iterators))
+		End(&model->rois, (std.RoiMap.const_iterator*)(iterators + 1));
+		for (InitConstIterator((std.RoiMap.const_iterator*)iterators, *LeftMost(&model->rois)); NotEqualConst((std.RoiMap.const_iterator*)iterators, (std.RoiMap.const_iterator*)(iterators + 1)); IncrementConst((std.RoiMap.const_iterator*)iterators))
 		{
-			std.tc* value = ConstIteratorValue((std.ta.const_iterator*)iterators);
+			std.tc* value = ConstIteratorValue((std.RoiMap.const_iterator*)iterators);
 			if (GetRoiFlag((XROIsModel.XROI*)((byte*)value + 4)))
 			{
 				GetRoiBounds(model, (cg*)bounds, KeyOf(value), (cb*)scaling);

@@ -36,7 +36,7 @@ internal partial class Module
 
     public static unsafe std.sy* AssignRoiMap(std.sy* target, std.sy* source)
     {
-        utd((std.ta*)target, (std.ta*)source);
+        utd((std.RoiMap*)target, (std.RoiMap*)source);
         return target;
     }
 
@@ -82,13 +82,13 @@ internal partial class Module
     /// The node stored at map+4 is the head sentinel, and end() is that head. It must never be
     /// dereferenced as a value.
     /// </summary>
-    public static unsafe std.ta.iterator* End(std.ta* map, std.ta.iterator* result)
+    public static unsafe std.RoiMap.iterator* End(std.RoiMap* map, std.RoiMap.iterator* result)
     {
         *(int*)result = *(int*)((byte*)map + 4);
         return result;
     }
 
-    public static unsafe std.ta.const_iterator* End(std.ta* map, std.ta.const_iterator* result)
+    public static unsafe std.RoiMap.const_iterator* End(std.RoiMap* map, std.RoiMap.const_iterator* result)
     {
         *(int*)result = *(int*)((byte*)map + 4);
         return result;
@@ -97,30 +97,30 @@ internal partial class Module
     /// <summary>
     /// The element count lives at map+8, right after the head pointer.
     /// </summary>
-    public static unsafe uint Size(std.ta* map)
+    public static unsafe uint Size(std.RoiMap* map)
     {
         return (uint)*(int*)((byte*)map + 8);
     }
 
-    public static unsafe std.tc* ConstIteratorValue(std.ta.const_iterator* iterator)
+    public static unsafe std.tc* ConstIteratorValue(std.RoiMap.const_iterator* iterator)
     {
         // The value starts right after the three link words. KeyOf relies on the key being its
         // first int.
         return (std.tc*)(*(int*)iterator + 12);
     }
 
-    public static unsafe std.tc* ConstIteratorPointer(std.ta.const_iterator* iterator)
+    public static unsafe std.tc* ConstIteratorPointer(std.RoiMap.const_iterator* iterator)
     {
         return (std.tc*)(*(int*)iterator + 12);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static unsafe bool NotEqualConst(std.ta.const_iterator* left, std.ta.const_iterator* right)
+    public static unsafe bool NotEqualConst(std.RoiMap.const_iterator* left, std.RoiMap.const_iterator* right)
     {
         return *(int*)left != *(int*)right;
     }
 
-    public static unsafe std.tc* IteratorValue(std.ta.iterator* iterator)
+    public static unsafe std.tc* IteratorValue(std.RoiMap.iterator* iterator)
     {
         return (std.tc*)(*(int*)iterator + 12);
     }
@@ -130,58 +130,58 @@ internal partial class Module
     /// byte at 40 and an is-nil byte at 41, giving 44 bytes in all. These offsets must stay in step
     /// with AllocateNodes and EraseSubtree.
     /// </summary>
-    public static unsafe sbyte* NodeColor(std.tl._Node* node)
+    public static unsafe sbyte* NodeColor(std.RoiMapTree._Node* node)
     {
         return (sbyte*)((byte*)node + 40);
     }
 
-    public static unsafe sbyte* NodeIsNil(std.tl._Node* node)
+    public static unsafe sbyte* NodeIsNil(std.RoiMapTree._Node* node)
     {
         return (sbyte*)((byte*)node + 41);
     }
 
-    public static unsafe int* NodeKey(std.tl._Node* node)
+    public static unsafe int* NodeKey(std.RoiMapTree._Node* node)
     {
         return (int*)((byte*)node + 12);
     }
 
-    public static unsafe std.tl._Node** NodeLeft(std.tl._Node* node)
+    public static unsafe std.RoiMapTree._Node** NodeLeft(std.RoiMapTree._Node* node)
     {
-        return (std.tl._Node**)node;
+        return (std.RoiMapTree._Node**)node;
     }
 
-    public static unsafe std.tl._Node** NodeParent(std.tl._Node* node)
+    public static unsafe std.RoiMapTree._Node** NodeParent(std.RoiMapTree._Node* node)
     {
-        return (std.tl._Node**)((byte*)node + 4);
+        return (std.RoiMapTree._Node**)((byte*)node + 4);
     }
 
-    public static unsafe std.tl._Node** NodeRight(std.tl._Node* node)
+    public static unsafe std.RoiMapTree._Node** NodeRight(std.RoiMapTree._Node* node)
     {
-        return (std.tl._Node**)((byte*)node + 8);
+        return (std.RoiMapTree._Node**)((byte*)node + 8);
     }
 
-    public static unsafe std.tc* NodeValue(std.tl._Node* node)
+    public static unsafe std.tc* NodeValue(std.RoiMapTree._Node* node)
     {
         return (std.tc*)((byte*)node + 12);
     }
 
-    public static unsafe std.tk* GetAllocator(std.ta* map, std.tk* result)
+    public static unsafe std.tk* GetAllocator(std.RoiMap* map, std.tk* result)
     {
         return result;
     }
 
-    public static unsafe std.hk* KeyComp(std.ta* map, std.hk* result)
+    public static unsafe std.hk* KeyComp(std.RoiMap* map, std.hk* result)
     {
         return result;
     }
 
-    public static unsafe std.ta.iterator* LowerBound(std.ta* map, std.ta.iterator* result, int* key)
+    public static unsafe std.RoiMap.iterator* LowerBound(std.RoiMap* map, std.RoiMap.iterator* result, int* key)
     {
         *(int*)result = uwg(map, key);
         return result;
     }
 
-    public static unsafe std.ta.const_iterator* LowerBound(std.ta* map, std.ta.const_iterator* result, int* key)
+    public static unsafe std.RoiMap.const_iterator* LowerBound(std.RoiMap* map, std.RoiMap.const_iterator* result, int* key)
     {
         *(int*)result = uwg(map, key);
         return result;
@@ -190,30 +190,30 @@ internal partial class Module
     /// <summary>
     /// The head's left slot caches the leftmost node, which is where iteration starts.
     /// </summary>
-    public static unsafe std.tl._Node** LeftMost(std.ta* map)
+    public static unsafe std.RoiMapTree._Node** LeftMost(std.RoiMap* map)
     {
-        return (std.tl._Node**)*(int*)((byte*)map + 4);
+        return (std.RoiMapTree._Node**)*(int*)((byte*)map + 4);
     }
 
-    public static unsafe std.tl._Node** LeftMostConst(std.ta* map)
+    public static unsafe std.RoiMapTree._Node** LeftMostConst(std.RoiMap* map)
     {
-        return (std.tl._Node**)*(int*)((byte*)map + 4);
+        return (std.RoiMapTree._Node**)*(int*)((byte*)map + 4);
     }
 
     /// <summary>
     /// The head's right slot caches the rightmost node.
     /// </summary>
-    public static unsafe std.tl._Node** RightMost(std.ta* map)
+    public static unsafe std.RoiMapTree._Node** RightMost(std.RoiMap* map)
     {
-        return (std.tl._Node**)(*(int*)((byte*)map + 4) + 8);
+        return (std.RoiMapTree._Node**)(*(int*)((byte*)map + 4) + 8);
     }
 
     /// <summary>
     /// The head's parent slot holds the real root.
     /// </summary>
-    public static unsafe std.tl._Node** Root(std.ta* map)
+    public static unsafe std.RoiMapTree._Node** Root(std.RoiMap* map)
     {
-        return (std.tl._Node**)(*(int*)((byte*)map + 4) + 4);
+        return (std.RoiMapTree._Node**)(*(int*)((byte*)map + 4) + 4);
     }
 
     public static unsafe std.tq* InitTreeValue(std.tq* value, std.hk* comparer, std.tk* allocator)
@@ -239,12 +239,12 @@ internal partial class Module
         return *left < *right;
     }
 
-    public static unsafe void DeallocateNode(std.tr* allocator, std.tl._Node* node, uint count)
+    public static unsafe void DeallocateNode(std.tr* allocator, std.RoiMapTree._Node* node, uint count)
     {
         delete((void*)node);
     }
 
-    public static unsafe void DestroyNode(std.tr* allocator, std.tl._Node* node)
+    public static unsafe void DestroyNode(std.tr* allocator, std.RoiMapTree._Node* node)
     {
     }
 
@@ -252,55 +252,55 @@ internal partial class Module
     /// Iterators hold the node address in a 32-bit int, so they are only meaningful when pointers
     /// are 4 bytes wide. Two iterators are equal exactly when they hold the same node.
     /// </summary>
-    public static unsafe std.ta.const_iterator* InitConstIterator(std.ta.const_iterator* iterator, std.tl._Node* node)
+    public static unsafe std.RoiMap.const_iterator* InitConstIterator(std.RoiMap.const_iterator* iterator, std.RoiMapTree._Node* node)
     {
         *(int*)iterator = (int)node;
         return iterator;
     }
 
-    public static unsafe std.ta.const_iterator* IncrementConst(std.ta.const_iterator* iterator)
+    public static unsafe std.RoiMap.const_iterator* IncrementConst(std.RoiMap.const_iterator* iterator)
     {
         uwl(iterator);
         return iterator;
     }
 
-    public static unsafe std.ta.const_iterator* DecrementConst(std.ta.const_iterator* iterator)
+    public static unsafe std.RoiMap.const_iterator* DecrementConst(std.RoiMap.const_iterator* iterator)
     {
         uwk(iterator);
         return iterator;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static unsafe bool EqualConst(std.ta.const_iterator* left, std.ta.const_iterator* right)
+    public static unsafe bool EqualConst(std.RoiMap.const_iterator* left, std.RoiMap.const_iterator* right)
     {
         return *(int*)left == *(int*)right;
     }
 
-    public static unsafe std.tl._Node* ConstIteratorNode(std.ta.const_iterator* iterator)
+    public static unsafe std.RoiMapTree._Node* ConstIteratorNode(std.RoiMap.const_iterator* iterator)
     {
-        return (std.tl._Node*)*(int*)iterator;
+        return (std.RoiMapTree._Node*)*(int*)iterator;
     }
 
-    public static unsafe std.ta.iterator* InitIterator(std.ta.iterator* iterator, std.tl._Node* node)
+    public static unsafe std.RoiMap.iterator* InitIterator(std.RoiMap.iterator* iterator, std.RoiMapTree._Node* node)
     {
         *(int*)iterator = (int)node;
         return iterator;
     }
 
-    public static unsafe std.tc* IteratorPointer(std.ta.iterator* iterator)
+    public static unsafe std.tc* IteratorPointer(std.RoiMap.iterator* iterator)
     {
         return (std.tc*)(*(int*)iterator + 12);
     }
 
-    public static unsafe std.ta.iterator* Increment(std.ta.iterator* iterator)
+    public static unsafe std.RoiMap.iterator* Increment(std.RoiMap.iterator* iterator)
     {
-        uwl((std.ta.const_iterator*)iterator);
+        uwl((std.RoiMap.const_iterator*)iterator);
         return iterator;
     }
 
-    public static unsafe std.ta.iterator* Decrement(std.ta.iterator* iterator)
+    public static unsafe std.RoiMap.iterator* Decrement(std.RoiMap.iterator* iterator)
     {
-        uwk((std.ta.const_iterator*)iterator);
+        uwk((std.RoiMap.const_iterator*)iterator);
         return iterator;
     }
 
@@ -393,14 +393,14 @@ internal partial class Module
         return (std.tp._Node*)*(int*)iterator;
     }
 
-    public static unsafe uint MaxSize(std.ta* map)
+    public static unsafe uint MaxSize(std.RoiMap* map)
     {
         return 153391689u;
     }
 
-    public static unsafe std.tl._Node** RootConst(std.ta* map)
+    public static unsafe std.RoiMapTree._Node** RootConst(std.RoiMap* map)
     {
-        return (std.tl._Node**)(*(int*)((byte*)map + 4) + 4);
+        return (std.RoiMapTree._Node**)(*(int*)((byte*)map + 4) + 4);
     }
 
     public static unsafe std.tt* InitTreeNodes(std.tt* nodes, std.hk* comparer, std.tk* allocator)
@@ -413,7 +413,7 @@ internal partial class Module
         return allocator;
     }
 
-    public static unsafe void DestroyNodePointer(std.tu* allocator, std.tl._Node** pointer)
+    public static unsafe void DestroyNodePointer(std.tu* allocator, std.RoiMapTree._Node** pointer)
     {
     }
 
@@ -494,9 +494,9 @@ internal partial class Module
         return iterator;
     }
 
-    public static unsafe void EraseSubtree(std.ta* map, std.tl._Node* rootNode)
+    public static unsafe void EraseSubtree(std.RoiMap* map, std.RoiMapTree._Node* rootNode)
     {
-        std.tl._Node* node = rootNode;
+        std.RoiMapTree._Node* node = rootNode;
         // Walks down the left spine and recurses only into right children, so stack depth follows
         // chains of right children rather than the node count. The left child must be read before
         // rootNode is freed, because reading it afterwards would touch freed memory. The loop
@@ -504,14 +504,14 @@ internal partial class Module
         // node without any per-value teardown.
         while (*((sbyte*)node + 41) == 0)
         {
-            EraseSubtree(map, (std.tl._Node*)*(int*)((byte*)node + 8));
-            node = (std.tl._Node*)*(int*)node;
+            EraseSubtree(map, (std.RoiMapTree._Node*)*(int*)((byte*)node + 8));
+            node = (std.RoiMapTree._Node*)*(int*)node;
             delete((void*)rootNode);
             rootNode = node;
         }
     }
 
-    public static unsafe std.tl* InitTree(std.tl* tree, std.hk* comparer, std.tk* allocator)
+    public static unsafe std.RoiMapTree* InitTree(std.RoiMapTree* tree, std.hk* comparer, std.tk* allocator)
     {
         return tree;
     }
@@ -521,14 +521,14 @@ internal partial class Module
         return 153391689u;
     }
 
-    public static unsafe std.tl._Node* AllocateNodes(std.tr* allocator, uint count)
+    public static unsafe std.RoiMapTree._Node* AllocateNodes(std.tr* allocator, uint count)
     {
         // The byte count is count * 44 in unchecked uint arithmetic, so 100 nodes ask for 4400
         // bytes, and very large counts wrap around instead of failing.
-        return (std.tl._Node*)@new(count * 44u);
+        return (std.RoiMapTree._Node*)@new(count * 44u);
     }
 
-    public static unsafe void ConstructNodePointer(std.tu* allocator, std.tl._Node** pointer, std.tl._Node** value)
+    public static unsafe void ConstructNodePointer(std.tu* allocator, std.RoiMapTree._Node** pointer, std.RoiMapTree._Node** value)
     {
         // Writing into a null slot is skipped rather than faulting. The same rule holds for the
         // other Construct helpers.
@@ -632,7 +632,7 @@ internal partial class Module
         return UninitializedCopy(first, last, destination, (std.et*)vector);
     }
 
-    public static unsafe void DestroyTreeNode(std.tl._Node* node)
+    public static unsafe void DestroyTreeNode(std.RoiMapTree._Node* node)
     {
     }
 
@@ -641,7 +641,7 @@ internal partial class Module
         return allocator;
     }
 
-    public static unsafe void DestroyTreeNodePointer(std.tl._Node** pointer)
+    public static unsafe void DestroyTreeNodePointer(std.RoiMapTree._Node** pointer)
     {
     }
 
@@ -659,12 +659,12 @@ internal partial class Module
         return allocator;
     }
 
-    public static unsafe std.tl._Node* AllocateNodesRaw(uint count, std.tl._Node* hint)
+    public static unsafe std.RoiMapTree._Node* AllocateNodesRaw(uint count, std.RoiMapTree._Node* hint)
     {
-        return (std.tl._Node*)@new(count * 44u);
+        return (std.RoiMapTree._Node*)@new(count * 44u);
     }
 
-    public static unsafe void ConstructNodePointerRaw(std.tl._Node** pointer, std.tl._Node** value)
+    public static unsafe void ConstructNodePointerRaw(std.RoiMapTree._Node** pointer, std.RoiMapTree._Node** value)
     {
         if (pointer != null)
         {

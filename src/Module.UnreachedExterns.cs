@@ -685,7 +685,7 @@ internal partial class Module
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe void utd(std.ta* p0, std.ta* p1);
+	public static extern unsafe void utd(std.RoiMap* p0, std.RoiMap* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -693,7 +693,7 @@ internal partial class Module
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe void uwk(std.ta.const_iterator* p0);
+	public static extern unsafe void uwk(std.RoiMap.const_iterator* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]

@@ -346,7 +346,7 @@ public unsafe struct XPurgeableManager
 [StructLayout(LayoutKind.Explicit, Size = 24)]
 public unsafe struct XROIsModel
 {
-	[FieldOffset(0)] public std.ta rois;
+	[FieldOffset(0)] public std.RoiMap rois;
 	[FieldOffset(20)] public int activeRoiId;
 
 	/// <summary>

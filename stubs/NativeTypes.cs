@@ -551,9 +551,9 @@ namespace std
 	/// A map (a tree with a head node): the head at +4, the element count at +8.
 	/// </summary>
 	[StructLayout(LayoutKind.Explicit, Size = 12)]
-	public unsafe struct ta
+	public unsafe struct RoiMap
 	{
-		[FieldOffset(4)] public tl._Node* head;
+		[FieldOffset(4)] public RoiMapTree._Node* head;
 		[FieldOffset(8)] public uint size;
 		public unsafe struct const_iterator { }
 		public unsafe struct iterator { }
@@ -563,7 +563,7 @@ namespace std
 	public unsafe struct tg { }
 	public unsafe struct tj { }
 	public unsafe struct tk { }
-	public unsafe struct tl
+	public unsafe struct RoiMapTree
 	{
 		public unsafe struct _Node { }
 	}

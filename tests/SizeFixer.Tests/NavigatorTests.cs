@@ -36,14 +36,14 @@ public unsafe class NavigatorTests
 		Module.AddView(Controller(form));
 	}
 
-	private static List<int> Ids(std.ta* map)
+	private static List<int> Ids(std.RoiMap* map)
 	{
 		List<int> ids = new List<int>();
 		int* iterators = stackalloc int[2];
-		Module.End(map, (std.ta.const_iterator*)(iterators + 1));
-		for (Module.InitConstIterator((std.ta.const_iterator*)iterators, *Module.LeftMost(map)); Module.NotEqualConst((std.ta.const_iterator*)iterators, (std.ta.const_iterator*)(iterators + 1)); Module.IncrementConst((std.ta.const_iterator*)iterators))
+		Module.End(map, (std.RoiMap.const_iterator*)(iterators + 1));
+		for (Module.InitConstIterator((std.RoiMap.const_iterator*)iterators, *Module.LeftMost(map)); Module.NotEqualConst((std.RoiMap.const_iterator*)iterators, (std.RoiMap.const_iterator*)(iterators + 1)); Module.IncrementConst((std.RoiMap.const_iterator*)iterators))
 		{
-			ids.Add(*Module.KeyOf(Module.ConstIteratorValue((std.ta.const_iterator*)iterators)));
+			ids.Add(*Module.KeyOf(Module.ConstIteratorValue((std.RoiMap.const_iterator*)iterators)));
 		}
 		return ids;
 	}
