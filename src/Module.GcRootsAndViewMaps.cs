@@ -333,13 +333,7 @@ internal partial class Module {
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     public static unsafe bool akrf(std.bwy.const_iterator* a,std.bwy.const_iterator* _Right) {
-        int b;
-        if (*(int*)a == *(int*)_Right) {
-            b = 0;
-        }else {
-            b = 1;
-        }
-        return b != 0;
+        return *(int*)a != *(int*)_Right;
     }
     public static unsafe SizeFixer.WmImageViewForm GcRootTarget(ImageViewFormRoot* a) {
         return (SizeFixer.WmImageViewForm)((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)a)).Target;
@@ -479,13 +473,8 @@ internal partial class Module {
     /// gives 4.
     /// </summary>
     public static unsafe uint aksw(std.bxd* a) {
-        uint b = (uint)(*(int*)((nint)a + 4));int c;
-        if (b == 0u) {
-            c = 0;
-        }else {
-            c = *(int*)((nint)a + 12) - (int)b >> 4;
-        }
-        return (uint)c;
+        uint b = (uint)(*(int*)((nint)a + 4));
+        return b == 0u ? 0u : (uint)(*(int*)((nint)a + 12) - (int)b >> 4);
     }
     public static unsafe std.bxd.const_iterator* aksx(std.bxd* a,std.bxd.const_iterator* b) {
         *(int*)b = *(int*)((nint)a + 4);
@@ -500,13 +489,8 @@ internal partial class Module {
     /// gives 3.
     /// </summary>
     public static unsafe uint aksz(std.bxd* a) {
-        uint b = (uint)(*(int*)((nint)a + 4));int c;
-        if (b == 0u) {
-            c = 0;
-        }else {
-            c = *(int*)((nint)a + 8) - (int)b >> 4;
-        }
-        return (uint)c;
+        uint b = (uint)(*(int*)((nint)a + 4));
+        return b == 0u ? 0u : (uint)(*(int*)((nint)a + 8) - (int)b >> 4);
     }
     /// <summary>
     /// Allocates room for _Capacity 16-byte elements and leaves the vector empty, with first and
@@ -514,7 +498,7 @@ internal partial class Module {
     /// returns false with no block and no stale pointers.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    public static unsafe bool aktb(std.bxd* a,uint _Capacity) {int b;uint c;
+    public static unsafe bool aktb(std.bxd* a,uint _Capacity) {
         *(int*)((nint)a + 4) = 0;
         *(int*)((nint)a + 8) = 0;
         *(int*)((nint)a + 12) = 0;
@@ -526,8 +510,8 @@ internal partial class Module {
         if (268435455u < _Capacity) {
             akui(a);
         }
-        c = _Capacity * 16u;
-        b = (int)(@new(c));
+        uint c = _Capacity * 16u;
+        int b = (int)(@new(c));
         *(int*)((nint)a + 4) = b;
         *(int*)((nint)a + 8) = b;
         *(int*)((nint)a + 12) = (int)c + b;
@@ -568,13 +552,8 @@ internal partial class Module {
         return a;
     }
     public static unsafe uint aktg(std.bxe* a) {
-        uint b = (uint)(*(int*)((nint)a + 4));int c;
-        if (b == 0u) {
-            c = 0;
-        }else {
-            c = *(int*)((nint)a + 12) - (int)b >> 4;
-        }
-        return (uint)c;
+        uint b = (uint)(*(int*)((nint)a + 4));
+        return b == 0u ? 0u : (uint)(*(int*)((nint)a + 12) - (int)b >> 4);
     }
     public static unsafe std.bxe.const_iterator* akth(std.bxe* a,std.bxe.const_iterator* b) {
         *(int*)b = *(int*)((nint)a + 4);
@@ -585,20 +564,15 @@ internal partial class Module {
         return b;
     }
     public static unsafe uint aktj(std.bxe* a) {
-        uint b = (uint)(*(int*)((nint)a + 4));int c;
-        if (b == 0u) {
-            c = 0;
-        }else {
-            c = *(int*)((nint)a + 8) - (int)b >> 4;
-        }
-        return (uint)c;
+        uint b = (uint)(*(int*)((nint)a + 4));
+        return b == 0u ? 0u : (uint)(*(int*)((nint)a + 8) - (int)b >> 4);
     }
     /// <summary>
     /// Same steps as aktb, for 16-byte elements of the inner vector, with akuo handling oversized
     /// counts.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    public static unsafe bool aktl(std.bxe* a,uint _Capacity) {int b;uint c;
+    public static unsafe bool aktl(std.bxe* a,uint _Capacity) {
         *(int*)((nint)a + 4) = 0;
         *(int*)((nint)a + 8) = 0;
         *(int*)((nint)a + 12) = 0;
@@ -608,8 +582,8 @@ internal partial class Module {
         if (268435455u < _Capacity) {
             akuo(a);
         }
-        c = _Capacity * 16u;
-        b = (int)(@new(c));
+        uint c = _Capacity * 16u;
+        int b = (int)(@new(c));
         *(int*)((nint)a + 4) = b;
         *(int*)((nint)a + 8) = b;
         *(int*)((nint)a + 12) = (int)c + b;
