@@ -115,49 +115,49 @@ internal partial class Module
 
     public static unsafe void ShowOutputProcessListForm(WMainInterfaceController* controller)
     {
-        // The main form is reached through a GCHandle stored as a 32-bit value at offset 0x3c of
-        // the controller. A zero value makes the conversion throw InvalidOperationException, and a
+        // The main form is reached through the GCHandle in the controller's formRoot, a 32-bit
+        // value at offset 0x3c. A zero value makes the conversion throw InvalidOperationException, and a
         // target that is not a WmSizeFixerApplicationForm throws InvalidCastException. The handle
         // must therefore be set before any of these forwarders runs and freed only after the last
         // one.
-        WmSizeFixerApplicationForm form = (WmSizeFixerApplicationForm)((GCHandle)new System.IntPtr(*(int*)((nint)controller + 0x3c))).Target;
+        WmSizeFixerApplicationForm form = GcRootTarget((ApplicationFormRoot*)&controller->formRoot);
         form.ShowOutputProcessListForm();
     }
 
     public static unsafe void ChangeEnableStateOfParameterTabPanels(WMainInterfaceController* controller, [MarshalAs(UnmanagedType.U1)] bool enabled)
     {
-        WmSizeFixerApplicationForm form = (WmSizeFixerApplicationForm)((GCHandle)new System.IntPtr(*(int*)((nint)controller + 0x3c))).Target;
+        WmSizeFixerApplicationForm form = GcRootTarget((ApplicationFormRoot*)&controller->formRoot);
         form.ChangeEnableStateOfParameterTabPanels(enabled);
     }
 
     public static unsafe void ChangeVisibleStateOfParameterTabPanels(WMainInterfaceController* controller, [MarshalAs(UnmanagedType.U1)] bool visible)
     {
-        WmSizeFixerApplicationForm form = (WmSizeFixerApplicationForm)((GCHandle)new System.IntPtr(*(int*)((nint)controller + 0x3c))).Target;
+        WmSizeFixerApplicationForm form = GcRootTarget((ApplicationFormRoot*)&controller->formRoot);
         form.ChangeVisibleStateOfParameterTabPanels(visible);
     }
 
     public static unsafe void ClearAllParameterTabPanels(WMainInterfaceController* controller)
     {
-        WmSizeFixerApplicationForm form = (WmSizeFixerApplicationForm)((GCHandle)new System.IntPtr(*(int*)((nint)controller + 0x3c))).Target;
+        WmSizeFixerApplicationForm form = GcRootTarget((ApplicationFormRoot*)&controller->formRoot);
         form.ClearAllParameterTabPanels();
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     public static unsafe bool ParameterTabsAreAllEmpty(WMainInterfaceController* controller)
     {
-        WmSizeFixerApplicationForm form = (WmSizeFixerApplicationForm)((GCHandle)new System.IntPtr(*(int*)((nint)controller + 0x3c))).Target;
+        WmSizeFixerApplicationForm form = GcRootTarget((ApplicationFormRoot*)&controller->formRoot);
         return form.ParameterTabsAreAllEmpty();
     }
 
     public static unsafe void ChangeParameterDisplayToShowSaveOptionsTab(WMainInterfaceController* controller)
     {
-        WmSizeFixerApplicationForm form = (WmSizeFixerApplicationForm)((GCHandle)new System.IntPtr(*(int*)((nint)controller + 0x3c))).Target;
+        WmSizeFixerApplicationForm form = GcRootTarget((ApplicationFormRoot*)&controller->formRoot);
         form.ChangeParameterDisplayToShowSaveOptionsTab();
     }
 
     public static unsafe void SetRecentlyUsedDocuments(WMainInterfaceController* controller, std.StringVector* documents)
     {
-        WmSizeFixerApplicationForm form = (WmSizeFixerApplicationForm)((GCHandle)new System.IntPtr(*(int*)((nint)controller + 0x3c))).Target;
+        WmSizeFixerApplicationForm form = GcRootTarget((ApplicationFormRoot*)&controller->formRoot);
         // The clear must come before the add, so that the list holds exactly the vector's entries
         // rather than those plus the previous ones.
         form.ClearCurrentRecentlyUsedDocuments();
@@ -166,49 +166,49 @@ internal partial class Module
 
     public static unsafe void SetDefaultParameterSets(WMainInterfaceController* controller)
     {
-        WmSizeFixerApplicationForm form = (WmSizeFixerApplicationForm)((GCHandle)new System.IntPtr(*(int*)((nint)controller + 0x3c))).Target;
+        WmSizeFixerApplicationForm form = GcRootTarget((ApplicationFormRoot*)&controller->formRoot);
         form.SetDefaultParameterSets();
     }
 
     public static unsafe void SetEnableStateOfControl(WMainInterfaceController* controller, int control, [MarshalAs(UnmanagedType.U1)] bool enabled)
     {
-        WmSizeFixerApplicationForm form = (WmSizeFixerApplicationForm)((GCHandle)new System.IntPtr(*(int*)((nint)controller + 0x3c))).Target;
+        WmSizeFixerApplicationForm form = GcRootTarget((ApplicationFormRoot*)&controller->formRoot);
         form.SetEnableStateOfControl(control, enabled);
     }
 
     public static unsafe void SetVisibilityOfControl(WMainInterfaceController* controller, int control, [MarshalAs(UnmanagedType.U1)] bool visible)
     {
-        WmSizeFixerApplicationForm form = (WmSizeFixerApplicationForm)((GCHandle)new System.IntPtr(*(int*)((nint)controller + 0x3c))).Target;
+        WmSizeFixerApplicationForm form = GcRootTarget((ApplicationFormRoot*)&controller->formRoot);
         form.SetVisibilityOfControl(control, visible);
     }
 
     public static unsafe void SetControlText(WMainInterfaceController* controller, int control, std.z* text)
     {
-        WmSizeFixerApplicationForm form = (WmSizeFixerApplicationForm)((GCHandle)new System.IntPtr(*(int*)((nint)controller + 0x3c))).Target;
+        WmSizeFixerApplicationForm form = GcRootTarget((ApplicationFormRoot*)&controller->formRoot);
         form.SetControlText(control, text);
     }
 
     public static unsafe void SetEnableStateOfMenuItem(WMainInterfaceController* controller, int control, [MarshalAs(UnmanagedType.U1)] bool enabled)
     {
-        WmSizeFixerApplicationForm form = (WmSizeFixerApplicationForm)((GCHandle)new System.IntPtr(*(int*)((nint)controller + 0x3c))).Target;
+        WmSizeFixerApplicationForm form = GcRootTarget((ApplicationFormRoot*)&controller->formRoot);
         form.SetEnableStateOfMenuItem(control, enabled);
     }
 
     public static unsafe void SetVisibilityOfMenuItem(WMainInterfaceController* controller, int control, [MarshalAs(UnmanagedType.U1)] bool visible)
     {
-        WmSizeFixerApplicationForm form = (WmSizeFixerApplicationForm)((GCHandle)new System.IntPtr(*(int*)((nint)controller + 0x3c))).Target;
+        WmSizeFixerApplicationForm form = GcRootTarget((ApplicationFormRoot*)&controller->formRoot);
         form.SetVisibilityOfMenuItem(control, visible);
     }
 
     public static unsafe void SetMenuItemText(WMainInterfaceController* controller, int control, std.z* text)
     {
-        WmSizeFixerApplicationForm form = (WmSizeFixerApplicationForm)((GCHandle)new System.IntPtr(*(int*)((nint)controller + 0x3c))).Target;
+        WmSizeFixerApplicationForm form = GcRootTarget((ApplicationFormRoot*)&controller->formRoot);
         form.SetMenuItemText(control, text);
     }
 
     public static unsafe void SetToolTipForControl(WMainInterfaceController* controller, int control, std.z* text)
     {
-        WmSizeFixerApplicationForm form = (WmSizeFixerApplicationForm)((GCHandle)new System.IntPtr(*(int*)((nint)controller + 0x3c))).Target;
+        WmSizeFixerApplicationForm form = GcRootTarget((ApplicationFormRoot*)&controller->formRoot);
         form.SetToolTipForControl(control, text);
     }
 
@@ -241,7 +241,7 @@ internal partial class Module
     [return: MarshalAs(UnmanagedType.U1)]
     public static unsafe bool OutputProcessingListFormIsVisible(WMainInterfaceController* controller)
     {
-        WmSizeFixerApplicationForm form = (WmSizeFixerApplicationForm)((GCHandle)new System.IntPtr(*(int*)((nint)controller + 0x3c))).Target;
+        WmSizeFixerApplicationForm form = GcRootTarget((ApplicationFormRoot*)&controller->formRoot);
         return form.OutputProcessingListFormIsVisible();
     }
 
@@ -249,7 +249,7 @@ internal partial class Module
     {
         Size navigatorSize;
 
-        WmSizeFixerApplicationForm form = (WmSizeFixerApplicationForm)((GCHandle)new System.IntPtr(*(int*)((nint)controller + 0x3c))).Target;
+        WmSizeFixerApplicationForm form = GcRootTarget((ApplicationFormRoot*)&controller->formRoot);
         // result must be storage owned by the caller. It is filled from the navigator size and
         // returned, so the call can be used as an expression.
         navigatorSize = form.GetNavigatorSize();

@@ -1074,78 +1074,67 @@ internal unsafe partial class Module
     public static void SetFilenameText(WOriginalImageInformationController* self,
                             std.z* s)
     {
-        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr( *(int*)((byte*)self + 16) );
-        ((SizeFixer.WmOriginalImageInformationForm)handle.Target).SetFilenameText(DotNetStringFromSTLString(s));
+        GcRootTarget((OriginalImageInformationFormRoot*)&self->formRoot).SetFilenameText(DotNetStringFromSTLString(s));
     }
 
     public static void SetCameraInformationText(WOriginalImageInformationController* self,
                             std.z* s)
     {
-        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr( *(int*)((byte*)self + 16) );
-        ((SizeFixer.WmOriginalImageInformationForm)handle.Target).SetCameraInformationText(DotNetStringFromSTLString(s));
+        GcRootTarget((OriginalImageInformationFormRoot*)&self->formRoot).SetCameraInformationText(DotNetStringFromSTLString(s));
     }
 
     public static void SetCameraInformationFNumber(WOriginalImageInformationController* self,
                             std.z* a_sFnumber)
     {
-        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr( *(int*)((byte*)self + 16) );
-        ((SizeFixer.WmOriginalImageInformationForm)handle.Target).SetCameraInformationFNumber(DotNetStringFromSTLString(a_sFnumber));
+        GcRootTarget((OriginalImageInformationFormRoot*)&self->formRoot).SetCameraInformationFNumber(DotNetStringFromSTLString(a_sFnumber));
     }
 
     public static void SetPixelWidthText(WOriginalImageInformationController* self,
                             std.z* s)
     {
-        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr( *(int*)((byte*)self + 16) );
-        ((SizeFixer.WmOriginalImageInformationForm)handle.Target).SetPixelWidthText(DotNetStringFromSTLString(s));
+        GcRootTarget((OriginalImageInformationFormRoot*)&self->formRoot).SetPixelWidthText(DotNetStringFromSTLString(s));
     }
 
     public static void SetPixelHeightText(WOriginalImageInformationController* self,
                             std.z* s)
     {
-        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr( *(int*)((byte*)self + 16) );
-        ((SizeFixer.WmOriginalImageInformationForm)handle.Target).SetPixelHeightText(DotNetStringFromSTLString(s));
+        GcRootTarget((OriginalImageInformationFormRoot*)&self->formRoot).SetPixelHeightText(DotNetStringFromSTLString(s));
     }
 
     public static void SetInchesSizeText(WOriginalImageInformationController* self,
                             std.z* s)
     {
-        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr( *(int*)((byte*)self + 16) );
-        ((SizeFixer.WmOriginalImageInformationForm)handle.Target).SetInchesSizeText(DotNetStringFromSTLString(s));
+        GcRootTarget((OriginalImageInformationFormRoot*)&self->formRoot).SetInchesSizeText(DotNetStringFromSTLString(s));
     }
 
     public static void SetCmSizeText(WOriginalImageInformationController* self,
                             std.z* s)
     {
-        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr( *(int*)((byte*)self + 16) );
-        ((SizeFixer.WmOriginalImageInformationForm)handle.Target).SetCmSizeText(DotNetStringFromSTLString(s));
+        GcRootTarget((OriginalImageInformationFormRoot*)&self->formRoot).SetCmSizeText(DotNetStringFromSTLString(s));
     }
 
     public static void SetResolutionText(WOriginalImageInformationController* self,
                             std.z* s)
     {
-        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr( *(int*)((byte*)self + 16) );
-        ((SizeFixer.WmOriginalImageInformationForm)handle.Target).SetResolutionText(DotNetStringFromSTLString(s));
+        GcRootTarget((OriginalImageInformationFormRoot*)&self->formRoot).SetResolutionText(DotNetStringFromSTLString(s));
     }
 
     public static void SetMegaPixelSizeText(WOriginalImageInformationController* self,
                             std.z* s)
     {
-        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr( *(int*)((byte*)self + 16) );
-        ((SizeFixer.WmOriginalImageInformationForm)handle.Target).SetMegaPixelSizeText(DotNetStringFromSTLString(s));
+        GcRootTarget((OriginalImageInformationFormRoot*)&self->formRoot).SetMegaPixelSizeText(DotNetStringFromSTLString(s));
     }
 
     public static void SetColourSpaceText(WOriginalImageInformationController* self,
                             std.z* s)
     {
-        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr( *(int*)((byte*)self + 16) );
-        ((SizeFixer.WmOriginalImageInformationForm)handle.Target).SetColourSpaceText(DotNetStringFromSTLString(s));
+        GcRootTarget((OriginalImageInformationFormRoot*)&self->formRoot).SetColourSpaceText(DotNetStringFromSTLString(s));
     }
 
     public static void SetICCProfileText(WOriginalImageInformationController* self,
                             std.z* s)
     {
-        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr( *(int*)((byte*)self + 16) );
-        ((SizeFixer.WmOriginalImageInformationForm)handle.Target).SetICCProfileText(DotNetStringFromSTLString(s));
+        GcRootTarget((OriginalImageInformationFormRoot*)&self->formRoot).SetICCProfileText(DotNetStringFromSTLString(s));
     }
 
     /// <summary>
@@ -1154,8 +1143,7 @@ internal unsafe partial class Module
     /// </summary>
     public static void ClearAllTextFields(WOriginalImageInformationController* self)
     {
-        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr( *(int*)((byte*)self + 16) );
-        ((SizeFixer.WmOriginalImageInformationForm)handle.Target).ClearAllTextFields();
+        GcRootTarget((OriginalImageInformationFormRoot*)&self->formRoot).ClearAllTextFields();
     }
 
     /// <summary>
